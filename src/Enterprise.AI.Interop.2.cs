@@ -1,0 +1,1342 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Threading;
+
+
+internal unsafe partial class Module1
+{
+    /// <summary>
+    /// Reads the GCHandle stored as a 64-bit value in the native root and returns its target. The
+    /// slot must hold a handle allocated by AllocateEmptyHandle and not yet freed. A zeroed slot is
+    /// not a valid handle.
+    /// </summary>
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe Enterprise.Pelnelix.Interfaces.Licensing.ILicensingDataStorage GetDataStorage (msclr.DataStorageRoot* a)
+    {
+        global::System.IntPtr __pin__intPtr;
+        // The handle is stored as a long, so this layout assumes 64-bit pointers.
+        __pin__intPtr = (IntPtr)(*(long*)a);
+        System.Runtime.InteropServices.GCHandle h = (global::System.Runtime.InteropServices.GCHandle)__pin__intPtr;
+        return (Enterprise.Pelnelix.Interfaces.Licensing.ILicensingDataStorage)h.Target;
+    }
+
+    /// <summary>
+    /// Stores a new target in the existing handle without allocating. The handle keeps the storage
+    /// object reachable for native code until FreeDataStorage runs.
+    /// </summary>
+    [DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe msclr.DataStorageRoot* SetDataStorage (msclr.DataStorageRoot* a, global::Enterprise.Pelnelix.Interfaces.Licensing.ILicensingDataStorage t)
+    {
+        global::System.IntPtr __pin__intPtr;
+        __pin__intPtr = (IntPtr)(*(long*)a);
+        System.Runtime.InteropServices.GCHandle h = (global::System.Runtime.InteropServices.GCHandle)__pin__intPtr;
+        h.Target = t;
+        return a;
+    }
+    /// <summary>
+    /// Frees the GCHandle and then zeroes the slot, so a later Get or Free on the same root reads
+    /// zero instead of a freed handle.
+    /// </summary>
+    [DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe void FreeDataStorage (msclr.DataStorageRoot* a)
+    {
+        global::System.IntPtr __pin__intPtr;
+        __pin__intPtr = (IntPtr)(*(long*)a);
+        System.Runtime.InteropServices.GCHandle h = (global::System.Runtime.InteropServices.GCHandle)__pin__intPtr;
+        h.Free();
+        *(long*)a = 0;
+    }
+
+    /// <summary>
+    /// Allocates a normal GCHandle with a null target and writes it into the root. This must run
+    /// before SetDataStorage or GetDataStorage. Calling it twice without a free leaks the first
+    /// handle.
+    /// </summary>
+    [System.Security.SecuritySafeCritical]
+    [DebuggerStepThrough]
+    internal static unsafe msclr.DataStorageRoot* AllocateEmptyHandle (msclr.DataStorageRoot* a)
+    {
+        global::System.IntPtr __pin__intPtr;
+        __pin__intPtr = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)a = (long)__pin__intPtr;
+        return a;
+    }
+
+    /// <summary>
+    /// The enum is written as a 32-bit int, so the native field is assumed to be 4 bytes.
+    /// </summary>
+    internal static unsafe Core.RequestPriorityValue* SetRequestPriority (Core.RequestPriorityValue* a, global::licensing.facade.product.activation.request_priority.Enum value)
+    {
+        *(int*)a = (int)value;
+        return a;
+    }
+
+
+
+    internal static unsafe Core.types.NativeBlock54* CopyAssignVector (Core.types.NativeBlock54* a, Core.types.NativeBlock54* other)
+    {
+        AssignVectorData((Core.types.VectorData*)a, (Core.types.VectorData*)other);
+        return a;
+    }
+
+    internal static unsafe Core.ProtocolVersionValue* SetProtocolVersion (Core.ProtocolVersionValue* a, global::licensing.facade.product.activation.ProtocolVersion.Enum value)
+    {
+        *(int*)a = (int)value;
+        return a;
+    }
+
+    internal static unsafe Core.types.NativeBlock33* CopyAssignBuffer (Core.types.NativeBlock33* a, Core.types.NativeBlock33* other)
+    {
+        AssignBufferData((Core.types.BufferData*)a, (Core.types.BufferData*)other);
+        return a;
+    }
+
+
+
+    /// <summary>
+    /// The signed int is reinterpreted as uint, so -1 reads as 4294967295.
+    /// </summary>
+    internal static unsafe uint GetUpdaterLevelValue (Core.UpdaterLevelValue* a)
+    {
+        return (uint)(*(int*)a);
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsUpdaterLevel (Core.UpdaterLevelValue* a, global::licensing.facade.product.updater_level.Enum other)
+    {
+        return *(int*)a == (int)other;
+    }
+
+
+
+
+    internal static unsafe uint ReadIntegerSlotL (Core.IntegerSlotL* a)
+    {
+        return (uint)(*(int*)a);
+    }
+
+    internal static unsafe uint ReadIntegerSlotW (Core.IntegerSlotW* a)
+    {
+        return (uint)(*(int*)a);
+    }
+    internal static unsafe global::licensing.facade.product.ComponentFunctionality* GetComponentFunctionality (Core.types.NativeBlock43* a)
+    {
+        return *(global::licensing.facade.product.ComponentFunctionality**)a;
+    }
+
+    internal static unsafe global::licensing.facade.product.LicensedObject* GetLicensedObject (Core.types.NativeBlock47* a)
+    {
+        return *(global::licensing.facade.product.LicensedObject**)a;
+    }
+
+    internal static unsafe uint ReadIntegerSlotV (Core.KeyTypeValue* a)
+    {
+        return (uint)(*(int*)a);
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsKeyType (Core.KeyTypeValue* a, global::licensing.facade.product.key_type.Enum other)
+    {
+        return *(int*)a == (int)other;
+    }
+
+
+    internal static unsafe Core.types.NativeBlock30* CopyAssignAip (Core.types.NativeBlock30* a, Core.types.NativeBlock30* other)
+    {
+        AssignArray48((Core.types.Array48Data*)a, (Core.types.Array48Data*)other);
+        return a;
+    }
+
+
+
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool IsLicenseFormat (Core.LicenseFormatValue* a, global::licensing.facade.product.license_format.Enum other)
+    {
+        return *(int*)a == (int)other;
+    }
+
+    internal static unsafe uint ReadIntegerSlotS (Core.IntegerSlotS* a)
+    {
+        return (uint)(*(int*)a);
+    }
+
+
+
+    internal static unsafe uint ReadIntegerSlotT (Core.IntegerSlotT* a)
+    {
+        return (uint)(*(int*)a);
+    }
+
+    internal static unsafe uint ReadIntegerSlotU (Core.IntegerSlotU* a)
+    {
+        return (uint)(*(int*)a);
+    }
+
+    internal static unsafe Core.types.NativeBlock41* CopyAssignAir (Core.types.NativeBlock41* a, Core.types.NativeBlock41* other)
+    {
+        AssignRangeData((Core.types.RangeData*)a, (Core.types.RangeData*)other);
+        return a;
+    }
+
+    internal static unsafe Core.vector_detail.VectorBlock11* SetVectorIterator (Core.vector_detail.VectorBlock11* a, uint* element)
+    {
+        *(uint**)a = element;
+        return a;
+    }
+
+    /// <summary>
+    /// Destructs and deletes a settings object of 320 bytes. A null pointer is ignored.
+    /// </summary>
+    internal static unsafe void DestroyActivationSettings (global::licensing.facade.product.ActivationSettings* ptr)
+    {
+        if (ptr != null)
+        {
+            DestructActivationSettings(ptr);
+            delete(ptr, 320);
+        }
+    }
+
+    internal static unsafe void ResetAgqPlaceholder (Core.ProcessInfo* a)
+    {
+    }
+
+
+
+    internal static unsafe global::licensing.functional_tests.ICurrentTimeProvider* GetCurrentTimeProviderRaw (Core.CurrentTimeProviderHandle* a)
+    {
+        return *(global::licensing.functional_tests.ICurrentTimeProvider**)a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage* GetLicensingFactoryRaw (Core.LicensingFactoryHandle* a)
+    {
+        return *(global::licensing.facade.product.ILicensingFactoryWithStorage**)a;
+    }
+
+    internal static unsafe void ResetAfpPlaceholder (Core.QueueEntry* a)
+    {
+    }
+
+
+
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationContent* GetOnlineActivationContentRaw (Core.OnlineActivationContentHandle* a)
+    {
+        return *(global::licensing.facade.product.activation.IOnlineActivationContent**)a;
+    }
+
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory* GetOnlineActivationFactoryRaw (Core.OnlineActivationFactoryHandle* a)
+    {
+        return *(global::licensing.facade.product.activation.IOnlineActivationFactory**)a;
+    }
+
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivation* GetOnlineActivationRaw (Core.OnlineActivationHandle* a)
+    {
+        return *(global::licensing.facade.product.activation.IOnlineActivation**)a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ITicketManager* GetTicketManagerRaw (Core.TicketManagerHandle* a)
+    {
+        return *(global::licensing.facade.product.ITicketManager**)a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicensing* GetLicensingRaw (Core.NativeHandleValue* a)
+    {
+        return *(global::licensing.facade.product.ILicensing**)a;
+    }
+
+    /// <summary>
+    /// Swaps the two raw 64-bit slots. Reference counts are left unchanged because ownership simply
+    /// trades places.
+    /// </summary>
+    internal static unsafe void SwapLicensingPointers (Core.NativeHandleValue* a, Core.NativeHandleValue* other)
+    {
+        global::licensing.facade.product.ILicensing* v2;
+        global::licensing.facade.product.ILicensing* v5;
+        v2 = *(global::licensing.facade.product.ILicensing**)a;
+        *(long*)a = *(long*)other;
+        v5 = v2;
+        *(global::licensing.facade.product.ILicensing**)other = v5;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicensing* GetLicensingPointer (Core.NativeHandleValue* a)
+    {
+        return *(global::licensing.facade.product.ILicensing**)a;
+    }
+
+    internal static unsafe void ResetAgyPlaceholder (Core.ThreadContext* a)
+    {
+    }
+
+
+
+
+    /// <summary>
+    /// Forwards to QueryInterfaceImpl. Any result other than -2147483647 is returned as it is. On
+    /// that one result the out pointer is zeroed, so callers never see a stale interface pointer.
+    /// </summary>
+    internal static unsafe int QueryInterfaceAdapter (pelnelix_helpers.HelperBlock02* a, uint iid, void** @object)
+    {
+        int v1;
+        v1 = QueryInterfaceImpl((pelnelix_helpers.detail.HelperDetailBlock04*)a, iid, @object);
+        if (v1 != (int)-2147483647){
+            return v1;
+        }
+        *(long*)@object = 0;
+        return (int)-2147483647;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* GetLicenseInfoRequesterConstructRaw (Core.LicenseInfoRequesterConstructHandle* a)
+    {
+        return *(global::licensing.facade.product.ILicenseInfoRequesterConstruct**)a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester* GetLicenseInfoRequesterRaw (Core.LicenseInfoRequesterHandle* a)
+    {
+        return *(global::licensing.facade.product.ILicenseInfoRequester**)a;
+    }
+
+
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* GetLicenseInfoEventsSubscriptionRaw (Core.LicenseInfoRequesterSlot* a)
+    {
+        return *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription** GetLicenseInfoEventsSubscriptionPointer (Core.LicenseInfoRequesterSlot* a)
+    {
+        return (global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* GetLicenseInfoEventsSubscriptionValue (Core.LicenseInfoRequesterSlot* a)
+    {
+        return *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)a;
+    }
+    /// <summary>
+    /// Unwraps the GCHandle stored in the event core. It returns null while no event has been
+    /// assigned, which HasManualResetEvent relies on.
+    /// </summary>
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe global::System.Threading.ManualResetEvent GetManualResetEvent (msclr.ManualResetEventCore* a)
+    {
+        global::System.IntPtr __pin__intPtr;
+        __pin__intPtr = (IntPtr)(*(long*)a);
+        System.Runtime.InteropServices.GCHandle h = (global::System.Runtime.InteropServices.GCHandle)__pin__intPtr;
+        return (global::System.Threading.ManualResetEvent)h.Target;
+    }
+    /// <summary>
+    /// Frees the handle and clears the slot, so the event is no longer kept alive for native code.
+    /// The event itself is not disposed here.
+    /// </summary>
+    [System.Security.SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeManualResetEventHandle (msclr.ManualResetEventCore* a)
+    {
+        global::System.IntPtr __pin__intPtr;
+        __pin__intPtr = (IntPtr)(*(long*)a);
+        System.Runtime.InteropServices.GCHandle h = (global::System.Runtime.InteropServices.GCHandle)__pin__intPtr;
+        h.Free();
+        *(long*)a = 0;
+    }
+
+    /// <summary>
+    /// Allocates a new handle for the event and overwrites the slot. Any handle already in the slot
+    /// is not freed first.
+    /// </summary>
+    internal static unsafe msclr.ManualResetEventCore* SetManualResetEventHandle (msclr.ManualResetEventCore* a, global::System.Threading.ManualResetEvent t)
+    {
+        global::System.IntPtr __pin__intPtr;
+        __pin__intPtr = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
+        *(long*)a = (long)__pin__intPtr;
+        return a;
+    }
+
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool HasManualResetEvent (msclr.ManualResetEventHandle* a)
+    {
+        return GetManualResetEvent((msclr.ManualResetEventCore*)a) != null;
+    }
+
+    /// <summary>
+    /// Assignment goes through ReplaceManualResetEvent, so the previously held event is disposed.
+    /// </summary>
+    internal static unsafe msclr.ManualResetEventHandle* AssignManualResetEvent2 (msclr.ManualResetEventHandle* a, global::System.Threading.ManualResetEvent _right)
+    {
+        ReplaceManualResetEvent((msclr.ManualResetEventHandle*)a, (global::System.Threading.ManualResetEvent)_right);
+        return a;
+    }
+
+    /// <summary>
+    /// Same contract as QueryInterfaceAdapter: on the -2147483647 result the out pointer is cleared
+    /// before returning.
+    /// </summary>
+    internal static unsafe int QueryInterfaceForEventSink (pelnelix_helpers.HelperBlock01* a, uint iid, void** @object)
+    {
+        int v1;
+        v1 = QueryEventSinkInterfaceImpl((pelnelix_helpers.detail.HelperDetailBlock03*)a, iid, @object);
+        if (v1 != (int)-2147483647){
+            return v1;
+        }
+        *(long*)@object = 0;
+        return (int)-2147483647;
+    }
+
+    internal static unsafe sbyte* IdentitySbytePointerA (sbyte* _Val)
+    {
+        return _Val;
+    }
+
+
+    internal static unsafe Core.types.NativeBlock07* CastToAieRef (Core.types.NativeBlock46* a)
+    {
+        return (Core.types.NativeBlock07*)a;
+    }
+
+    internal static unsafe Core.types.NativeBlock28View* CastToAigRef (Core.types.NativeBlock28* a)
+    {
+        return (Core.types.NativeBlock28View*)a;
+    }
+
+    internal static unsafe Core.types.NativeBlock04* CastToAiiRef (Core.types.NativeBlock43* a)
+    {
+        return (Core.types.NativeBlock04*)a;
+    }
+
+    internal static unsafe Core.types.NativeBlock08* CastToAikRef (Core.types.NativeBlock47* a)
+    {
+        return (Core.types.NativeBlock08*)a;
+    }
+
+    internal static unsafe Core.types.NativeBlock24View* CastToAimRef (Core.types.NativeBlock24* a)
+    {
+        return (Core.types.NativeBlock24View*)a;
+    }
+
+    internal static unsafe Core.types.NativeBlock15View* CastToAioRef (Core.types.NativeBlock15* a)
+    {
+        return (Core.types.NativeBlock15View*)a;
+    }
+
+    internal static unsafe Core.types.NativeBlock30View* CastToAiqRef (Core.types.NativeBlock30* a)
+    {
+        return (Core.types.NativeBlock30View*)a;
+    }
+
+    /// <summary>
+    /// A stored value of -1 is read as 0. All other values, including other negatives, pass
+    /// through.
+    /// </summary>
+    internal static unsafe int GetMetaValueOrZero (int* _Meta)
+    {
+        int v2;
+        v2 = *_Meta;
+        if (v2 == (int)-1){
+            v2 = 0;
+        }
+        return v2;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool AreCharsEqual (sbyte* _Left, sbyte* _Right)
+    {
+        bool operator_result_ext;
+        operator_result_ext = *_Left == *_Right;
+        return operator_result_ext;
+    }
+
+    /// <summary>
+    /// Destructor entry point: bit 0 of A_0 selects whether the 320-byte block is also freed.
+    /// Without that bit, only the destructor runs and the memory stays with the caller.
+    /// </summary>
+    internal static unsafe void* DestroyActivationSettingsIfOwned (global::licensing.facade.product.ActivationSettings* a, uint A_0)
+    {
+        DestructActivationSettings(a);
+        if ((A_0 & 1) != 0){
+            delete(a, 320);
+        }
+        return a;
+    }
+
+    internal static unsafe void ReleaseOnlineActivationCallback (Enterprise.AI.Interop.Licensing.OnlineActivationCallback* a)
+    {
+        ReleaseHelperReference((pelnelix_helpers.HelperBlock02*)a);
+    }
+
+    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock02* ReturnAiuPointer (pelnelix_helpers.detail.HelperDetailBlock02* a)
+    {
+        return a;
+    }
+
+    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock04* ReturnAivPointer (pelnelix_helpers.detail.HelperDetailBlock04* a)
+    {
+        return a;
+    }
+
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationCallback* ReturnOnlineActivationCallbackPointer (global::licensing.facade.product.activation.IOnlineActivationCallback* a)
+    {
+        return a;
+    }
+
+    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock01* ReturnAiwPointer (pelnelix_helpers.detail.HelperDetailBlock01* a)
+    {
+        return a;
+    }
+
+    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock03* ReturnAixPointer (pelnelix_helpers.detail.HelperDetailBlock03* a)
+    {
+        return a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEvents* ReturnLicenseInfoEventsPointer (global::licensing.facade.product.ILicenseInfoRequesterEvents* a)
+    {
+        return a;
+    }
+
+    internal static unsafe global::licensing.functional_tests.ICurrentTimeProvider* GetCurrentTimeProviderValue (Core.CurrentTimeProviderHandle* a)
+    {
+        return *(global::licensing.functional_tests.ICurrentTimeProvider**)a;
+    }
+
+    internal static unsafe void SwapLicenseInfoEventsSubscription (Core.LicenseInfoRequesterSlot* a, Core.LicenseInfoRequesterSlot* other)
+    {
+        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* v2;
+        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* v5;
+        v2 = *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)a;
+        *(long*)a = *(long*)other;
+        v5 = v2;
+        *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)other = v5;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* GetLicenseInfoEventsSubscriptionRef (Core.LicenseInfoRequesterSlot* a)
+    {
+        return *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)a;
+    }
+
+
+
+
+
+
+
+    /// <summary>
+    /// Replaces the event held by the handle and disposes the previous one. When the new event is
+    /// the same object as the current one, nothing is disposed and the handle is left unchanged.
+    /// </summary>
+    internal static unsafe void ReplaceManualResetEvent (msclr.ManualResetEventHandle* a, global::System.Threading.ManualResetEvent _new_ptr)
+    {
+        global::System.Threading.ManualResetEvent _old_ptr;
+        _old_ptr = GetManualResetEvent((msclr.ManualResetEventCore*)a);
+        bool v2;
+        // This identity check comes before the dispose. Without it, assigning the current event
+        // again would dispose it and then store the disposed object.
+        v2 = _old_ptr != _new_ptr;
+        if (v2){
+            global::System.Threading.ManualResetEvent _free_ptr;
+            bool v8;
+            v8 = GetManualResetEvent((msclr.ManualResetEventCore*)a) != null;
+            if (v8){
+                _free_ptr = GetManualResetEvent((msclr.ManualResetEventCore*)a);
+                if (_free_ptr != null){
+                    // The old event is disposed before the handle's target is overwritten, so the
+                    // handle never points at a disposed event.
+                    _free_ptr.Dispose();
+                }
+            }
+            // The existing GCHandle slot is reused and only its target changes, so the slot must
+            // already hold an allocated handle.
+            SetManualResetEventTarget((msclr.ManualResetEventCore*)a, (global::System.Threading.ManualResetEvent)_new_ptr);
+        }
+    }
+
+    /// <summary>
+    /// Maps mode bits to flag bits. Bit 1 clear gives 4. Bit 2 clear adds 2. Bit 8 keeps 8. Bit 4
+    /// becomes 16. For example, mode 0 gives 6, mode 1 gives 2, mode 3 gives 0, and mode 9 gives 8.
+    /// </summary>
+    internal static int ComputeOpenModeFlags (int _Mode)
+    {
+        int v3;
+        v3 = 0;
+        int v8;
+        if ((_Mode & 1) != 0){
+            v8 = v3;
+          }
+          else 
+        {
+            v8 = 4;
+        }
+        v3 = v8;
+        // The 2 flag is set when bit 2 is absent, so this test is inverted compared with the other
+        // bits.
+        if ((_Mode & 2) == 0){
+            v3 = v3 | 2;
+        }
+        if ((_Mode & 8) != 0){
+            v3 = v3 | 8;
+        }
+        if ((_Mode & 4) != 0){
+            v3 = v3 | 16;
+        }
+        return v3;
+    }
+
+    /// <summary>
+    /// Largest element count for 16-byte elements: ulong.MaxValue / 16 = 1152921504606846975.
+    /// </summary>
+    internal static unsafe ulong GetMaxCountAid (Core.types.Allocator16* a)
+    {
+        return 1152921504606846975;
+    }
+
+    /// <summary>
+    /// For 4-byte elements: ulong.MaxValue / 4 = 4611686018427387903.
+    /// </summary>
+    internal static unsafe ulong GetMaxCountAif (Core.types.Allocator4* a)
+    {
+        return 4611686018427387903;
+    }
+
+    /// <summary>
+    /// For 8-byte elements: ulong.MaxValue / 8 = 2305843009213693951.
+    /// </summary>
+    internal static unsafe ulong GetMaxCountAih (Core.types.Allocator8A* a)
+    {
+        return 2305843009213693951;
+    }
+
+    internal static unsafe ulong GetMaxCountAij (Core.types.Allocator8B* a)
+    {
+        return 2305843009213693951;
+    }
+
+    internal static unsafe ulong GetMaxCountAil (Core.types.Allocator8C* a)
+    {
+        return 2305843009213693951;
+    }
+
+    internal static unsafe ulong GetMaxCountAin (Core.types.Allocator8D* a)
+    {
+        return 2305843009213693951;
+    }
+
+    /// <summary>
+    /// For 48-byte elements: ulong.MaxValue / 48 = 384307168202282325, rounded down.
+    /// </summary>
+    internal static unsafe ulong GetMaxCountAip (Core.types.Array48Data* a)
+    {
+        return 384307168202282325;
+    }
+
+    /// <summary>
+    /// Hands the stored pointer to the caller and zeroes the slot, so the slot no longer releases
+    /// it. The caller becomes responsible for the reference.
+    /// </summary>
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* TakeLicenseInfoEventsSubscription (Core.LicenseInfoRequesterSlot* a)
+    {
+        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* v2;
+        v2 = *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)a;
+        *(long*)a = 0;
+        return v2;
+    }
+    /// <summary>
+    /// Changes only the target of an already allocated handle. The slot must have been filled by
+    /// SetManualResetEventHandle.
+    /// </summary>
+    [System.Security.SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe msclr.ManualResetEventCore* SetManualResetEventTarget (msclr.ManualResetEventCore* a, global::System.Threading.ManualResetEvent t)
+    {
+        global::System.IntPtr __pin__intPtr;
+        __pin__intPtr = (IntPtr)(*(long*)a);
+        System.Runtime.InteropServices.GCHandle h = (global::System.Runtime.InteropServices.GCHandle)__pin__intPtr;
+        h.Target = t;
+        return a;
+    }
+
+    /// <summary>
+    /// Stores newVal and returns the previous pointer without releasing it. The caller owns the
+    /// returned reference.
+    /// </summary>
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* ExchangeLicenseInfoEventsSubscription (global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription** val, global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* newVal)
+    {
+        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* _old_val;
+        _old_val = *val;
+        *val = newVal;
+        return _old_val;
+    }
+
+    internal static unsafe sbyte* IntPtrToSbytePointer (nint intPtr)
+    {
+        return (sbyte*)(void*)(IntPtr)intPtr;
+    }
+
+    /// <summary>
+    /// Throws ArgumentException with the native message when the pointer is null. The message must
+    /// be a readable zero-terminated ANSI string, because it is used to build the exception text.
+    /// </summary>
+    internal static unsafe void ThrowIfNullCondition (char* condition, sbyte* message)
+    {
+        if (condition == null){
+            throw new System.ArgumentException(new string(message));
+        }
+    }
+
+    internal static unsafe char* ReturnCharPointer (char* ptr)
+    {
+        return ptr;
+    }
+
+    /// <summary>
+    /// Passes the first 8 bytes of the buffer, read as a pointer value, to InteropConvert.
+    /// </summary>
+    internal static unsafe string ToManagedString (Core.types.CharBuffer* str)
+    {
+        return InteropConvert(*(long*)str);
+    }
+
+    /// <summary>
+    /// Returns the pointer to the larger value. On a tie it returns the left pointer.
+    /// </summary>
+    internal static unsafe ulong* MaxUlongPointer (ulong* _Left, ulong* _Right)
+    {
+        ulong* operator_result_ext;
+        operator_result_ext = _Left;
+        if (*_Left < *_Right){
+            operator_result_ext = _Right;
+        }
+        return operator_result_ext;
+    }
+
+    internal static unsafe std2.CharSlot* SetCharValue (std2.CharSlot* a, sbyte _Ch)
+    {
+        *(sbyte*)a = _Ch;
+        return a;
+    }
+
+    /// <summary>
+    /// Move assignment: the source slot is zeroed before the target is written, so exactly one slot
+    /// owns the pointer. Whatever pointer the target held before is overwritten without being
+    /// released.
+    /// </summary>
+    internal static unsafe Core.LicenseInfoRequesterHandle* MoveAssignLicenseInfoRequester (Core.LicenseInfoRequesterHandle* a, Core.LicenseInfoRequesterHandle* p)
+    {
+        long tmp;
+        tmp = *(long*)p;
+        *(long*)p = 0;
+        *(long*)a = tmp;
+        return a;
+    }
+
+    internal static unsafe Core.LicenseInfoRequesterConstructHandle* MoveAssignLicenseInfoRequesterConstruct (Core.LicenseInfoRequesterConstructHandle* a, Core.LicenseInfoRequesterConstructHandle* p)
+    {
+        long tmp;
+        tmp = *(long*)p;
+        *(long*)p = 0;
+        *(long*)a = tmp;
+        return a;
+    }
+
+    internal static unsafe Core.OnlineActivationFactoryHandle* MoveAssignOnlineActivationFactory (Core.OnlineActivationFactoryHandle* a, Core.OnlineActivationFactoryHandle* p)
+    {
+        long tmp;
+        tmp = *(long*)p;
+        *(long*)p = 0;
+        *(long*)a = tmp;
+        return a;
+    }
+
+    internal static unsafe Core.LicensingFactoryHandle* MoveAssignLicensingFactory (Core.LicensingFactoryHandle* a, Core.LicensingFactoryHandle* p)
+    {
+        long tmp;
+        tmp = *(long*)p;
+        *(long*)p = 0;
+        *(long*)a = tmp;
+        return a;
+    }
+
+    /// <summary>
+    /// Goes through the attach overload, so the licensing handle takes ownership of p without
+    /// adding a reference.
+    /// </summary>
+    internal static unsafe Core.NativeHandleValue* AssignLicensing (Core.NativeHandleValue* a, global::licensing.facade.product.ILicensing* p)
+    {
+        AttachLicensingPointer(a, AttachRefTag, p);
+        return a;
+    }
+
+    /// <summary>
+    /// Returns the count it was given, unchanged, so this hook has no effect on the reference
+    /// count.
+    /// </summary>
+    internal static unsafe uint ReturnRefCountForRequestSync (Enterprise.AI.Interop.Licensing.RequestLicenseInfoSyncFacade* obj, uint refs, void* __unnamed002)
+    {
+        return refs;
+    }
+
+    internal static unsafe uint ReturnRefCountForCallback (Enterprise.AI.Interop.Licensing.OnlineActivationCallback* obj, uint refs, void* __unnamed002)
+    {
+        return refs;
+    }
+
+    /// <summary>
+    /// Compares the stored addresses as unsigned numbers. On a tie it returns the left reference.
+    /// </summary>
+    internal static unsafe sbyte** MaxSbytePointerRef (sbyte** _Left, sbyte** _Right)
+    {
+        sbyte** operator_result_ext;
+        if ((ulong)*_Left >= (ulong)*_Right){
+            operator_result_ext = _Left;
+        }
+          else 
+        {
+            operator_result_ext = _Right;
+        }
+        return operator_result_ext;
+    }
+
+    internal static unsafe std2.StdValue* ReturnStdAhf (std2.StdValue* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe Core.types.VectorData* ReturnTypesXx (Core.types.VectorData* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe Core.types.BufferData* ReturnTypesAic (Core.types.BufferData* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe Core.types.Array48Data* ReturnTypesAip (Core.types.Array48Data* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe Core.types.Container* CopyRangeToOutput (Core.types.Container* begin, Core.types.Container* end, Core.types.Container* @out)
+    {
+        Core.types.Container* result;
+        result = CopyContainerRange(begin, end, @out);
+        return result;
+    }
+
+    internal static unsafe Core.types.RangeData* ReturnTypesAir (Core.types.RangeData* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void SwapLicensingPointerRefs (global::licensing.facade.product.ILicensing** _Left, global::licensing.facade.product.ILicensing** _Right)
+    {
+        global::licensing.facade.product.ILicensing* v3;
+        global::licensing.facade.product.ILicensing* v5;
+        v3 = *_Left;
+        *(long*)_Left = *(long*)_Right;
+        v5 = v3;
+        *_Right = v5;
+    }
+
+    internal static unsafe sbyte* IdentitySbytePointerB (sbyte* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void SwapUintPointers (uint** _Left, uint** _Right)
+    {
+        uint* v3;
+        uint* v5;
+        v3 = *_Left;
+        *(long*)_Left = *(long*)_Right;
+        v5 = v3;
+        *_Right = v5;
+    }
+
+    internal static unsafe void SwapSePointers (Core.types.Container** _Left, Core.types.Container** _Right)
+    {
+        Core.types.Container* v3;
+        Core.types.Container* v5;
+        v3 = *(Core.types.Container**)_Left;
+        *(long*)_Left = *(long*)_Right;
+        v5 = v3;
+        *_Right = v5;
+    }
+
+
+
+
+
+    internal static unsafe uint ReturnRefCountForDataStorage (Enterprise.AI.Interop.Licensing.LicensingDataStorage* obj, uint refs, void* __unnamed002)
+    {
+        return refs;
+    }
+
+    internal static unsafe void SwapLicenseInfoEventsSubscriptionPointers (global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription** _Left, global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription** _Right)
+    {
+        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* v3;
+        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* v5;
+        v3 = *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)_Left;
+        *(long*)_Left = *(long*)_Right;
+        v5 = v3;
+        *_Right = v5;
+    }
+
+    internal static unsafe global::licensing.functional_tests.ICurrentTimeProvider** CastToCurrentTimeProviderPointer (Core.CurrentTimeProviderHandle* a)
+    {
+        return (global::licensing.functional_tests.ICurrentTimeProvider**)a;
+    }
+
+    /// <summary>
+    /// Zeroes the slot without releasing the pointer it held. Use this only after the reference has
+    /// been taken or released elsewhere.
+    /// </summary>
+    internal static unsafe Core.CurrentTimeProviderHandle* ClearCurrentTimeProviderRef (Core.CurrentTimeProviderHandle* a)
+    {
+        *(long*)a = 0;
+        return a;
+    }
+
+    /// <summary>
+    /// Detaches the factory: the caller gets the pointer and the handle is left null.
+    /// </summary>
+    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage* TakeLicensingFactory (Core.LicensingFactoryHandle* a)
+    {
+        global::licensing.facade.product.ILicensingFactoryWithStorage* v2;
+        v2 = *(global::licensing.facade.product.ILicensingFactoryWithStorage**)a;
+        *(long*)a = 0;
+        return v2;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage** CastToLicensingFactoryPointer (Core.LicensingFactoryHandle* a)
+    {
+        return (global::licensing.facade.product.ILicensingFactoryWithStorage**)a;
+    }
+
+    internal static unsafe Core.LicensingFactoryHandle* ClearLicensingFactoryRef (Core.LicensingFactoryHandle* a)
+    {
+        *(long*)a = 0;
+        return a;
+    }
+
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory* TakeOnlineActivationFactory (Core.OnlineActivationFactoryHandle* a)
+    {
+        global::licensing.facade.product.activation.IOnlineActivationFactory* v2;
+        v2 = *(global::licensing.facade.product.activation.IOnlineActivationFactory**)a;
+        *(long*)a = 0;
+        return v2;
+    }
+
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory** CastToOnlineActivationFactoryPointer (Core.OnlineActivationFactoryHandle* a)
+    {
+        return (global::licensing.facade.product.activation.IOnlineActivationFactory**)a;
+    }
+
+    internal static unsafe Core.OnlineActivationFactoryHandle* ClearOnlineActivationFactoryRef (Core.OnlineActivationFactoryHandle* a)
+    {
+        *(long*)a = 0;
+        return a;
+    }
+
+    internal static unsafe void SwapTicketManager (Core.TicketManagerHandle* a, Core.TicketManagerHandle* other)
+    {
+        global::licensing.facade.product.ITicketManager* v2;
+        global::licensing.facade.product.ITicketManager* v5;
+        v2 = *(global::licensing.facade.product.ITicketManager**)a;
+        *(long*)a = *(long*)other;
+        v5 = v2;
+        *(global::licensing.facade.product.ITicketManager**)other = v5;
+    }
+
+    internal static unsafe global::licensing.facade.product.ITicketManager** CastToTicketManagerPointer (Core.TicketManagerHandle* a)
+    {
+        return (global::licensing.facade.product.ITicketManager**)a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* TakeLicenseInfoRequesterConstruct (Core.LicenseInfoRequesterConstructHandle* a)
+    {
+        global::licensing.facade.product.ILicenseInfoRequesterConstruct* v2;
+        v2 = *(global::licensing.facade.product.ILicenseInfoRequesterConstruct**)a;
+        *(long*)a = 0;
+        return v2;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct** CastToLicenseInfoRequesterConstructPointer (Core.LicenseInfoRequesterConstructHandle* a)
+    {
+        return (global::licensing.facade.product.ILicenseInfoRequesterConstruct**)a;
+    }
+
+    internal static unsafe Core.LicenseInfoRequesterConstructHandle* ClearLicenseInfoRequesterConstructRef (Core.LicenseInfoRequesterConstructHandle* a)
+    {
+        *(long*)a = 0;
+        return a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester* TakeLicenseInfoRequester (Core.LicenseInfoRequesterHandle* a)
+    {
+        global::licensing.facade.product.ILicenseInfoRequester* v2;
+        v2 = *(global::licensing.facade.product.ILicenseInfoRequester**)a;
+        *(long*)a = 0;
+        return v2;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester** CastToLicenseInfoRequesterPointer (Core.LicenseInfoRequesterHandle* a)
+    {
+        return (global::licensing.facade.product.ILicenseInfoRequester**)a;
+    }
+
+    internal static unsafe Core.LicenseInfoRequesterHandle* ClearLicenseInfoRequesterRef (Core.LicenseInfoRequesterHandle* a)
+    {
+        *(long*)a = 0;
+        return a;
+    }
+
+    internal static unsafe std2.CharSlot* SetCharValueB (std2.CharSlot* a, sbyte _Ch)
+    {
+        *(sbyte*)a = _Ch;
+        return a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage* ExchangeLicensingFactory (global::licensing.facade.product.ILicensingFactoryWithStorage** val, global::licensing.facade.product.ILicensingFactoryWithStorage* newVal)
+    {
+        global::licensing.facade.product.ILicensingFactoryWithStorage* _old_val;
+        _old_val = *val;
+        *val = newVal;
+        return _old_val;
+    }
+
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory* ExchangeOnlineActivationFactory (global::licensing.facade.product.activation.IOnlineActivationFactory** val, global::licensing.facade.product.activation.IOnlineActivationFactory* newVal)
+    {
+        global::licensing.facade.product.activation.IOnlineActivationFactory* _old_val;
+        _old_val = *val;
+        *val = newVal;
+        return _old_val;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* ExchangeLicenseInfoRequesterConstruct (global::licensing.facade.product.ILicenseInfoRequesterConstruct** val, global::licensing.facade.product.ILicenseInfoRequesterConstruct* newVal)
+    {
+        global::licensing.facade.product.ILicenseInfoRequesterConstruct* _old_val;
+        _old_val = *val;
+        *val = newVal;
+        return _old_val;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester* ExchangeLicenseInfoRequester (global::licensing.facade.product.ILicenseInfoRequester** val, global::licensing.facade.product.ILicenseInfoRequester* newVal)
+    {
+        global::licensing.facade.product.ILicenseInfoRequester* _old_val;
+        _old_val = *val;
+        *val = newVal;
+        return _old_val;
+    }
+
+    /// <summary>
+    /// Same limit as the 4-byte allocator, 4611686018427387903.
+    /// </summary>
+    internal static unsafe ulong GetMaxCountVv (Core.types.NativeBlock54* a)
+    {
+        return 4611686018427387903;
+    }
+
+    internal static unsafe Core.TicketManagerHandle* MoveAssignTicketManager (Core.TicketManagerHandle* a, Core.TicketManagerHandle* p)
+    {
+        long tmp;
+        tmp = *(long*)p;
+        *(long*)p = 0;
+        *(long*)a = tmp;
+        return a;
+    }
+
+    internal static unsafe void ThrowIfNullArgumentMessage (char* condition, sbyte* message)
+    {
+        if (condition == null){
+            throw new System.ArgumentException(new string(message));
+        }
+    }
+
+
+
+
+
+
+    /// <summary>
+    /// A null input is converted as an empty string. The ANSI buffer is freed right after the chars
+    /// are copied into the container, so the container must copy them rather than keep the pointer.
+    /// </summary>
+    internal static unsafe void CopyManagedStringToAnsi (string @string, Core.types.Container* outputString)
+    {
+        string converted;
+        converted = @string == null ? string.Empty : @string;
+        sbyte* newString;
+        newString = (sbyte*)Marshal.StringToHGlobalAnsi(converted).ToPointer();
+        // The length passed is the managed char count. For text whose ANSI encoding differs in
+        // byte length, this can differ from the byte count.
+        AssignChars((Core.types.Container*)outputString, (sbyte*)newString, (ulong)converted.Length);
+        Marshal.FreeHGlobal((IntPtr)newString);
+    }
+
+    internal static unsafe Core.types.Container* ConstructFromRangeTag (Core.types.Container* a, std2.ConstIterator first, std2.ConstIterator last)
+    {
+        std2.forward_iterator_tag forward_iterator_tag = default(std2.forward_iterator_tag);
+        AssignRangeFromIterators((Core.types.Container*)a, first, last, forward_iterator_tag);
+        return a;
+    }
+
+    /// <summary>
+    /// Attach adopts p as it is, taking over the caller's reference without adding one. The tag
+    /// argument only selects this overload.
+    /// </summary>
+    internal static unsafe Core.LicenseInfoRequesterHandle* AttachLicenseInfoRequester (Core.LicenseInfoRequesterHandle* a, Core.attach_ref_t __unnamed000, global::licensing.facade.product.ILicenseInfoRequester* p)
+    {
+        *(global::licensing.facade.product.ILicenseInfoRequester**)a = p;
+        return a;
+    }
+
+    internal static unsafe Core.LicenseInfoRequesterConstructHandle* AttachLicenseInfoRequesterConstruct (Core.LicenseInfoRequesterConstructHandle* a, Core.attach_ref_t __unnamed000, global::licensing.facade.product.ILicenseInfoRequesterConstruct* p)
+    {
+        *(global::licensing.facade.product.ILicenseInfoRequesterConstruct**)a = p;
+        return a;
+    }
+
+    internal static unsafe Core.TicketManagerHandle* ReturnAgxPointer (Core.TicketManagerHandle* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe Core.OnlineActivationFactoryHandle* AttachOnlineActivationFactory (Core.OnlineActivationFactoryHandle* a, Core.attach_ref_t __unnamed000, global::licensing.facade.product.activation.IOnlineActivationFactory* p)
+    {
+        *(global::licensing.facade.product.activation.IOnlineActivationFactory**)a = p;
+        return a;
+    }
+
+    internal static unsafe Core.LicensingFactoryHandle* AttachLicensingFactory (Core.LicensingFactoryHandle* a, Core.attach_ref_t __unnamed000, global::licensing.facade.product.ILicensingFactoryWithStorage* p)
+    {
+        *(global::licensing.facade.product.ILicensingFactoryWithStorage**)a = p;
+        return a;
+    }
+
+    /// <summary>
+    /// Same move pattern as the other handles. The source ends up null, and the target's previous
+    /// value is not released.
+    /// </summary>
+    internal static unsafe Core.CurrentTimeProviderHandle* MoveAssignCurrentTimeProvider (Core.CurrentTimeProviderHandle* a, Core.CurrentTimeProviderHandle* p)
+    {
+        global::licensing.functional_tests.ICurrentTimeProvider* tmp;
+        tmp = *(global::licensing.functional_tests.ICurrentTimeProvider**)p;
+        *(long*)p = 0;
+        *(global::licensing.functional_tests.ICurrentTimeProvider**)a = tmp;
+        return a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicensing* ReturnLicensingPointer (global::licensing.facade.product.ILicensing* @object)
+    {
+        return @object;
+    }
+
+
+
+
+
+
+    internal static unsafe Core.types.Container* CopyRangeToOutputB (Core.types.Container* begin, Core.types.Container* end, Core.types.Container* @out)
+    {
+        Core.types.Container* result;
+        result = CopyContainerRange((Core.types.Container*)begin, (Core.types.Container*)end, (Core.types.Container*)@out);
+        return result;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicensing** ReturnLicensingPointerRef (global::licensing.facade.product.ILicensing** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription** ReturnLicenseInfoEventsSubscriptionPointerRef (global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void SwapTicketManagerRefs (global::licensing.facade.product.ITicketManager** _Left, global::licensing.facade.product.ITicketManager** _Right)
+    {
+        global::licensing.facade.product.ITicketManager* v3;
+        global::licensing.facade.product.ITicketManager* v5;
+        v3 = *_Left;
+        *(long*)_Left = *(long*)_Right;
+        v5 = v3;
+        *_Right = v5;
+    }
+
+    internal static unsafe void ResetAjeToNull (Core.JobEntry* a)
+    {
+        *(long*)a = 0;
+    }
+    internal static unsafe void ResetAjePlaceholder (Core.JobEntry* a)
+    {
+    }
+
+    /// <summary>
+    /// True when the first 8 bytes of the frame are nonzero.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool HasNonZeroValue (Core.JobFrame* a)
+    {
+        bool operator_result_ext;
+        operator_result_ext = *(long*)a != 0;
+        return operator_result_ext;
+    }
+
+    internal static unsafe global::licensing.functional_tests.ICurrentTimeProvider* TakeCurrentTimeProvider (Core.CurrentTimeProviderHandle* a)
+    {
+        global::licensing.functional_tests.ICurrentTimeProvider* v2;
+        v2 = *(global::licensing.functional_tests.ICurrentTimeProvider**)a;
+        *(long*)a = 0;
+        return v2;
+    }
+
+    internal static unsafe global::licensing.facade.product.ITicketManager* TakeTicketManager (Core.TicketManagerHandle* a)
+    {
+        global::licensing.facade.product.ITicketManager* v2;
+        v2 = *(global::licensing.facade.product.ITicketManager**)a;
+        *(long*)a = 0;
+        return v2;
+    }
+
+    internal static unsafe Core.types.Container* AppendCharsFromPointer (Core.types.Container* a, sbyte* s, ulong n)
+    {
+        AssignChars((Core.types.Container*)a, (sbyte*)s, (ulong)n);
+        return a;
+    }
+
+
+
+
+
+    internal static unsafe global::licensing.functional_tests.ICurrentTimeProvider* ExchangeCurrentTimeProvider (global::licensing.functional_tests.ICurrentTimeProvider** val, global::licensing.functional_tests.ICurrentTimeProvider* newVal)
+    {
+        global::licensing.functional_tests.ICurrentTimeProvider* _old_val;
+        _old_val = *val;
+        *val = newVal;
+        return _old_val;
+    }
+
+    internal static unsafe global::licensing.facade.product.ITicketManager* ExchangeTicketManager (global::licensing.facade.product.ITicketManager** val, global::licensing.facade.product.ITicketManager* newVal)
+    {
+        global::licensing.facade.product.ITicketManager* _old_val;
+        _old_val = *val;
+        *val = newVal;
+        return _old_val;
+    }
+
+    internal static unsafe Core.TicketManagerHandle* AttachTicketManager (Core.TicketManagerHandle* a, Core.attach_ref_t __unnamed000, global::licensing.facade.product.ITicketManager* p)
+    {
+        *(global::licensing.facade.product.ITicketManager**)a = p;
+        return a;
+    }
+
+
+
+
+
+
+    internal static unsafe sbyte* GetSeDataPointer (Core.types.Container* r)
+    {
+        return *(sbyte**)r;
+    }
+
+    /// <summary>
+    /// The forward iterator tag selects the range overload that can measure last minus first before
+    /// copying.
+    /// </summary>
+    internal static unsafe Core.types.Container* AssignRangeFromPointers (Core.types.Container* a, sbyte* first, sbyte* last)
+    {
+        std2.forward_iterator_tag forward_iterator_tag = default(std2.forward_iterator_tag);
+        AssignCharRange((Core.types.Container*)a, (sbyte*)first, (sbyte*)last, forward_iterator_tag);
+        return a;
+    }
+
+
+
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester* ReturnLicenseInfoRequesterPointer (global::licensing.facade.product.ILicenseInfoRequester* @object)
+    {
+        return @object;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* ReturnLicenseInfoRequesterConstructPointer (global::licensing.facade.product.ILicenseInfoRequesterConstruct* @object)
+    {
+        return @object;
+    }
+
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory* ReturnOnlineActivationFactoryPointer (global::licensing.facade.product.activation.IOnlineActivationFactory* @object)
+    {
+        return @object;
+    }
+
+
+
+    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage* ReturnLicensingFactoryPointer (global::licensing.facade.product.ILicensingFactoryWithStorage* @object)
+    {
+        return @object;
+    }
+
+    internal static unsafe Core.CurrentTimeProviderHandle* AttachCurrentTimeProvider (Core.CurrentTimeProviderHandle* a, Core.attach_ref_t __unnamed000, global::licensing.functional_tests.ICurrentTimeProvider* p)
+    {
+        *(global::licensing.functional_tests.ICurrentTimeProvider**)a = p;
+        return a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicensing* ReturnLicensingPointerWithTags (std2.DispatchTag __unnamed000, global::licensing.facade.product.ILicensing* @object, Core.mpl_v2.LicensingTag __unnamed002)
+    {
+        return @object;
+    }
+
+
+
+
+
+
+
+    internal static unsafe global::licensing.facade.product.ITicketManager** ReturnTicketManagerPointerRef (global::licensing.facade.product.ITicketManager** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void ResetUintRangeNoOp (uint* begin, uint* end)
+    {
+    }
+
+    internal static unsafe Core.vector_detail.VectorBlock06* SetIteratorPointerAjh (Core.vector_detail.VectorBlock06* a, uint* iter)
+    {
+        *(uint**)a = iter;
+        return a;
+    }
+
+    internal static unsafe global::licensing.facade.product.ITicketManager* ReturnTicketManagerPointer (global::licensing.facade.product.ITicketManager* @object)
+    {
+        return @object;
+    }
+
+    internal static unsafe sbyte* GetSeDataPointerB (Core.types.Container* c)
+    {
+        return *(sbyte**)c;
+    }
+
+
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester* ReturnLicenseInfoRequesterPointerWithTags (std2.DispatchTag __unnamed000, global::licensing.facade.product.ILicenseInfoRequester* @object, Core.mpl_v2.LicenseInfoRequesterTag __unnamed002)
+    {
+        return @object;
+    }
+
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* ReturnLicenseInfoRequesterConstructPointerWithTags (std2.DispatchTag __unnamed000, global::licensing.facade.product.ILicenseInfoRequesterConstruct* @object, Core.mpl_v2.LicenseInfoRequesterConstructTag __unnamed002)
+    {
+        return @object;
+    }
+
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory* ReturnOnlineActivationFactoryPointerWithTags (std2.DispatchTag __unnamed000, global::licensing.facade.product.activation.IOnlineActivationFactory* @object, Core.mpl_v2.OnlineActivationFactoryTag __unnamed002)
+    {
+        return @object;
+    }
+
+
+    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage* ReturnLicensingFactoryPointerWithTags (std2.DispatchTag __unnamed000, global::licensing.facade.product.ILicensingFactoryWithStorage* @object, Core.mpl_v2.LicensingFactoryTag __unnamed002)
+    {
+        return @object;
+    }
+}

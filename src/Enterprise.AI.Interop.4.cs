@@ -1,0 +1,1342 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Threading;
+using Enterprise.AI.Interfaces;
+using Enterprise.Common.Interop.Interfaces;
+using Enterprise.Pelnelix.Interfaces;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// The arms round up to the next hundred, and the first match wins, so they must stay in
+	/// ascending order. For example, 0 and 100 give Trace100, 101 gives Trace200, 900 gives
+	/// Trace900, and 901 up to uint.MaxValue all give Trace1000.
+	/// </summary>
+	internal static PelnelixTraceLevel RoundTraceLevel(uint traceLevel) => traceLevel switch
+	{
+		<= 100u => PelnelixTraceLevel.Trace100, 
+		<= 200u => PelnelixTraceLevel.Trace200, 
+		<= 300u => PelnelixTraceLevel.Trace300, 
+		<= 400u => PelnelixTraceLevel.Trace400, 
+		<= 500u => PelnelixTraceLevel.Trace500, 
+		<= 600u => PelnelixTraceLevel.Trace600, 
+		<= 700u => PelnelixTraceLevel.Trace700, 
+		<= 800u => PelnelixTraceLevel.Trace800, 
+		<= 900u => PelnelixTraceLevel.Trace900, 
+		_ => PelnelixTraceLevel.Trace1000
+	};
+
+	/// <summary>
+	/// Both pointers are dereferenced, so neither may be null. On a tie _Left is returned.
+	/// </summary>
+	internal unsafe static int* MinIntPointer(int* _Left, int* _Right)
+	{
+		return (*_Right < *_Left) ? _Right : _Left;
+	}
+
+	/// <summary>
+	/// The cast requires this struct to match the Win32 critical section layout. It must be
+	/// initialized before any Enter and deleted only once no thread holds it.
+	/// </summary>
+	internal unsafe static Core.windows.CriticalSection* InitWindowsCriticalSection(Core.windows.CriticalSection* section)
+	{
+		InitializeCriticalSection((_RTL_CRITICAL_SECTION*)section);
+		return section;
+	}
+
+	/// <summary>
+	/// Deleting a critical section that a thread still holds, or one that was never initialized, is
+	/// undefined under Win32.
+	/// </summary>
+	internal unsafe static void DeleteWindowsCriticalSection(Core.windows.CriticalSection* section)
+	{
+		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)section);
+	}
+
+	internal unsafe static void EnterWindowsCriticalSection(Core.windows.CriticalSection* section)
+	{
+		// Win32 critical sections are reentrant, so each Enter by a thread needs a matching Leave
+		// on that same thread.
+		EnterCriticalSection((_RTL_CRITICAL_SECTION*)section);
+	}
+
+	internal unsafe static void LeaveWindowsCriticalSection(Core.windows.CriticalSection* section)
+	{
+		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)section);
+	}
+
+	/// <summary>
+	/// The same Win32 layout rule applies as for the Windows variant.
+	/// </summary>
+	internal unsafe static Core.CriticalSection* InitCriticalSectionPtr(Core.CriticalSection* section)
+	{
+		InitializeCriticalSection((_RTL_CRITICAL_SECTION*)section);
+		return section;
+	}
+
+	internal unsafe static void EnterCriticalSectionPtr(Core.CriticalSection* section)
+	{
+		EnterCriticalSection((_RTL_CRITICAL_SECTION*)section);
+	}
+
+	internal unsafe static void LeaveCriticalSectionPtr(Core.CriticalSection* section)
+	{
+		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)section);
+	}
+
+	/// <summary>
+	/// U1 marshals the result as a one-byte bool for native callers.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IsIidLess(Core.ServiceRegistry.IidLess* self, Core.ServiceRegistry.Service* x, Core.ServiceRegistry.Service* y)
+	{
+		// This compares the first 32-bit field of each Service as unsigned. It is a strict
+		// less-than, so equal keys return false in both directions, which an ordering comparer
+		// needs.
+		return *(uint*)(nint)x < *(uint*)(nint)y;
+	}
+
+	/// <summary>
+	/// The key goes into the first 4 bytes, the same field IsIidLess compares. The uint-to-int cast
+	/// keeps the bit pattern unchanged.
+	/// </summary>
+	internal unsafe static Core.ServiceRegistry.ServiceKeyEqual* SetServiceKey(Core.ServiceRegistry.ServiceKeyEqual* self, uint serviceKey_)
+	{
+		*(int*)(nint)self = (int)serviceKey_;
+		return self;
+	}
+
+	internal unsafe static Core.@object.ObjectSlot16* ReturnObjectFx(Core.@object.ObjectSlot16* self)
+	{
+		return self;
+	}
+
+	internal unsafe static Core.detail.FormatSlot16B* ReturnDetailFy(Core.detail.FormatSlot16B* self)
+	{
+		return self;
+	}
+
+	internal unsafe static Core.detail.FormatSlot16* ReturnDetailFz(Core.detail.FormatSlot16* self)
+	{
+		return self;
+	}
+
+	internal unsafe static Core.IServiceLocator* ReturnServiceLocator(Core.IServiceLocator* self)
+	{
+		return self;
+	}
+
+	internal unsafe static Core.IServiceRegistry* ReturnServiceRegistry(Core.IServiceRegistry* self)
+	{
+		return self;
+	}
+
+	internal unsafe static void DeleteCriticalSectionPtr(Core.CriticalSection* section)
+	{
+		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)section);
+	}
+
+	internal unsafe static Core.IServiceLocatorRegistry* ReturnServiceLocatorRegistry(Core.IServiceLocatorRegistry* self)
+	{
+		return self;
+	}
+
+	/// <summary>
+	/// A zero value means the slot is empty and oyw is skipped. The slot keeps its value
+	/// afterwards.
+	/// </summary>
+	internal unsafe static void ReleaseGdHandle(Core.detail.FormatSlot8B* self)
+	{
+		ulong handle = *(ulong*)(nint)self;
+		if (handle != 0)
+		{
+			oyw(handle);
+		}
+	}
+
+	internal unsafe static Enterprise.Common.Interop.CriticalSection* InitInteropCriticalSection(Enterprise.Common.Interop.CriticalSection* section)
+	{
+		InitializeCriticalSection((_RTL_CRITICAL_SECTION*)section);
+		return section;
+	}
+
+	internal unsafe static updater.IUpdateEventsSubscription* ReturnUpdateSubscription(updater.IUpdateEventsSubscription* self)
+	{
+		return self;
+	}
+
+	/// <summary>
+	/// The slot is set to null without releasing what it held.
+	/// </summary>
+	internal unsafe static Core.gv* ClearGvPointer(Core.gv* self)
+	{
+		*(long*)(nint)self = 0L;
+		return self;
+	}
+
+	internal unsafe static Core.ga.referenced_container* GetHjContainer(Core.hj* self)
+	{
+		return (Core.ga.referenced_container*)(*(long*)(nint)self);
+	}
+
+	/// <summary>
+	/// Zero is skipped, so oyw only ever sees a nonzero value.
+	/// </summary>
+	internal unsafe static void ReleaseHj(Core.hj* self)
+	{
+		ulong handle = *(ulong*)(nint)self;
+		if (handle != 0)
+		{
+			oyw(handle);
+		}
+	}
+
+	internal unsafe static void ReleaseHk(Core.hk* self)
+	{
+		ulong handle = *(ulong*)(nint)self;
+		if (handle != 0)
+		{
+			oyw(handle);
+		}
+	}
+
+	internal unsafe static Core.hl* GetHmHandle(Core.types.NativeBlock29* self)
+	{
+		return (Core.hl*)(*(long*)(nint)self);
+	}
+
+	internal unsafe static uint* GetFvValuePointer(Core.types.fv* self)
+	{
+		return (uint*)(*(long*)(nint)self);
+	}
+
+	/// <summary>
+	/// The first field must still hold the pointer stored by SetHnLock. If it was never set or was
+	/// zeroed, there is no valid critical section to leave.
+	/// </summary>
+	internal unsafe static void LeaveHnLock(Core.ColorMap* self)
+	{
+		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)(*(long*)(nint)self));
+	}
+
+	/// <summary>
+	/// The lock pointer is stored in the first field before the lock is entered, because
+	/// LeaveHnLock later reads it back from that field. Each SetHnLock must be paired with one
+	/// LeaveHnLock on the same object, on the thread that entered.
+	/// </summary>
+	internal unsafe static Core.ColorMap* SetHnLock(Core.ColorMap* self, Core.CriticalSection* mxLock)
+	{
+		*(long*)(nint)self = (long)mxLock;
+		EnterCriticalSection((_RTL_CRITICAL_SECTION*)(nint)mxLock);
+		return self;
+	}
+
+	internal unsafe static Core.ServiceRegistry.Service* GetHoService(Core.types.NativeBlock25* self)
+	{
+		return (Core.ServiceRegistry.Service*)(*(long*)(nint)self);
+	}
+
+	internal unsafe static Core.IObject* GetFwObject(Core.TargetSlot* self)
+	{
+		return (Core.IObject*)(*(long*)(nint)self);
+	}
+
+	internal unsafe static Core.TargetSlot* ClearFw(Core.TargetSlot* self, void* unused)
+	{
+		*(long*)(nint)self = 0L;
+		return self;
+	}
+
+	internal unsafe static Core.hl* ClearHl(Core.hl* self)
+	{
+		*(long*)(nint)self = 0L;
+		return self;
+	}
+
+	/// <summary>
+	/// A nonzero first field counts as having a value.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool HasIgValue(Core.IoGate* self)
+	{
+		return *(long*)(nint)self != 0;
+	}
+
+	internal unsafe static Core.vector_detail.VectorBlock07* SetVectorElement(Core.vector_detail.VectorBlock07* self, Core.ServiceRegistry.Service* element)
+	{
+		*(long*)(nint)self = (long)element;
+		return self;
+	}
+
+	internal unsafe static void NoOpJs(Core.MessageEnvelope* self)
+	{
+	}
+
+	internal unsafe static void NoOpGx(Core.FileHandle* self)
+	{
+	}
+
+	internal unsafe static void NoOpJt(Core.MemoryBlock* self)
+	{
+	}
+
+	internal unsafe static uint GetIuCount(Core.iu* p)
+	{
+		return (uint)pjj((uint*)(nint)p);
+	}
+
+	internal unsafe static Core.ga.referenced_container* GetHjContainerAlt(Core.hj* self)
+	{
+		return (Core.ga.referenced_container*)(*(long*)(nint)self);
+	}
+
+	internal unsafe static Core.detail.FormatSlot8B* ClearGd(Core.detail.FormatSlot8B* self)
+	{
+		*(long*)(nint)self = 0L;
+		return self;
+	}
+
+	/// <summary>
+	/// The swap is done in three steps through a temporary. It takes no lock and is not atomic, so
+	/// concurrent use of either slot needs outside locking.
+	/// </summary>
+	internal unsafe static void SwapHk(Core.hk* self, Core.hk* other)
+	{
+		Core.ga.referenced_container* previous = (Core.ga.referenced_container*)(*(long*)(nint)self);
+		*(long*)(nint)self = *(long*)(nint)other;
+		*(long*)(nint)other = (long)previous;
+	}
+
+	internal unsafe static Core.ga.referenced_container* GetHkContainer(Core.hk* self)
+	{
+		return (Core.ga.referenced_container*)(*(long*)(nint)self);
+	}
+
+	internal unsafe static Core.ga.referenced_container* PeekHkContainer(Core.hk* self)
+	{
+		return (Core.ga.referenced_container*)(*(long*)(nint)self);
+	}
+
+	internal unsafe static Core.abi_v1_allocator* AsAbiAllocator(Core.ga* self)
+	{
+		return (Core.abi_v1_allocator*)self;
+	}
+
+	internal unsafe static Core.hl* GetHmLink(Core.types.NativeBlock29* self)
+	{
+		return (Core.hl*)(*(long*)(nint)self);
+	}
+
+	internal unsafe static Core.types.iv* AsHmIv(Core.types.NativeBlock29* self)
+	{
+		return (Core.types.iv*)self;
+	}
+
+	/// <summary>
+	/// The constant is 2^60 - 1, which is ulong.MaxValue / 16. It is returned whatever self holds.
+	/// </summary>
+	internal unsafe static ulong GetHoMaxSize(Core.types.NativeBlock25* self)
+	{
+		return 1152921504606846975uL;
+	}
+
+	internal unsafe static void NoOpHo(Core.types.NativeBlock25* self)
+	{
+	}
+
+	internal unsafe static Core.types.iw* AsHoIw(Core.types.NativeBlock25* self)
+	{
+		return (Core.types.iw*)self;
+	}
+
+	internal unsafe static void LeaveSyncLock(Core.CriticalSection* sync)
+	{
+		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)sync);
+	}
+
+	internal unsafe static void EnterSyncLock(Core.CriticalSection* sync)
+	{
+		EnterCriticalSection((_RTL_CRITICAL_SECTION*)sync);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool HasIyValue(Core.IoRequest* self)
+	{
+		return *(long*)(nint)self != 0;
+	}
+
+	/// <summary>
+	/// The same memory is read as an ip for pch, and the result is then written into its first
+	/// field. pch runs before the write.
+	/// </summary>
+	internal unsafe static void SetHdFromIp(std2.hd* self)
+	{
+		*(long*)(nint)self = (long)pch((std2.ip*)self);
+	}
+
+	/// <summary>
+	/// A null self is skipped. Otherwise GetReferencedItem gets self with 1u.
+	/// </summary>
+	internal unsafe static void ReleaseIu(Core.iu* self)
+	{
+		if (self != null)
+		{
+			GetReferencedItem((Core.ga.referenced_container*)self, 1u);
+		}
+	}
+
+	internal unsafe static Core.abi_v1_allocator* AsGbAllocator(Core.gb* self)
+	{
+		return (Core.abi_v1_allocator*)self;
+	}
+
+	internal unsafe static Core.hk* ClearHk(Core.hk* self)
+	{
+		*(long*)(nint)self = 0L;
+		return self;
+	}
+
+	/// <summary>
+	/// The constant is 2^61 - 1, which is ulong.MaxValue / 8. It is returned whatever self holds.
+	/// </summary>
+	internal unsafe static ulong GetHmMaxSize(Core.types.NativeBlock29* self)
+	{
+		return 2305843009213693951uL;
+	}
+
+	internal unsafe static Core.types.iv* CastHmToIv(Core.types.NativeBlock29* self)
+	{
+		return (Core.types.iv*)self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool HasHyValue(Core.types.hy* self)
+	{
+		return *(long*)(nint)self != 0;
+	}
+
+	internal unsafe static Core.types.iw* CastHoToIw(Core.types.NativeBlock25* self)
+	{
+		return (Core.types.iw*)self;
+	}
+
+	internal unsafe static void NoOpHm(Core.types.NativeBlock29* self)
+	{
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool HasJbValue(Core.types.jb* self)
+	{
+		return *(long*)(nint)self != 0;
+	}
+
+	internal unsafe static Core.ServiceRegistry.Service* GetServiceIt(Core.ServiceRegistry.Service** _It)
+	{
+		return (Core.ServiceRegistry.Service*)(*(long*)(nint)_It);
+	}
+
+	internal unsafe static Core.ServiceRegistry.Service* GetServiceAt(Core.ServiceRegistry.Service** _It)
+	{
+		return (Core.ServiceRegistry.Service*)(*(long*)(nint)_It);
+	}
+
+	/// <summary>
+	/// This goes through AttachFw with the hwm tag, so p is stored with no count change.
+	/// </summary>
+	internal unsafe static Core.TargetSlot* SetFwObject(Core.TargetSlot* self, Core.IObject* p)
+	{
+		AttachFw(self, hwm, p);
+		return self;
+	}
+
+	internal unsafe static Core.ServiceRegistry.Service* ReturnService(Core.ServiceRegistry.Service* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static std2.ev* InitEvFromHo(std2.ev* self, Core.types.NativeBlock25* _Cont)
+	{
+		*(long*)(nint)self = (long)_Cont;
+		return self;
+	}
+
+	/// <summary>
+	/// The source is read, then zeroed, then written to the destination. With that order, moving a
+	/// slot onto itself keeps its value. Nothing stored in the destination before the move is
+	/// released.
+	/// </summary>
+	internal unsafe static Core.hk* MoveHk(Core.hk* self, Core.hk* p)
+	{
+		Core.ga.referenced_container* value = (Core.ga.referenced_container*)(*(long*)(nint)p);
+		*(long*)(nint)p = 0L;
+		*(long*)(nint)self = (long)value;
+		return self;
+	}
+
+	/// <summary>
+	/// The count passes through unchanged. No reference counting happens here.
+	/// </summary>
+	internal unsafe static uint ServiceRegistryAddRef(Core.ServiceRegistry* obj, uint refs, void* unused)
+	{
+		return refs;
+	}
+
+	/// <summary>
+	/// A null self is skipped before GetGuValue is called with 1u.
+	/// </summary>
+	internal unsafe static void ReleaseGu(Core.CursorSet* self)
+	{
+		if (self != null)
+		{
+			GetGuValue(self, 1u);
+		}
+	}
+
+	internal unsafe static Core.hl* GetHlAt(Core.hl** _It)
+	{
+		return (Core.hl*)(*(long*)(nint)_It);
+	}
+
+	internal unsafe static Core.hl* GetHlIterTarget(Core.hl** _It)
+	{
+		return (Core.hl*)(*(long*)(nint)_It);
+	}
+
+	internal unsafe static void SwapServices(Core.ServiceRegistry.Service** _Left, Core.ServiceRegistry.Service** _Right)
+	{
+		Core.ServiceRegistry.Service* previous = (Core.ServiceRegistry.Service*)(*(long*)(nint)_Left);
+		*(long*)(nint)_Left = *(long*)(nint)_Right;
+		*(long*)(nint)_Right = (long)previous;
+	}
+
+	internal unsafe static Core.ServiceRegistry.Service* CopyServiceRange(Core.ServiceRegistry.Service* begin, Core.ServiceRegistry.Service* end, Core.ServiceRegistry.Service* @out)
+	{
+		return pfu(begin, end, @out);
+	}
+
+	internal unsafe static uint ServiceLocatorRegistryAddRef(Core.ServiceLocatorRegistry* obj, uint refs, void* unused)
+	{
+		return refs;
+	}
+
+	/// <summary>
+	/// A null self is skipped before GetApxValue is called with 1u.
+	/// </summary>
+	internal unsafe static void ReleaseApx(Core.KeyMaterial* self)
+	{
+		if (self != null)
+		{
+			GetApxValue(self, 1u);
+		}
+	}
+
+	internal unsafe static void SwapReferencedContainers(Core.ga.referenced_container** _Left, Core.ga.referenced_container** _Right)
+	{
+		Core.ga.referenced_container* previous = (Core.ga.referenced_container*)(*(long*)(nint)_Left);
+		*(long*)(nint)_Left = *(long*)(nint)_Right;
+		*(long*)(nint)_Right = (long)previous;
+	}
+
+	/// <summary>
+	/// p is stored exactly as given, with no count change. The attach_ref_t argument only selects
+	/// this overload, and any value already in the slot is overwritten without being released.
+	/// </summary>
+	internal unsafe static Core.hk* AttachHk(Core.hk* self, Core.attach_ref_t unused, Core.ga.referenced_container* p)
+	{
+		*(long*)(nint)self = (long)p;
+		return self;
+	}
+
+	internal unsafe static void SwapHlPointers(Core.hl** _Left, Core.hl** _Right)
+	{
+		Core.hl* previous = (Core.hl*)(*(long*)(nint)_Left);
+		*(long*)(nint)_Left = *(long*)(nint)_Right;
+		*(long*)(nint)_Right = (long)previous;
+	}
+
+	internal unsafe static Core.hl* CopyHlRange(Core.hl* begin, Core.hl* end, Core.hl* @out)
+	{
+		return pfz(begin, end, @out);
+	}
+
+	internal unsafe static Core.vector_detail.VectorBlock01* SetVectorJlElement(Core.vector_detail.VectorBlock01* self, Core.hl* element)
+	{
+		*(long*)(nint)self = (long)element;
+		return self;
+	}
+
+	internal unsafe static Core.KeyMaterial** AsApxPointerPointer(Core.apw* self)
+	{
+		return (Core.KeyMaterial**)self;
+	}
+
+	internal unsafe static Core.apw* ClearApw(Core.apw* self)
+	{
+		*(long*)(nint)self = 0L;
+		return self;
+	}
+
+	internal unsafe static void SwapGv(Core.gv* self, Core.gv* other)
+	{
+		Core.CursorSet* previous = (Core.CursorSet*)(*(long*)(nint)self);
+		*(long*)(nint)self = *(long*)(nint)other;
+		*(long*)(nint)other = (long)previous;
+	}
+
+	internal unsafe static Core.CursorSet** AsGuPointerPointer(Core.gv* self)
+	{
+		return (Core.CursorSet**)self;
+	}
+
+	/// <summary>
+	/// This returns the stored pointer and leaves the slot zero. The caller now holds the pointer,
+	/// and nothing is released here.
+	/// </summary>
+	internal unsafe static Core.ga.referenced_container* ReleaseHkValue(Core.hk* self)
+	{
+		long value = *(long*)(nint)self;
+		*(long*)(nint)self = 0L;
+		return (Core.ga.referenced_container*)value;
+	}
+
+	internal unsafe static std2.ev* ReturnEv(std2.ev* self)
+	{
+		return self;
+	}
+
+	internal unsafe static std2.ev* SetEvContainer(std2.ev* self, Core.types.NativeBlock25* _Cont)
+	{
+		*(long*)(nint)self = (long)_Cont;
+		return self;
+	}
+
+	internal unsafe static void SwapHl(Core.hl* self, Core.hl* other)
+	{
+		Core.IServiceLocator* previous = (Core.IServiceLocator*)(*(long*)(nint)self);
+		*(long*)(nint)self = *(long*)(nint)other;
+		*(long*)(nint)other = (long)previous;
+	}
+
+	/// <summary>
+	/// This is a plain read followed by a write, not an atomic exchange. The old value goes back to
+	/// the caller unreleased.
+	/// </summary>
+	internal unsafe static Core.ga.referenced_container* ExchangeContainer(Core.ga.referenced_container** val, Core.ga.referenced_container* newVal)
+	{
+		long previous = *(long*)(nint)val;
+		*(long*)(nint)val = (long)newVal;
+		return (Core.ga.referenced_container*)previous;
+	}
+
+	internal unsafe static void NoOpApz(Core.detail.apz* self)
+	{
+	}
+
+	internal unsafe static void NoOpJv(Core.detail.jv* self)
+	{
+	}
+
+	/// <summary>
+	/// This follows the same order as MoveHk: read, zero the source, then write.
+	/// </summary>
+	internal unsafe static Core.gv* MoveGv(Core.gv* self, Core.gv* p)
+	{
+		Core.CursorSet* value = (Core.CursorSet*)(*(long*)(nint)p);
+		*(long*)(nint)p = 0L;
+		*(long*)(nint)self = (long)value;
+		return self;
+	}
+
+	/// <summary>
+	/// The source KeyMaterial slot is read, zeroed, and then written into the hl slot. A self-move
+	/// is not possible because the types differ.
+	/// </summary>
+	internal unsafe static Core.hl* MoveHlFromApw(Core.hl* self, Core.apw* p)
+	{
+		Core.KeyMaterial* value = (Core.KeyMaterial*)(*(long*)(nint)p);
+		*(long*)(nint)p = 0L;
+		*(long*)(nint)self = (long)value;
+		return self;
+	}
+
+	internal unsafe static void NoOpServiceRange(Core.ServiceRegistry.Service** _First, Core.ServiceRegistry.Service** _Last)
+	{
+	}
+
+	/// <summary>
+	/// Only the position is copied. Nothing pointed to is touched.
+	/// </summary>
+	internal unsafe static void AssignServiceIt(Core.ServiceRegistry.Service** _It, Core.ServiceRegistry.Service** _UIt)
+	{
+		*(long*)(nint)_It = *(long*)(nint)_UIt;
+	}
+
+	internal unsafe static Core.hk* ReturnHk(Core.hk* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static Core.gv* ReturnGv(Core.gv* _Arg)
+	{
+		return _Arg;
+	}
+
+	/// <summary>
+	/// This follows the same order as MoveHk: read, zero the source, then write.
+	/// </summary>
+	internal unsafe static Core.apw* MoveApw(Core.apw* self, Core.apw* p)
+	{
+		Core.KeyMaterial* value = (Core.KeyMaterial*)(*(long*)(nint)p);
+		*(long*)(nint)p = 0L;
+		*(long*)(nint)self = (long)value;
+		return self;
+	}
+
+	internal unsafe static Core.apw* ReturnApw(Core.apw* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void NoOpHlRange(Core.hl** _First, Core.hl** _Last)
+	{
+	}
+
+	internal unsafe static void AssignHlIt(Core.hl** _It, Core.hl** _UIt)
+	{
+		*(long*)(nint)_It = *(long*)(nint)_UIt;
+	}
+
+	internal unsafe static Core.ServiceRegistry.Service** ReturnServiceIt(Core.ServiceRegistry.Service** _Arg)
+	{
+		return _Arg;
+	}
+
+	/// <summary>
+	/// When n is 0, AssignServices is not called.
+	/// </summary>
+	internal unsafe static void FreeVectorBuffer(Core.vector_detail.VectorBlock07* self, Core.ServiceRegistry.Service* ptr, ulong n)
+	{
+		if (n != 0)
+		{
+			AssignServices(ptr, (Core.ServiceRegistry.Service*)(*(long*)(nint)self));
+		}
+	}
+
+	internal unsafe static Core.ServiceRegistry.Service* CopyServiceRangeAlt(Core.ServiceRegistry.Service* begin, Core.ServiceRegistry.Service* end, Core.ServiceRegistry.Service* @out)
+	{
+		return pfu(begin, end, @out);
+	}
+
+	internal unsafe static std2.iq* ReturnIq(std2.iq* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static std2._Zero_then_variadic_args_t* ReturnZeroThenVariadic(std2._Zero_then_variadic_args_t* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static Core.ga.referenced_container** ReturnContainerIt(Core.ga.referenced_container** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static Core.ga.referenced_container* ReturnContainer(Core.ga.referenced_container* @object)
+	{
+		return @object;
+	}
+
+	internal unsafe static Core.hl** ReturnHlIt(Core.hl** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void AssignHuIt(std2.hu** _Obj, std2.hu** source)
+	{
+		*(long*)(nint)_Obj = *(long*)(nint)source;
+	}
+
+	internal unsafe static Core.hl* CopyHlRangeAlt(Core.hl* begin, Core.hl* end, Core.hl* @out)
+	{
+		return pfz(begin, end, @out);
+	}
+
+	internal unsafe static void SwapGuPointers(Core.CursorSet** _Left, Core.CursorSet** _Right)
+	{
+		Core.CursorSet* previous = (Core.CursorSet*)(*(long*)(nint)_Left);
+		*(long*)(nint)_Left = *(long*)(nint)_Right;
+		*(long*)(nint)_Right = (long)previous;
+	}
+
+	internal unsafe static Core.types.NativeBlock25* ReturnHo(Core.types.NativeBlock25* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void SwapServiceLocatorPointers(Core.IServiceLocator** _Left, Core.IServiceLocator** _Right)
+	{
+		Core.IServiceLocator* previous = (Core.IServiceLocator*)(*(long*)(nint)_Left);
+		*(long*)(nint)_Left = *(long*)(nint)_Right;
+		*(long*)(nint)_Right = (long)previous;
+	}
+
+	internal unsafe static void ClearKd(Core.KeyDigest16* self)
+	{
+		*(long*)(nint)self = 0L;
+	}
+
+	internal unsafe static Core.vector_detail.VectorBlock05* SetVectorKeIter(Core.vector_detail.VectorBlock05* self, Core.hl* iter)
+	{
+		*(long*)(nint)self = (long)iter;
+		return self;
+	}
+
+	internal unsafe static Core.KeyMaterial* ReleaseApwValue(Core.apw* self)
+	{
+		long value = *(long*)(nint)self;
+		*(long*)(nint)self = 0L;
+		return (Core.KeyMaterial*)value;
+	}
+
+	internal unsafe static Core.CursorSet* ReleaseGvValue(Core.gv* self)
+	{
+		long value = *(long*)(nint)self;
+		*(long*)(nint)self = 0L;
+		return (Core.CursorSet*)value;
+	}
+
+	internal unsafe static std2.ip* ReturnIp(std2.ip* self)
+	{
+		return self;
+	}
+
+	internal unsafe static Core.KeyMaterial* ExchangeApx(Core.KeyMaterial** val, Core.KeyMaterial* newVal)
+	{
+		long previous = *(long*)(nint)val;
+		*(long*)(nint)val = (long)newVal;
+		return (Core.KeyMaterial*)previous;
+	}
+
+	internal unsafe static Core.CursorSet* ExchangeGu(Core.CursorSet** val, Core.CursorSet* newVal)
+	{
+		long previous = *(long*)(nint)val;
+		*(long*)(nint)val = (long)newVal;
+		return (Core.CursorSet*)previous;
+	}
+
+	internal unsafe static Core.gv* AttachGv(Core.gv* self, Core.attach_ref_t unused, Core.CursorSet* p)
+	{
+		*(long*)(nint)self = (long)p;
+		return self;
+	}
+
+	internal unsafe static Core.hl* AttachHl(Core.hl* self, Core.attach_ref_t unused, Core.KeyMaterial* p)
+	{
+		*(long*)(nint)self = (long)p;
+		return self;
+	}
+
+	internal unsafe static Core.apw* AttachApw(Core.apw* self, Core.attach_ref_t unused, Core.KeyMaterial* p)
+	{
+		*(long*)(nint)self = (long)p;
+		return self;
+	}
+
+	internal unsafe static void CopyServiceOut(Core.ServiceRegistry.Service* @out, Core.ServiceRegistry.Service* @in)
+	{
+		AssignServices(@out, @in);
+	}
+
+	internal unsafe static Core.ga.referenced_container* ReturnContainerAlt(Core.ga.referenced_container* @object)
+	{
+		return @object;
+	}
+
+	internal unsafe static Core.ga.referenced_container* ReturnContainerWithAlloc(std2.cn unused, Core.ga.referenced_container* @object, Core.mpl_v2.fo tag)
+	{
+		return @object;
+	}
+
+	internal unsafe static std2.hu** ReturnHuIt(std2.hu** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static Core.CursorSet** ReturnGuIt(Core.CursorSet** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static Core.IServiceLocator** ReturnServiceLocatorIt(Core.IServiceLocator** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void ClearKq(Core.KeyQuad* self)
+	{
+		*(long*)(nint)self = 0L;
+	}
+
+	internal unsafe static Core.CursorSet* ReturnGu(Core.CursorSet* @object)
+	{
+		return @object;
+	}
+
+	internal unsafe static Core.IServiceLocator* CastApxToServiceLocator(Core.KeyMaterial* @object)
+	{
+		return (Core.IServiceLocator*)@object;
+	}
+
+	/// <summary>
+	/// The step is 16 bytes per element. For example, _Off = 3 moves the pointer 48 bytes forward
+	/// and _Off = -1 moves it back 16. There is no bounds check.
+	/// </summary>
+	internal unsafe static void AdvanceServiceIt(Core.ServiceRegistry.Service** _Where, long _Off)
+	{
+		*(long*)(nint)_Where = *(long*)(nint)_Where + _Off * 16;
+	}
+
+	internal unsafe static Core.KeyMaterial* ReturnApx(Core.KeyMaterial* @object)
+	{
+		return @object;
+	}
+
+	/// <summary>
+	/// The end pointer is first + n * 8. For example, n = 4 gives first + 32. When n is 0, piq is
+	/// not called at all.
+	/// </summary>
+	internal unsafe static void FreeVectorKeBuffer(Core.vector_detail.VectorBlock05* self, Core.hl* ptr, ulong n)
+	{
+		if (n != 0)
+		{
+			long first = *(long*)(nint)self;
+			piq((Core.hl*)first, (Core.hl*)(first + (long)(n * 8)), ptr);
+		}
+	}
+
+	internal unsafe static void MoveHlRange(Core.hl* begin, Core.hl* end, Core.hl* @in)
+	{
+		pif(begin, end, @in);
+	}
+
+	internal unsafe static void CopyServiceValue(Core.ServiceRegistry.Service* @out, Core.ServiceRegistry.Service* @in)
+	{
+		MergeServices(@out, @in);
+	}
+
+	internal unsafe static void ResetService(Core.ServiceRegistry.Service* p)
+	{
+		GetServiceValue(p, 0u);
+	}
+
+	internal unsafe static void AssignServiceCopy(Core.ServiceRegistry.Service* @out, Core.ServiceRegistry.Service* @in)
+	{
+		AssignServices(@out, @in);
+	}
+
+	internal unsafe static Core.ga.referenced_container* ReturnContainerWithAllocFr(std2.cn unused, Core.ga.referenced_container* @object, Core.mpl_v2.fr tag)
+	{
+		return @object;
+	}
+
+	internal unsafe static void ResetHl(Core.hl* p)
+	{
+		GetHlValue(p, 0u);
+	}
+
+	/// <summary>
+	/// self is read as a Service for MergeServices.
+	/// </summary>
+	internal unsafe static void CopyKwToService(Core.detail.RefSlot16E* self, Core.ServiceRegistry.Service* dst)
+	{
+		MergeServices(dst, (Core.ServiceRegistry.Service*)self);
+	}
+
+	internal unsafe static void CopyServiceRangeWithKw(Core.detail.RefSlot16E* self, Core.ServiceRegistry.Service* dst, Core.ServiceRegistry.Service* src)
+	{
+		MergeServices(dst, src);
+	}
+
+	internal unsafe static void NoOpKw(Core.detail.RefSlot16E* self, Core.ServiceRegistry.Service* unused)
+	{
+	}
+
+	internal unsafe static Core.detail.RefSlot16E* AssignKwFromService(Core.detail.RefSlot16E* self, Core.ServiceRegistry.Service* src)
+	{
+		AssignServices((Core.ServiceRegistry.Service*)self, src);
+		return self;
+	}
+
+	internal unsafe static void NoOpApzDestroy(Core.detail.apz* self)
+	{
+	}
+
+	internal unsafe static void NoOpJvDestroy(Core.detail.jv* self)
+	{
+	}
+
+	internal unsafe static Core.CursorSet* ReturnGuWithAlloc(std2.cn unused, Core.CursorSet* @object, Core.mpl_v2.apu tag)
+	{
+		return @object;
+	}
+
+	internal unsafe static Core.IServiceLocator* CastApxToLocator(std2.cn unused, Core.KeyMaterial* @object, Core.mpl_v2.eh tag)
+	{
+		return (Core.IServiceLocator*)@object;
+	}
+
+	internal unsafe static Core.KeyMaterial* ReturnApxWithAlloc(std2.cn unused, Core.KeyMaterial* @object, Core.mpl_v2.apv tag)
+	{
+		return @object;
+	}
+
+	/// <summary>
+	/// The step is 8 bytes per element. For example, _Off = 4 moves 32 bytes forward and _Off = -2
+	/// moves 16 back. There is no bounds check.
+	/// </summary>
+	internal unsafe static void AdvanceHlIt(Core.hl** _Where, long _Off)
+	{
+		*(long*)(nint)_Where = *(long*)(nint)_Where + _Off * 8;
+	}
+
+	internal unsafe static Core.hl* CopyHlRangeOut(Core.hl* begin, Core.hl* end, Core.hl* @out)
+	{
+		return piq(begin, end, @out);
+	}
+
+	internal unsafe static void CopyHlRangeIn(Core.hl* begin, Core.hl* end, Core.hl* @in)
+	{
+		pif(begin, end, @in);
+	}
+
+	internal unsafe static void AssignServiceValue(Core.ServiceRegistry.Service* @out, Core.ServiceRegistry.Service* @in)
+	{
+		AssignServices(@out, @in);
+	}
+
+	internal unsafe static Core.hl* CopyHlRangeOutAlt(Core.hl* begin, Core.hl* end, Core.hl* @out)
+	{
+		return piq(begin, end, @out);
+	}
+
+	internal unsafe static void NoOpKz(Core.detail.RefSlot8D* self, Core.hl* unused)
+	{
+	}
+
+	internal unsafe static Core.hl* CastLaToHl(Core.la* self)
+	{
+		return (Core.hl*)self;
+	}
+
+	internal unsafe static void* CastLaToVoid(Core.la* self)
+	{
+		return self;
+	}
+
+	/// <summary>
+	/// Both slots end up pointing at the same object, and the count is unchanged, because the value
+	/// is attached rather than copied with a count step.
+	/// </summary>
+	internal unsafe static void AssignHlFromIObject(Core.hl* @out, Core.hl* @in)
+	{
+		long iSvcPtr = *(long*)(nint)@in;
+		AttachServiceLocator(@out, hwm, (Core.IServiceLocator*)iSvcPtr);
+	}
+
+	internal unsafe static void AssignHlFromIObjectAlt(Core.hl* @out, Core.hl* @in)
+	{
+		long iSvcPtr = *(long*)(nint)@in;
+		AttachServiceLocator(@out, hwm, (Core.IServiceLocator*)iSvcPtr);
+	}
+
+	internal unsafe static Core.hl* ReturnHl(Core.hl* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static Core.IObject** ReturnIObjectIt(Core.IObject** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void SwapIObjectPointers(Core.IObject** _Left, Core.IObject** _Right)
+	{
+		Core.IObject* previous = (Core.IObject*)(*(long*)(nint)_Left);
+		*(long*)(nint)_Left = *(long*)(nint)_Right;
+		*(long*)(nint)_Right = (long)previous;
+	}
+
+	internal unsafe static void SwapFw(Core.TargetSlot* self, Core.TargetSlot* other)
+	{
+		Core.IObject* previous = (Core.IObject*)(*(long*)(nint)self);
+		*(long*)(nint)self = *(long*)(nint)other;
+		*(long*)(nint)other = (long)previous;
+	}
+
+	/// <summary>
+	/// Only memory_order_seq_cst gives a full fence here; every other order returns without a
+	/// barrier. Interlocked.CompareExchange acts as a full fence in .NET, and swapping 0 for 0
+	/// leaves hwd unchanged whatever it holds.
+	/// </summary>
+	internal static void atomic_thread_fence(std2.memory_order _Order)
+	{
+		if (_Order != 0 && _Order == std2.memory_order.memory_order_seq_cst)
+		{
+			Interlocked.CompareExchange(ref hwd, 0, 0);
+		}
+	}
+
+	internal unsafe static Core.IObject* GetFwValue(Core.TargetSlot* self)
+	{
+		return (Core.IObject*)(*(long*)(nint)self);
+	}
+
+	internal unsafe static Core.TargetSlot* ReturnFw(Core.TargetSlot* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static Core.IObject* ReturnIObjectWithAlloc(std2.cn unused, Core.IObject* @object, Core.mpl_v2.es tag)
+	{
+		return @object;
+	}
+
+	internal unsafe static Core.IObject* ReturnIObject(Core.IObject* @object)
+	{
+		return @object;
+	}
+
+	internal unsafe static Core.TargetSlot* AttachFw(Core.TargetSlot* self, Core.attach_ref_t unused, Core.IObject* p)
+	{
+		*(long*)(nint)self = (long)p;
+		return self;
+	}
+
+	internal unsafe static Core.IObject* ExchangeIObject(Core.IObject** val, Core.IObject* newVal)
+	{
+		long previous = *(long*)(nint)val;
+		*(long*)(nint)val = (long)newVal;
+		return (Core.IObject*)previous;
+	}
+
+	internal unsafe static Core.IObject* ReleaseFwValue(Core.TargetSlot* self)
+	{
+		long value = *(long*)(nint)self;
+		*(long*)(nint)self = 0L;
+		return (Core.IObject*)value;
+	}
+
+	/// <summary>
+	/// This follows the same order as MoveHk: read, zero the source, then write.
+	/// </summary>
+	internal unsafe static Core.TargetSlot* MoveFw(Core.TargetSlot* self, Core.TargetSlot* p)
+	{
+		Core.IObject* value = (Core.IObject*)(*(long*)(nint)p);
+		*(long*)(nint)p = 0L;
+		*(long*)(nint)self = (long)value;
+		return self;
+	}
+
+	internal unsafe static void DestroyExceptionPtr(std2.exception_ptr* self)
+	{
+		__ExceptionPtrDestroy((void*)self);
+	}
+
+	[SpecialName]
+	internal unsafe static std2.exception_ptr* CopyExceptionPtr(std2.exception_ptr* self, std2.exception_ptr* _Rhs)
+	{
+		// The copy goes into self, and self is returned so assignments can be chained.
+		__ExceptionPtrCopy((void*)self, (void*)_Rhs);
+		return self;
+	}
+
+	/// <summary>
+	/// A null parent leaves the iterator holding zero in its first field. Otherwise the iterator
+	/// copies the parent's first pointer-sized field.
+	/// </summary>
+	internal unsafe static void InitIteratorBase(std2._Iterator_base12* self, std2._Container_base12* _Parent)
+	{
+		if (_Parent != null)
+		{
+			*(long*)(nint)self = *(long*)(nint)_Parent;
+		}
+		else
+		{
+			*(long*)(nint)self = 0L;
+		}
+	}
+
+	/// <summary>
+	/// Nothing is copied. self is returned unchanged.
+	/// </summary>
+	[SpecialName]
+	internal unsafe static std2.ara* AssignAra(std2.ara* self, std2.ara* unused)
+	{
+		return self;
+	}
+
+	/// <summary>
+	/// A C# pointer cast never adjusts the address, so each Dispose* helper relies on the
+	/// Core.Exception part sitting at offset 0 of the passed type before lis receives it.
+	/// </summary>
+	internal unsafe static void DisposeRuntimeError(Core.RuntimeError* exception)
+	{
+		lis((Core.Exception*)exception);
+	}
+
+	internal unsafe static void DisposeArd(Core.HandshakeState* exception)
+	{
+		lis((Core.Exception*)exception);
+	}
+
+	internal unsafe static void DisposeCheckFailed(Core.CheckFailedException* exception)
+	{
+		lis((Core.Exception*)exception);
+	}
+
+	internal unsafe static void DisposeAre(Core.ErrorTrace* exception)
+	{
+		lis((Core.Exception*)exception);
+	}
+
+	internal unsafe static void DisposeCheckResultFailed(Core.CheckResultFailedException* exception)
+	{
+		lis((Core.Exception*)exception);
+	}
+
+	internal unsafe static void DisposeArf(Core.DiagnosticLog* exception)
+	{
+		lis((Core.Exception*)exception);
+	}
+
+	internal unsafe static void DisposeBadQueryInterface(Core.BadQueryInterfaceException* exception)
+	{
+		lis((Core.Exception*)exception);
+	}
+
+	internal unsafe static void DisposeArh(Core.SessionCache* exception)
+	{
+		lis((Core.Exception*)exception);
+	}
+
+	/// <summary>
+	/// The count is set to 1 and never copied from the source, so the target of an assignment
+	/// always starts with a count of one.
+	/// </summary>
+	[SpecialName]
+	internal unsafe static Core.detail.RefCounter* AssignRefCounter(Core.detail.RefCounter* self, Core.detail.RefCounter* unused)
+	{
+		*(int*)(nint)self = 1;
+		return self;
+	}
+
+	/// <summary>
+	/// Only the first pointer-sized field is copied. Afterwards both allocators refer to the same
+	/// target.
+	/// </summary>
+	[SpecialName]
+	internal unsafe static Core.detail.polymorphic_allocator_base* AssignAllocatorBase(Core.detail.polymorphic_allocator_base* self, Core.detail.polymorphic_allocator_base* source)
+	{
+		*(long*)(nint)self = *(long*)(nint)source;
+		return self;
+	}
+
+	/// <summary>
+	/// One 32-bit field is copied.
+	/// </summary>
+	[SpecialName]
+	internal unsafe static Core.error_code_t* AssignErrorCode(Core.error_code_t* self, Core.error_code_t* other)
+	{
+		*(int*)(nint)self = *(int*)(nint)other;
+		return self;
+	}
+
+	[SpecialName]
+	internal unsafe static Core.success_code_t* AssignSuccessCode(Core.success_code_t* self, Core.success_code_t* other)
+	{
+		*(int*)(nint)self = *(int*)(nint)other;
+		return self;
+	}
+
+	[SpecialName]
+	internal unsafe static Core.CountFlag4* AssignArk(Core.CountFlag4* self, Core.CountFlag4* other)
+	{
+		*(int*)(nint)self = *(int*)(nint)other;
+		return self;
+	}
+
+	/// <summary>
+	/// The first 32-bit field is read as the type tag.
+	/// </summary>
+	internal unsafe static Core.types.variant_t.valtype_t GetVariantType(Core.types.variant_t* self)
+	{
+		return (Core.types.variant_t.valtype_t)(*(int*)(nint)self);
+	}
+
+	/// <summary>
+	/// This stores the variant's address only. The variant must outlive the visitor.
+	/// </summary>
+	internal unsafe static Core.types.variant_t.init_variant_visitor* InitVariantVisitor(Core.types.variant_t.init_variant_visitor* self, Core.types.variant_t* variant)
+	{
+		*(long*)(nint)self = (long)variant;
+		return self;
+	}
+
+	internal unsafe static void SetSerObjDescriptor(Core.SerObjDescriptor* initVal)
+	{
+		ion = initVal;
+	}
+
+	/// <summary>
+	/// This always returns true, so callers never see a failure from here. The destination is
+	/// passed to pqp before pqq receives both blocks.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool CopyAuvValue(Core.MediaSink* self, void* from, void* to)
+	{
+		pqp((Core.types.NativeBlock38*)to);
+		pqq((Core.types.NativeBlock38*)to, (Core.types.NativeBlock38*)from);
+		return true;
+	}
+
+	internal unsafe static void DestroyAuv(Core.MediaSink* self, void* obj)
+	{
+		ppx((Core.types.NativeBlock38*)obj);
+	}
+
+	/// <summary>
+	/// A null other selects the one-argument ppy overload on obj alone.
+	/// </summary>
+	internal unsafe static void AssignAuv(Core.MediaSink* self, void* obj, void* other)
+	{
+		if (other != null)
+		{
+			ppy((Core.types.NativeBlock38*)obj, (Core.types.NativeBlock38*)other);
+			return;
+		}
+		ppy((Core.types.NativeBlock38*)obj);
+	}
+
+	/// <summary>
+	/// GetSerObjDescriptor returns iom, the slot this method fills, not ion or ioj. All three
+	/// setters are plain static stores with no locking, so a setter must run before any reader on
+	/// another thread.
+	/// </summary>
+	internal unsafe static void SetSecondSerObjDescriptor(Core.SerObjDescriptor* initVal)
+	{
+		iom = initVal;
+	}
+
+	internal unsafe static Core.SerObjDescriptor* GetSerObjDescriptor()
+	{
+		return iom;
+	}
+
+	internal unsafe static void SetThirdSerObjDescriptor(Core.SerObjDescriptor* initVal)
+	{
+		ioj = initVal;
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using Core;
+using Enterprise.AI.Interfaces;
+using Enterprise.Pelnelix.Interfaces.ZufLight;
+
+namespace Enterprise.AI.Interop.ZufLight
+{
+    public class ZufLightStatisticsSender : IZufLightStatisticsSender{
+        private unsafe IServiceLocator* m_serviceLocator;
+
+        public unsafe ZufLightStatisticsSender(IServiceLocatorProvider serviceLocatorProvider)
+        {
+            // The pointer is read once here and never refreshed.
+            m_serviceLocator = (IServiceLocator*)serviceLocatorProvider.GetServiceLocator();
+        }
+
+        /// <summary>
+        /// Stores the enum's low byte in the first byte at a and returns a unchanged. The unchecked
+        /// cast drops values outside the sbyte range, so 200 is stored as -56.
+        /// </summary>
+        private unsafe FlagByte* Convert(FlagByte* a, FailureKind failureKind)
+        {
+            *(sbyte*)(void*)a = (sbyte)failureKind;
+            return a;
+        }
+
+        private unsafe ComponentByte* Convert(ComponentByte* a, FailedComponentId componentId)
+        {
+            *(sbyte*)(void*)a = (sbyte)componentId;
+            return a;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Enterprise.Pelnelix.Interfaces;
+
+/// <summary>
+/// Holds no state; construction does nothing.
+/// </summary>
+public class MemoryLogBufferReader : IMemoryLogBufferReader{
+    public MemoryLogBufferReader()
+    {
+    }
+}

@@ -1,0 +1,1655 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    internal static unsafe Core.SerVectorHelper* NullSerVectorPointer()
+    {
+        return default;
+    }
+
+    internal static uint ZeroUInt()
+    {
+        return default;
+    }
+
+    internal static unsafe Core.SerVectorHelper* NullSerVectorPointerAlt()
+    {
+        return default;
+    }
+
+    internal static uint ZeroUIntAlt()
+    {
+        return default;
+    }
+
+    internal static unsafe ulong* MinPointerByValue(ulong* left, ulong* right)
+    {
+        // Returns the pointer whose target is smaller; on a tie it returns right.
+        return *left >= *right ? right : left;
+    }
+
+    internal static unsafe Core.types.CharBuffer* IdentityFbPointer(Core.types.CharBuffer* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void AssignFbAsRr(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
+    {
+        lnw(((Core.types.rr*)@out), ((Core.types.rr*)@in));
+    }
+
+    internal static unsafe void AssignFbAsRrSecond(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
+    {
+        lnw(((Core.types.rr*)@out), ((Core.types.rr*)@in));
+    }
+
+    internal static unsafe void AssignFbAsRrThird(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
+    {
+        lnw(((Core.types.rr*)@out), ((Core.types.rr*)@in));
+    }
+
+    internal static unsafe void NoOpRefCount(std2._Ref_count_base* refCount)
+    {
+    }
+
+    internal static unsafe Core.ITracer* ReturnTracer(
+        std2.cn tag,
+        Core.ITracer* @object,
+        Core.mpl_v2.em policy)
+    {
+        return @object;
+    }
+
+    internal static unsafe Core.ITracer* PassThroughTracer(Core.ITracer* @object)
+    {
+        return @object;
+    }
+
+    internal static unsafe Core.jk* AttachTracer(
+        Core.jk* holder,
+        Core.attach_ref_t tag,
+        Core.ITracer* p)
+    {
+        *((Core.ITracer**)holder) = p;
+
+        return holder;
+    }
+
+    internal static unsafe Core.ITracer* ExchangeTracer(
+        Core.ITracer** val,
+        Core.ITracer* newVal)
+    {
+        // Reading the old value first keeps it from being lost when the slot is overwritten; the
+        // caller now owns the returned pointer.
+        var oldVal = *val;
+
+        *val = newVal;
+
+        return oldVal;
+    }
+
+    internal static unsafe Core.ITracer* ReleaseTracer(Core.jk* holder)
+    {
+        // Ownership passes to the caller and the holder is left null, so nothing in the holder
+        // releases the tracer again.
+        var rv = *((Core.ITracer**)holder);
+
+        *((Core.ITracer**)holder) = null;
+
+        return rv;
+    }
+
+    internal static unsafe Core.jk* MoveTracer(
+        Core.jk* holder,
+        Core.jk* p)
+    {
+        // The source is cleared before the destination is written, so moving a holder onto itself
+        // leaves it null.
+        var pointer = *((Core.ITracer**)p);
+
+        *((Core.ITracer**)p) = null;
+
+        *((Core.ITracer**)holder) = pointer;
+
+        return holder;
+    }
+
+    internal static unsafe Core.ITracer** TracerSlot(Core.jk* holder)
+    {
+        return (Core.ITracer**)holder;
+    }
+
+    internal static unsafe Core.jk* ClearTracerSlot(Core.jk* holder)
+    {
+        *((Core.ITracer**)holder) = null;
+
+        return holder;
+    }
+
+    internal static unsafe void DisposeGetInterfaceException(Core.GetInterfaceException* exception)
+    {
+        lis(((Core.Exception*)exception));
+    }
+
+    internal static unsafe void DisposePy(Core.SigningKey* exception)
+    {
+        lis(((Core.Exception*)exception));
+    }
+
+    internal static unsafe Core.IAllocator** AllocatorSlot(Core.PointerSlot* slot)
+    {
+        return (Core.IAllocator**)slot;
+    }
+
+    internal static unsafe Core.stream.detail.ds* SetStreamDetailValue(Core.stream.detail.ds* detail, uint value_)
+    {
+        *((uint*)detail) = value_;
+
+        return detail;
+    }
+
+    internal static unsafe Core.types.CharBuffer* ReadStreamPointer(Core.stream.qd* stream)
+    {
+        return *((Core.types.CharBuffer**)stream);
+    }
+
+    internal static unsafe Core.stream.qd* CastToStreamQd(Core.stream.detail.qe* stream)
+    {
+        return (Core.stream.qd*)stream;
+    }
+
+    internal static unsafe Core.stream.qd* InsertFormatId(
+        Core.stream.detail.qe* os,
+        Core.format_iid* value)
+    {
+        return lcz(((Core.stream.qd*)os), value);
+    }
+
+    internal static unsafe Core.format_iid* SetFormatId(
+        Core.format_iid* formatId,
+        uint id)
+    {
+        *((uint*)formatId) = id;
+        return formatId;
+    }
+
+    internal static unsafe void DisposeCreateInstanceException(Core.CreateInstanceException* exception)
+    {
+        lis(((Core.Exception*)exception));
+    }
+
+    internal static unsafe void DisposeQb(Core.CertificateStore* exception)
+    {
+        lis(((Core.Exception*)exception));
+    }
+
+    internal static unsafe void ReleaseObject(sbyte** _Obj)
+    {
+    }
+
+    internal static unsafe std2.qh* IdentityQh(std2.qh* helper)
+    {
+        return helper;
+    }
+
+    internal static unsafe std2.qi._Bxty* IdentityBxty(std2.qi._Bxty* buffer)
+    {
+        return buffer;
+    }
+
+    internal static unsafe void DestroyBxty(std2.qi._Bxty* buffer)
+    {
+    }
+
+    internal static unsafe void DestroyQi(std2.qi* policy)
+    {
+    }
+
+    internal static unsafe void DestroyQj(std2.qj* tag)
+    {
+    }
+
+    internal static unsafe sbyte* MoveMemory(
+        sbyte* _First1,
+        sbyte* _First2,
+        ulong _Count)
+    {
+        // memmove allows the source and destination ranges to overlap.
+        memmove(((void*)_First1), ((void*)_First2), _Count);
+
+        return _First1;
+    }
+
+    internal static unsafe ulong MaxSizeQh(std2.qh* allocator)
+    {
+        return ulong.MaxValue;
+    }
+
+    internal static unsafe std2.qh* CastQjToQh(std2.qj* tag)
+    {
+        return (std2.qh*)tag;
+    }
+
+    internal static unsafe std2.qh* CastGeToQh(std2.ge* check)
+    {
+        return (std2.qh*)check;
+    }
+
+    internal static unsafe ulong MaxSizeGe(std2.ge* check)
+    {
+        // This limit is long.MaxValue, so a size that fits here also fits in a signed 64-bit
+        // value.
+        return 9223372036854775807UL;
+    }
+
+    internal static unsafe std2.qh* CastQjToQhView(std2.qj* tag)
+    {
+        return (std2.qh*)tag;
+    }
+
+    internal static unsafe std2.qh* CastGeToQhView(std2.ge* check)
+    {
+        return (std2.qh*)check;
+    }
+
+    internal static ulong IdentityCount(ulong _Count)
+    {
+        return _Count;
+    }
+
+    internal static unsafe sbyte* AllocateBytes(
+        std2.qh* allocator,
+        ulong _Count)
+    {
+        void* memory = default;
+
+        // Requests of 4096 bytes or more go through lfd and smaller ones through AllocateMemory; a
+        // zero count returns null and allocates nothing. The caller must free with the routine
+        // that matches the size it passed.
+        if (_Count >= 0x1000)
+        {
+            memory = lfd(_Count);
+        }
+        else
+        {
+            if (_Count != 0)
+            {
+                memory = AllocateMemory(_Count);
+            }
+            else
+            {
+                memory = null;
+            }
+        }
+
+        return (sbyte*)memory;
+    }
+
+    internal static unsafe void CopyByte(sbyte* _Left, sbyte* _Right)
+    {
+        *_Left = *_Right;
+    }
+
+    internal static unsafe sbyte** IdentityBytePtr(sbyte** _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe sbyte** IdentityBytePtrArg(sbyte** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void CopyBytePtr(
+        sbyte** _Obj,
+        sbyte** source)
+    {
+        *_Obj = *source;
+    }
+
+    internal static ulong IdentityLength(ulong _Len)
+    {
+        return _Len;
+    }
+
+    internal static unsafe ulong* MaxPointer(
+        ulong* _Left,
+        ulong* _Right)
+    {
+        // On a tie this returns _Left.
+        return *_Left >= *_Right ? _Left : _Right;
+    }
+
+    internal static unsafe ulong* MinPointer(
+        ulong* _Left,
+        ulong* _Right)
+    {
+        // On a tie this returns _Left.
+        return *_Right >= *_Left ? _Left : _Right;
+    }
+
+    internal static long MaxLong()
+    {
+        return long.MaxValue;
+    }
+
+    internal static unsafe void* AllocateRaw(ulong _Bytes)
+    {
+        return AllocateMemory(_Bytes);
+    }
+
+    internal static unsafe void* AllocateOrHeap(ulong _Bytes)
+    {
+        // Same split as AllocateBytes: 4096 or more uses lfd, 1 to 4095 uses AllocateMemory, zero
+        // returns null.
+        if (_Bytes >= 0x1000)
+        {
+            return lfd(_Bytes);
+        }
+        else
+        {
+            if (_Bytes != 0)
+            {
+                return AllocateMemory(_Bytes);
+            }
+            else
+            {
+                return null;
+            }
+        }
+    }
+
+    internal static unsafe Core.qw* IdentityQw(
+        Core.qw* holder,
+        Core.IServiceLocator* locator)
+    {
+        return holder;
+    }
+
+    internal static unsafe Core.hl* AttachServiceLocator(
+        Core.hl* holder,
+        Core.attach_ref_t tag,
+        Core.IServiceLocator* p)
+    {
+        *((Core.IServiceLocator**)holder) = p;
+
+        return holder;
+    }
+
+    internal static unsafe Core.IServiceLocator* ExchangeServiceLocator(
+        Core.IServiceLocator** val,
+        Core.IServiceLocator* newVal)
+    {
+        var oldVal = *val;
+
+        *val = newVal;
+
+        return oldVal;
+    }
+
+    internal static unsafe Core.IServiceLocator* ReleaseServiceLocator(Core.hl* holder)
+    {
+        // Ownership passes to the caller and the holder is left null.
+        var rv = *((Core.IServiceLocator**)holder);
+
+        *((Core.IServiceLocator**)holder) = null;
+
+        return rv;
+    }
+
+    internal static unsafe Core.hl* MoveServiceLocator(
+        Core.hl* holder,
+        Core.hl* p)
+    {
+        // Same order as MoveTracer: a self-move leaves the holder null.
+        var pointer = *((Core.IServiceLocator**)p);
+
+        *((Core.IServiceLocator**)p) = null;
+
+        *((Core.IServiceLocator**)holder) = pointer;
+
+        return holder;
+    }
+
+    internal static unsafe Core.hl* IdentityHl(Core.hl* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe sbyte* IdentityBytePointer(sbyte* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void SwapBytes(sbyte* _Left, sbyte* _Right)
+    {
+        var oldValue = *_Left;
+
+        *_Left = *_Right;
+        *_Right = oldValue;
+    }
+
+    internal static unsafe void DisposeFakeProxy(std2._Fake_proxy_ptr_impl* proxy)
+    {
+    }
+
+    internal static unsafe std2._Fake_proxy_ptr_impl* InitFakeProxy(
+        std2._Fake_proxy_ptr_impl* proxy,
+        std2._Fake_allocator* allocator,
+        std2._Container_base0* container)
+    {
+        return proxy;
+    }
+
+    internal static unsafe void DisposeIteratorBase(
+        std2._Iterator_base0* iterator,
+        void* container)
+    {
+    }
+
+    internal static unsafe void DisposeSystemException(Core.SystemException* exception)
+    {
+        lis(((Core.Exception*)exception));
+    }
+
+    internal static unsafe Core.stream.detail.dp* SetStreamDetailDp(
+        Core.stream.detail.dp* detail,
+        int value_)
+    {
+        *((int*)detail) = value_;
+
+        return detail;
+    }
+
+    internal static unsafe void SetFormatWidth(
+        Core.stream.format_options_t* options,
+        int w)
+    {
+        *((int*)options) = w;
+    }
+
+    internal static unsafe Core.stream.fill* SetFillChar(
+        Core.stream.fill* fill,
+        uint ch)
+    {
+        *((uint*)fill) = ch;
+        return fill;
+    }
+
+    internal static unsafe Core.stream.width* SetWidth(
+        Core.stream.width* width,
+        int n)
+    {
+        *((int*)width) = n;
+        return width;
+    }
+
+    internal static unsafe Core.types.CharBuffer* IdentityStream(Core.types.CharBuffer* stream)
+    {
+        return stream;
+    }
+
+    internal static unsafe int GetFormatWidth(Core.stream.format_options_t* options)
+    {
+        return *((int*)options);
+    }
+
+    internal static unsafe Core.types.CharBuffer* WriteChars(
+        Core.types.CharBuffer* buffer,
+        char* first,
+        char* last)
+    {
+        var tag = default(std2.forward_iterator_tag);
+
+        lhm(buffer, first, last, tag);
+
+        return buffer;
+    }
+
+    internal static unsafe ulong WriteNarrow(
+        Core.types.CharBuffer* stream,
+        sbyte* str,
+        ulong n)
+    {
+        var policy = default(Core.mpl_v2.ek);
+
+        var rv = lht(stream, str, n, policy);
+
+        return rv;
+    }
+
+    internal static unsafe ulong CopyCodePoint(
+        uint* src_begin,
+        uint* src_end,
+        uint* dst)
+    {
+        *dst = *src_begin;
+
+        // Exactly one code point is copied, whatever the range; src_end is not read.
+        return 1;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool TryWriteWideChar(
+        uint* @in,
+        char* @out)
+    {
+        var wch = *@in;
+
+        // Only values that fit in one UTF-16 unit are written; larger code points return false and
+        // leave the output untouched.
+        if (wch > 0xFFFF)
+        {
+            return false;
+        }
+
+        lmu(wch, @out);
+
+        return true;
+    }
+
+    internal static unsafe ulong WriteFillChar(
+        Core.types.CharBuffer* stream,
+        ulong n,
+        uint ch)
+    {
+        var policy = default(Core.mpl_v2.ek);
+
+        var rv = lhx(stream, n, ch, policy);
+
+        return rv;
+    }
+
+    internal static unsafe ulong WriteWithOptions(
+        Core.types.CharBuffer* os,
+        Core.stream.format_options_t* options,
+        sbyte* str)
+    {
+        var rv = lib(os, options, str);
+
+        return rv;
+    }
+
+    internal static unsafe sbyte* ReadRnPointer(Core.stream.rn* stream)
+    {
+        var pBuff = (sbyte*)(*(Core.types.CharBuffer**)stream);
+
+        return pBuff;
+    }
+
+    internal static int PELNELIX_GET_RESULT_FACILITY(int res)
+    {
+        // Bits 16 to 30 of the result hold the facility; the sign bit is masked out. For example,
+        // 0x80070005 gives 7.
+        return (res >> 16) & 0x7FFF;
+    }
+
+    internal static unsafe void DisposeQx(Core.NonceTracker* exception)
+    {
+        lis(((Core.Exception*)exception));
+    }
+
+    internal static unsafe void DisposeResultCodeException(Core.ResultCodeException* exception)
+    {
+        lis(((Core.Exception*)exception));
+    }
+
+    internal static unsafe void DisposeQy(Core.RecordLayer* exception)
+    {
+        lis(((Core.Exception*)exception));
+    }
+
+    internal static unsafe Core.IServiceLocator* GetServiceLocator(Core.hl* holder)
+    {
+        var rv = *((Core.IServiceLocator**)holder);
+
+        return rv;
+    }
+
+    internal static unsafe void* PlaceAt(ulong _Size, void* _Where)
+    {
+        return _Where;
+    }
+
+    internal static unsafe Core.abi_v1_allocator* AssignAllocator(
+        Core.abi_v1_allocator* target,
+        Core.abi_v1_allocator* source)
+    {
+        ljb(((Core.PointerSlot*)target), ((Core.PointerSlot*)source));
+
+        return target;
+    }
+
+    internal static unsafe Core.types.CharBuffer* MoveFb(
+        Core.types.CharBuffer* buffer,
+        Core.types.CharBuffer* other)
+    {
+        var result = lje(buffer, other);
+
+        return result;
+    }
+
+    internal static unsafe ulong MaxSizeRx(Core.types.SequenceBase* sequence)
+    {
+        return ulong.MaxValue;
+    }
+
+    internal static unsafe void DestroyRw(Core.types.NativeBlock52* block)
+    {
+    }
+
+    internal static unsafe Core.types.NativeBlock12* CastRwToRy(Core.types.NativeBlock52* block)
+    {
+        return (Core.types.NativeBlock12*)block;
+    }
+
+    internal static unsafe Core.types.NativeBlock12* CastRwToRyView(Core.types.NativeBlock52* block)
+    {
+        return (Core.types.NativeBlock12*)block;
+    }
+
+    internal static void NoOp()
+    {
+    }
+
+    internal static unsafe void DestroySe(Core.types.Container* container)
+    {
+    }
+
+    internal static unsafe char* ReadCharPointer(Core.types.sf* view)
+    {
+        return *((char**)view);
+    }
+
+    internal static unsafe char* ReadCharPointerC(Core.types.sf* c)
+    {
+        return *((char**)c);
+    }
+
+    internal static unsafe char* ReadCharPointerR(Core.types.sf* r)
+    {
+        return *((char**)r);
+    }
+
+    internal static unsafe ulong MaxSizeSe(Core.types.Container* container)
+    {
+        // One below ulong.MaxValue, so the largest size never equals ulong.MaxValue.
+        return 18446744073709551614UL;
+    }
+
+    internal static unsafe void SetByte(sbyte* c, sbyte d)
+    {
+        *c = d;
+    }
+
+    internal static unsafe void ZeroFill(Core.types.Container* container, ulong n)
+    {
+        // This fills n bytes with zero.
+        llg(container, n, 0);
+    }
+
+    internal static unsafe Core.types.sc* CastSeToSc(Core.types.Container* container)
+    {
+        return (Core.types.sc*)container;
+    }
+
+    internal static unsafe sbyte* ReadSeBytes(Core.types.Container* container)
+    {
+        return *((sbyte**)container);
+    }
+
+    internal static unsafe char* ReadFbChars(Core.types.CharBuffer* buffer)
+    {
+        return *((char**)buffer);
+    }
+
+    internal static unsafe char* ReadFbCharsC(Core.types.CharBuffer* c)
+    {
+        return *((char**)c);
+    }
+
+    internal static unsafe char* ReadFbCharsR(Core.types.CharBuffer* r)
+    {
+        return *((char**)r);
+    }
+
+    internal static unsafe char* ReadFbCharsS(Core.types.CharBuffer* r)
+    {
+        return *((char**)r);
+    }
+
+    internal static unsafe char* ReadCharAt(
+        Core.el tag,
+        char** it)
+    {
+        return *it;
+    }
+
+    internal static unsafe sbyte* ReadSmBytes(Core.types.sm* view)
+    {
+        return *((sbyte**)view);
+    }
+
+    internal static unsafe sbyte* ReadSmBytesC(Core.types.sm* c)
+    {
+        return *((sbyte**)c);
+    }
+
+    internal static unsafe sbyte* ReadSmBytesR(Core.types.sm* r)
+    {
+        return *((sbyte**)r);
+    }
+
+    /// <summary>
+    /// Code points up to 0xFFFF take one UTF-16 unit and those up to 0x10FFFF take a surrogate
+    /// pair; larger values give 0. For example, 0x1F600 gives 2.
+    /// </summary>
+    internal static ulong CodePointUtf16Length(uint wc)
+    {
+        if (wc <= 0xFFFF)
+        {
+            return 1;
+        }
+
+        if (wc <= 0x10FFFF)
+        {
+            return 2;
+        }
+
+        return 0;
+    }
+
+    internal static unsafe void FillFb(Core.types.CharBuffer* buffer, ulong n)
+    {
+        // This fills n chars with '\0'.
+        lms(buffer, n, '\0');
+    }
+
+    internal static unsafe char* ReadFbCharsView(Core.types.CharBuffer* buffer)
+    {
+        return *((char**)buffer);
+    }
+
+    internal static unsafe sbyte* IdentityBytePointerA(sbyte* value)
+    {
+        return value;
+    }
+
+    internal static unsafe sbyte* ReadBytePointer(sbyte** p)
+    {
+        return *p;
+    }
+
+    internal static unsafe sbyte* ReadBytePointerR(sbyte** r)
+    {
+        return *r;
+    }
+
+    internal static unsafe sbyte* ReadBytePointerS(sbyte** r)
+    {
+        return *r;
+    }
+
+    internal static unsafe sbyte* ReadByteAt(
+        Core.el tag,
+        sbyte** it)
+    {
+        return *it;
+    }
+
+    internal static unsafe int WriteBytesTo(
+        sbyte** @in,
+        Core.types.CharBuffer* @out,
+        ulong outOffset)
+    {
+        var rv = lnj(@in, @out, outOffset);
+
+        return rv;
+    }
+
+    internal static unsafe Core.types.CharBuffer* WriteWideString(
+        Core.types.CharBuffer* buffer,
+        char* s)
+    {
+        // The length comes from lpk on s, so s must be null-terminated.
+        lrs(buffer, s, lpk(s));
+
+        return buffer;
+    }
+
+    internal static void AssertExpression([MarshalAs(UnmanagedType.U1)] bool expressionResult)
+    {
+    }
+
+    internal static unsafe Core.types.rr* IdentityRr(Core.types.rr* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe Core.types.CharBuffer* AssignFbThenReturn(
+        Core.types.CharBuffer* buffer,
+        Core.types.CharBuffer* other)
+    {
+        lnw(((Core.types.rr*)buffer), ((Core.types.rr*)other));
+
+        return buffer;
+    }
+
+    internal static unsafe Core.types.sc* CastSeToScView(Core.types.Container* container)
+    {
+        return (Core.types.sc*)container;
+    }
+
+    internal static unsafe sbyte* ReadSeBytesAlt(Core.types.Container* container)
+    {
+        var strPtr = *((sbyte**)container);
+
+        return strPtr;
+    }
+
+    internal static unsafe int TraceHeader(
+        Core.ITracer* tracer,
+        sbyte* traceHeader)
+    {
+        // Trace level 300 is fixed for every header written through here.
+        var r = lbd(tracer, ((Core.ITracer.TraceLevel)300), traceHeader);
+
+        return r;
+    }
+
+    internal static unsafe ulong TraceBufferSize(Core.detail.TraceBufferHolder* holder)
+    {
+        // The trace buffer size is fixed at 512 for every holder.
+        return 512UL;
+    }
+
+    internal static unsafe Core.detail.TraceStreamProxy* AttachTraceBuffer(
+        Core.detail.TraceStreamProxy* proxy,
+        Core.detail.TraceBufferHolder* holder)
+    {
+        loi(((Core.detail.TraceStream2*)proxy), holder);
+
+        return proxy;
+    }
+
+    internal static unsafe Core.detail.TraceStream2* CastToTraceStream(Core.detail.TraceStreamProxy* proxy)
+    {
+        return (Core.detail.TraceStream2*)proxy;
+    }
+
+    internal static unsafe void WriteTraceNarrow(
+        Core.detail.TraceStream2* os,
+        sbyte* str,
+        ulong n)
+    {
+        lol(os, default, 0UL, str, n);
+    }
+
+    /// <summary>
+    /// UTF-8 byte counts by range: up to 0x7F is 1, up to 0x7FF is 2, up to 0xFFFF is 3, up to
+    /// 0x10FFFF is 4. For example, 0x20AC gives 3.
+    /// </summary>
+    internal static ulong Utf8LengthOfCodePoint(uint wc)
+    {
+        if (wc <= 0x7F)
+        {
+            return 1;
+        }
+
+        if (wc <= 0x7FF)
+        {
+            return 2;
+        }
+
+        if (wc <= 0xFFFF)
+        {
+            return 3;
+        }
+
+        if (wc <= 0x10FFFF)
+        {
+            return 4;
+        }
+
+        // Unlike Utf8LengthOfSource, out-of-range values give 0 here, so callers can tell them
+        // apart from a valid length.
+        return 0;
+    }
+
+    internal static ulong Utf8LengthOfSource(uint src)
+    {
+        if (src <= 0x7F)
+        {
+            return 1;
+        }
+        else if (src <= 0x7FF)
+        {
+            return 2;
+        }
+        else if (src <= 0xFFFF)
+        {
+            return 3;
+        }
+        else if (src <= 0x10FFFF)
+        {
+            return 4;
+        }
+        else
+        {
+            // Values above 0x10FFFF count as 1 byte, which matches the single replacement byte
+            // that WriteCodePointUtf8 writes for them.
+            return 1;
+        }
+    }
+
+    internal static unsafe ulong WriteCodePointUtf8(
+        uint src,
+        sbyte* dst)
+    {
+        var size = loy(src, dst);
+
+        // If loy writes nothing for the code point, 0x3F is written instead, so the result is
+        // never zero and a bad code point takes one output byte.
+        if (size == 0)
+        {
+            size = loy(0x3F, dst);
+        }
+
+        return size;
+    }
+
+    internal static unsafe void WriteTraceWide(
+        Core.detail.TraceStream2* os,
+        char* str,
+        ulong n)
+    {
+        lpi(os, default, 0UL, str, n);
+    }
+
+    internal static unsafe Core.detail.TraceStream2* SubmitTraceStream(
+        Core.detail.TraceSubmitter* submitter,
+        Core.detail.TraceStream2* traceStream)
+    {
+        lpm(traceStream);
+
+        return traceStream;
+    }
+
+    internal static unsafe Core.detail.TraceFinalizer_Ignore* IdentityTraceFinalizer(
+        Core.detail.TraceFinalizer_Ignore* finalizer,
+        Core.detail.TraceLevelTester* tester,
+        sbyte* file,
+        int line)
+    {
+        return finalizer;
+    }
+
+    internal static unsafe Core.ITracer* ReadTracer(Core.jk* holder)
+    {
+        var rv = *((Core.ITracer**)holder);
+
+        return rv;
+    }
+
+    internal static unsafe Core.ITracer* ReadProviderTracer(Core.TracerProvider* provider)
+    {
+        var rv = *((Core.ITracer**)provider);
+
+        return rv;
+    }
+
+    internal static unsafe Core.IServiceLocator* ReadServiceLocator(Core.hl* holder)
+    {
+        var rv = *((Core.IServiceLocator**)holder);
+
+        return rv;
+    }
+
+    internal static unsafe Core.IAllocator* ReadAllocator(Core.PointerSlot* slot)
+    {
+        var rv = *((Core.IAllocator**)slot);
+
+        return rv;
+    }
+
+    internal static unsafe Core.abi_v1_allocator* AssignAllocatorView(
+        Core.abi_v1_allocator* target,
+        Core.abi_v1_allocator* source)
+    {
+        MoveAllocator(((Core.PointerSlot*)target), ((Core.PointerSlot*)source));
+
+        return target;
+    }
+
+    internal static unsafe Core.IAllocator** IdentityAllocatorSlot(Core.IAllocator** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void SwapAllocatorSlots(
+        Core.IAllocator** _Left,
+        Core.IAllocator** _Right)
+    {
+        var tmp = *_Left;
+
+        *_Left = *_Right;
+        *_Right = tmp;
+    }
+
+    internal static unsafe void SwapAllocators(
+        Core.PointerSlot* slot,
+        Core.PointerSlot* other)
+    {
+        var _ptr = *((Core.IAllocator**)slot);
+
+        *((Core.IAllocator**)slot) = *((Core.IAllocator**)other);
+        *((Core.IAllocator**)other) = _ptr;
+    }
+
+    internal static unsafe Core.PointerSlot* AttachAllocator(
+        Core.PointerSlot* slot,
+        Core.attach_ref_t tag,
+        Core.IAllocator* p)
+    {
+        *((Core.IAllocator**)slot) = p;
+
+        return slot;
+    }
+
+    internal static unsafe Core.IAllocator* ExchangeAllocator(
+        Core.IAllocator** val,
+        Core.IAllocator* newVal)
+    {
+        var oldVal = *val;
+
+        *val = newVal;
+
+        return oldVal;
+    }
+
+    internal static unsafe Core.IAllocator* ReleaseAllocator(Core.PointerSlot* slot)
+    {
+        // Ownership passes to the caller and the slot is left null.
+        var rv = *((Core.IAllocator**)slot);
+
+        *((Core.IAllocator**)slot) = null;
+
+        return rv;
+    }
+
+    internal static unsafe Core.PointerSlot* MoveAllocator(
+        Core.PointerSlot* slot,
+        Core.PointerSlot* p)
+    {
+        // Same order as MoveTracer: a self-move leaves the slot null.
+        var pointer = *((Core.IAllocator**)p);
+
+        *((Core.IAllocator**)p) = null;
+
+        *((Core.IAllocator**)slot) = pointer;
+
+        return slot;
+    }
+
+    internal static unsafe Core.PointerSlot* IdentityJj(Core.PointerSlot* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe Core.abi_v1_allocator* IdentityAbiAllocator(Core.abi_v1_allocator* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe ulong* IdentityUlongPointer(ulong* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void SwapUlongs(
+        ulong* _Left,
+        ulong* _Right)
+    {
+        var _Tmp = *_Left;
+
+        *_Left = *_Right;
+
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe char* IdentityCharPointer(char* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void SwapChars(
+        char* _Left,
+        char* _Right)
+    {
+        var _Tmp = *_Left;
+
+        *_Left = *_Right;
+
+        *_Right = _Tmp;
+    }
+
+    internal static unsafe sbyte* IdentityBytePointerP(sbyte* _Ptr)
+    {
+        return _Ptr;
+    }
+
+    internal static unsafe void DisposeContainerBase(std2._Container_base0* container)
+    {
+    }
+
+    internal static unsafe ulong MaxSizeFb(Core.types.CharBuffer* buffer)
+    {
+        return 9223372036854775807UL;
+    }
+
+    internal static unsafe ulong* MaxPointerByValue(ulong* left, ulong* right)
+    {
+        // On a tie this returns right.
+        return *right >= *left ? right : left;
+    }
+
+    internal static unsafe void* HeapAllocateFlags(
+        void* heap,
+        ulong size,
+        uint flags)
+    {
+        return HeapAlloc(heap, flags, size);
+    }
+
+    internal static unsafe void* HeapAllocateDefault(ulong size)
+    {
+        return HeapAlloc(GetProcessHeap(), 0, size);
+    }
+
+    internal static unsafe void* HeapAllocateAligned(
+        ulong bytes,
+        ulong alignment)
+    {
+        // The alignment is not used; the block gets only the process heap's default alignment.
+        return HeapAlloc(GetProcessHeap(), 0, bytes);
+    }
+
+    internal static unsafe char* CopyChars(
+        char* s,
+        char* p,
+        ulong n)
+    {
+        // n counts UTF-16 units, so the byte count is doubled; 5 chars move 10 bytes. memmove
+        // allows the ranges to overlap.
+        memmove(((void*)s), ((void*)p), n * 2);
+
+        return s;
+    }
+
+    internal static unsafe Core.types.td* CastFbToTd(Core.types.CharBuffer* buffer)
+    {
+        return (Core.types.td*)buffer;
+    }
+
+    internal static unsafe char* ReadFbCharPointer(Core.types.CharBuffer* buffer)
+    {
+        return *((char**)buffer);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool PELNELIX_SUCCEEDED(int res)
+    {
+        // A result is a success when it is non-negative, so any value with the sign bit set counts
+        // as a failure.
+        return res >= 0;
+    }
+
+    internal static unsafe Core.IServiceLocator* ReturnServiceLocator(
+        std2.cn tag,
+        Core.IServiceLocator* @object,
+        Core.mpl_v2.eh policy)
+    {
+        return @object;
+    }
+
+    internal static unsafe Core.IServiceLocator* IdentityServiceLocator(Core.IServiceLocator* @object)
+    {
+        return @object;
+    }
+
+    internal static unsafe Core.hl* AttachServiceLocatorDefault(
+        Core.hl* holder,
+        Core.IServiceLocator* p)
+    {
+        AttachServiceLocator(holder, bwe, p);
+
+        return holder;
+    }
+
+    internal static unsafe Core.IObject* IdentityObject(Core.IObject* val)
+    {
+        return val;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool PELNELIX_FAILED(int res)
+    {
+        return res < 0;
+    }
+
+    internal static unsafe void ProcessResultCodeException(
+        Core.detail.VoidExceptionProcessor* processor,
+        Core.ResultCodeException* exception)
+    {
+    }
+
+    internal static unsafe void ProcessException(
+        Core.detail.VoidExceptionProcessor* processor,
+        Core.Exception* exception)
+    {
+    }
+
+    internal static unsafe void ProcessBadAlloc(
+        Core.detail.VoidExceptionProcessor* processor,
+        std2.bad_alloc* exception)
+    {
+    }
+
+    internal static unsafe void ProcessLengthError(
+        Core.detail.VoidExceptionProcessor* processor,
+        std2.length_error* exception)
+    {
+    }
+
+    internal static unsafe void ProcessStdException(
+        Core.detail.VoidExceptionProcessor* processor,
+        std2.exception* exception)
+    {
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IdentityBool([MarshalAs(UnmanagedType.U1)] bool value)
+    {
+        return value;
+    }
+
+    internal static unsafe void* CastTgToVoid(Core.types.tg* value)
+    {
+        var _ptr = (void*)(value);
+
+        return _ptr;
+    }
+
+    internal static unsafe Core.IAllocator* ReadAllocatorA(Core.PointerSlot* slot)
+    {
+        var allocator = *((Core.IAllocator**)slot);
+
+        return allocator;
+    }
+
+    internal static unsafe Core.IAllocator* ReadAllocatorB(Core.PointerSlot* slot)
+    {
+        var allocator = *((Core.IAllocator**)slot);
+
+        return allocator;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HeapFreeFlags(
+        void* heap,
+        void* ptr,
+        uint flags)
+    {
+        return HeapFree(heap, flags, ptr) != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HeapFreeDefault(void* ptr)
+    {
+        return HeapFree(GetProcessHeap(), 0, ptr) != 0;
+    }
+
+    internal static unsafe void HeapFreeAligned(
+        void* ptr,
+        ulong bytes,
+        ulong alignment)
+    {
+        // The HeapFree result is discarded here, unlike HeapFreeDefault, which returns it.
+        HeapFree(GetProcessHeap(), 0, ptr);
+    }
+
+    internal static unsafe Core.IAllocator* ReturnAllocator(
+        std2.cn tag,
+        Core.IAllocator* @object,
+        Core.mpl_v2.ei policy)
+    {
+        return @object;
+    }
+
+    internal static unsafe Core.IAllocator* IdentityAllocator(Core.IAllocator* @object)
+    {
+        return @object;
+    }
+
+    internal static unsafe Core.IAllocator* ReadAllocatorC(Core.PointerSlot* slot)
+    {
+        var rv = *((Core.IAllocator**)slot);
+
+        return rv;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe Core.PointerSlot* AssignAllocatorFromJj(
+        Core.PointerSlot* slot,
+        Core.PointerSlot* p)
+    {
+        // The source keeps its pointer, so both slots refer to the same allocator after this call.
+        var allocator = *((Core.IAllocator**)p);
+
+        AttachAllocator(slot, bwe, allocator);
+
+        return slot;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe Core.abi_v1_allocator* AssignAbiAllocator(
+        Core.abi_v1_allocator* target,
+        Core.abi_v1_allocator* source)
+    {
+        // The source keeps its pointer, so both allocators refer to the same instance after this
+        // call.
+        var allocator = *((Core.IAllocator**)source);
+
+        AttachAllocator(((Core.PointerSlot*)target), bwe, allocator);
+
+        return target;
+    }
+
+    internal static unsafe void* CastTgToVoidView(Core.types.tg* value)
+    {
+        var rv = (void*)(value);
+
+        return rv;
+    }
+
+    internal static unsafe Core.PointerSlot* ClearJj(Core.PointerSlot* slot)
+    {
+        *((Core.IAllocator**)slot) = null;
+
+        return slot;
+    }
+
+    internal static void NoOpSecond()
+    {
+    }
+
+    internal static unsafe void NoOpFb(Core.types.CharBuffer* buffer)
+    {
+    }
+
+    internal static unsafe Core.types.td* CastFbToTdView(Core.types.CharBuffer* buffer)
+    {
+        return (Core.types.td*)buffer;
+    }
+
+    internal static unsafe void SetChar(char* c, char d)
+    {
+        *c = d;
+    }
+
+    internal static unsafe int ReturnSegmentChangeError(
+        cytazo.IDiscoveryEvent* discoveryEvent,
+        Core.types.Container* oldSegment,
+        Core.types.Container* newSegment)
+    {
+        // This always reports the same negative code, so PELNELIX_FAILED is true for every segment
+        // change passed through here.
+        return -2147483581;
+    }
+
+    internal static unsafe cytazo.IDiscoveryEvent* IdentityDiscoveryEvent(cytazo.IDiscoveryEvent* discoveryEvent)
+    {
+        return discoveryEvent;
+    }
+
+    internal static unsafe Core.IEvents* IdentityEvents(Core.IEvents* events)
+    {
+        return events;
+    }
+
+    internal static unsafe void DisposeSegmentInfo(cytazo.SegmentInfo* segmentInfo)
+    {
+        lkl(((Core.types.Container*)segmentInfo));
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe Enterprise.AI.Interfaces.ICytazoStateChangeHandler GetStateChangeHandler(msclr.tl* holder)
+    {
+        // The holder stores a GCHandle as a raw 64-bit value; it must have been set by
+        // AllocateStateChangeHandle and not yet freed, or the GCHandle conversion throws.
+        var handle = new System.IntPtr(*(long*)holder);
+
+        // Target is null until SetStateChangeHandler stores a handler, so callers get null rather
+        // than an exception in that window.
+        var target = ((System.Runtime.InteropServices.GCHandle)(handle)).Target;
+
+        return (Enterprise.AI.Interfaces.ICytazoStateChangeHandler)(target);
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static unsafe msclr.tl* SetStateChangeHandler(
+        msclr.tl* holder,
+        Enterprise.AI.Interfaces.ICytazoStateChangeHandler t)
+    {
+        var handle = new System.IntPtr(*(long*)holder);
+
+        var gcHandle = (System.Runtime.InteropServices.GCHandle)(handle);
+
+        // Only the handle's target changes; the handle value in the holder stays the same, so
+        // native code keeping the holder sees the new handler at once.
+        gcHandle.Target = ((System.Object)(t));
+
+        return holder;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void FreeStateChangeHandle(msclr.tl* holder)
+    {
+        var handle = new System.IntPtr(*(long*)holder);
+
+        var gcHandle = (System.Runtime.InteropServices.GCHandle)(handle);
+
+        // Free must run exactly once per allocated handle; a second call on the same value throws
+        // because the handle is no longer allocated.
+        gcHandle.Free();
+
+        *((long*)holder) = 0;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe msclr.tl* AllocateStateChangeHandle(msclr.tl* holder)
+    {
+        // The handle is allocated with a null target so the holder is valid before any handler
+        // exists; it keeps the handler reachable for the GC until FreeStateChangeHandle runs.
+        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((System.Object)(null));
+
+        *((IntPtr*)holder) = handle;
+
+        return holder;
+    }
+
+    internal static unsafe Core.WriteBuffer* InitTkServiceLocator(
+        Core.WriteBuffer* buffer,
+        Core.IServiceLocator* sl)
+    {
+        AttachServiceLocator(((Core.hl*)buffer), djy, sl);
+
+        return buffer;
+    }
+
+    internal static unsafe cytazo.SegmentInfo* CastTnToSegmentInfo(Core.tn* value)
+    {
+        return (cytazo.SegmentInfo*)value;
+    }
+
+    internal static unsafe cytazo.SegmentInfo* CastTpToSegmentInfo(Core.tp* value)
+    {
+        return (cytazo.SegmentInfo*)value;
+    }
+
+    internal static unsafe void* CastTpToVoid(Core.tp* value)
+    {
+        var pointer = (void*)(value);
+
+        return pointer;
+    }
+
+    internal static unsafe void ThrowIfNull(
+        sbyte* condition,
+        sbyte* message)
+    {
+        if (condition == null)
+        {
+            // Only a null condition throws; message must point to a null-terminated string,
+            // because it is read when building the exception text.
+            throw new System.ArgumentException(new string(message));
+        }
+    }
+
+    internal static unsafe Core.DirectServiceStrategy* InitDirectServiceStrategy(
+        Core.DirectServiceStrategy* strategy,
+        Core.IServiceLocator* pLocator)
+    {
+        AttachServiceLocator(((Core.hl*)strategy), djy, pLocator);
+
+        return strategy;
+    }
+
+    internal static unsafe sbyte* CopyBytes(
+        sbyte* s,
+        sbyte* p,
+        ulong n)
+    {
+        memmove(((void*)s), ((void*)p), n);
+
+        return s;
+    }
+
+    internal static unsafe int CheckFeaturePermission(
+        Enterprise.AI.Interop.CytazoPermissionChecker* checker,
+        uint featureId,
+        uint subFeatureId)
+    {
+        // Every feature and sub-feature returns 0, which PELNELIX_SUCCEEDED treats as success.
+        return 0;
+    }
+
+    internal static unsafe cytazo.requirements.IPermissionsChecker* IdentityPermissionsChecker(cytazo.requirements.IPermissionsChecker* checker)
+    {
+        return checker;
+    }
+
+    internal static unsafe pelnelix.sensitive_data.Ciphertext* DisposeCiphertext(pelnelix.sensitive_data.Ciphertext* ciphertext)
+    {
+        ljw(((Core.types.NativeBlock52*)ciphertext));
+
+        return ciphertext;
+    }
+
+    internal static unsafe pelnelix.sensitive_data.Ciphertext* AssignCiphertext(
+        pelnelix.sensitive_data.Ciphertext* ciphertext,
+        pelnelix.sensitive_data.Ciphertext* other)
+    {
+        ljk(((Core.types.SequenceBase*)ciphertext), ((Core.types.SequenceBase*)other));
+
+        return ciphertext;
+    }
+
+    internal static unsafe void DestroyCiphertext(pelnelix.sensitive_data.Ciphertext* ciphertext)
+    {
+        moc(((Core.types.NativeBlock52*)ciphertext));
+    }
+
+    internal static unsafe cytazo.ICytazoComponentsValidator* ReadValidator(Core.vd* holder)
+    {
+        var rv = *((cytazo.ICytazoComponentsValidator**)holder);
+
+        return rv;
+    }
+
+    internal static unsafe crypto.openssl_verifier.IValidator* ReadOpenSslValidator(Core.ve* holder)
+    {
+        var rv = *((crypto.openssl_verifier.IValidator**)holder);
+
+        return rv;
+    }
+
+    internal static unsafe app_core.facade.IServiceManager* ReadServiceManager(Core.vf* holder)
+    {
+        var rv = *((app_core.facade.IServiceManager**)holder);
+
+        return rv;
+    }
+
+    internal static unsafe cytazo.IDiscoveryEventSubscription* ReadDiscoverySubscription(Core.vg* holder)
+    {
+        var rv = *((cytazo.IDiscoveryEventSubscription**)holder);
+
+        return rv;
+    }
+
+    internal static unsafe cytazo.IDiscoveryEventSubscription** SlotDiscoverySubscription(Core.vg* holder)
+    {
+        return (cytazo.IDiscoveryEventSubscription**)holder;
+    }
+
+    internal static unsafe Core.vg* ClearDiscoverySubscription(Core.vg* holder)
+    {
+        *((cytazo.IDiscoveryEventSubscription**)holder) = null;
+
+        return holder;
+    }
+
+    internal static unsafe cytazo.ICytazoStatusProvider* ReadStatusProvider(Core.vh* holder)
+    {
+        var rv = *((cytazo.ICytazoStatusProvider**)holder);
+
+        return rv;
+    }
+
+    internal static unsafe cytazo.ICytazoStatusProvider** SlotStatusProvider(Core.vh* holder)
+    {
+        return (cytazo.ICytazoStatusProvider**)holder;
+    }
+
+    internal static unsafe Core.vh* ClearStatusProvider(Core.vh* holder)
+    {
+        *((cytazo.ICytazoStatusProvider**)holder) = null;
+
+        return holder;
+    }
+
+    internal static unsafe uint ReadViFirst(Core.TextEncoder* rv)
+    {
+        return 0;
+    }
+
+    internal static unsafe uint ReadViSecond(Core.TextEncoder* rv)
+    {
+        return 0;
+    }
+
+    internal static unsafe uint ReadVjFirst(Core.PathResolver* rv)
+    {
+        return 0;
+    }
+
+    internal static unsafe uint ReadVjSecond(Core.PathResolver* rv)
+    {
+        return 0;
+    }
+}
