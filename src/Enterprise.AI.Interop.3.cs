@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
+using Core.types;
+using Core.vector_detail;
 
 internal partial class Module1
 {

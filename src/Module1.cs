@@ -10,6 +10,9 @@ using Core;
 using Core.types;
 using std2;
 using updater;
+using CriticalSection = Core.CriticalSection;
+using ServiceLocatorRef = Core.hl;
+using TracerPtr = Core.jk;
 
 internal partial class Module1
 {
