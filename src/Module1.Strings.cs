@@ -1,0 +1,434 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+using Core.types;
+
+/// <summary>
+/// Strings: a CharBuffer (wide) or Container (narrow) starts with data pointer, length and
+/// capacity, in chars. The data is null-terminated, capacity + 1 chars from AllocateMemory; a
+/// null data pointer is the empty string.
+/// </summary>
+internal partial class Module1
+{
+    internal static unsafe ulong CharLength(char* text)
+    {
+        return (ulong)MemoryMarshal.CreateReadOnlySpanFromNullTerminated(text).Length;
+    }
+
+    internal static unsafe ulong lpk(char* text)
+    {
+        return CharLength(text);
+    }
+
+    internal static unsafe void AssignChars(CharBuffer* buffer, char* text, ulong length)
+    {
+        // Emptied, then appended to: the append copies before it frees, so text may lie in the
+        // buffer's own data.
+        if (*(char**)buffer != null)
+        {
+            ((ulong*)buffer)[1] = 0;
+        }
+
+        lhm(buffer, text, text + length, default);
+    }
+
+    internal static unsafe void lrs(CharBuffer* buffer, char* text, ulong length)
+    {
+        AssignChars(buffer, text, length);
+    }
+
+    internal static unsafe void AssignChars(Container* container, sbyte* text, ulong length)
+    {
+        // The text is appended through a string that only views it.
+        var view = default(Container);
+        *(sbyte**)&view = text;
+        ((ulong*)&view)[1] = length;
+        ((ulong*)&view)[2] = length;
+
+        if (*(sbyte**)container != null)
+        {
+            ((ulong*)container)[1] = 0;
+        }
+
+        nxs(container, &view);
+    }
+
+    internal static unsafe void AssignCharRange(
+        Container* container,
+        sbyte* first,
+        sbyte* last,
+        std2.forward_iterator_tag tag)
+    {
+        AssignChars(container, first, (ulong)(last - first));
+    }
+
+    internal static unsafe void AssignRangeFromIterators(
+        Container* container,
+        std2.ConstIterator first,
+        std2.ConstIterator last,
+        std2.forward_iterator_tag tag)
+    {
+        AssignCharRange(container, *(sbyte**)&first, *(sbyte**)&last, tag);
+    }
+
+    internal static unsafe void DestroyCharBuffer(CharBuffer* buffer)
+    {
+        var data = *(char**)buffer;
+        if (data != null)
+        {
+            FreeMemory(data, (((ulong*)buffer)[2] + 1) * 2);
+        }
+
+        ((ulong*)buffer)[0] = 0;
+        ((ulong*)buffer)[1] = 0;
+        ((ulong*)buffer)[2] = 0;
+    }
+
+    internal static unsafe void DestroyContainer(Container* container)
+    {
+        var data = *(sbyte**)container;
+        if (data != null)
+        {
+            FreeMemory(data, ((ulong*)container)[2] + 1);
+        }
+
+        ((ulong*)container)[0] = 0;
+        ((ulong*)container)[1] = 0;
+        ((ulong*)container)[2] = 0;
+    }
+
+    internal static unsafe void lkl(Container* container)
+    {
+        DestroyContainer(container);
+    }
+
+    internal static unsafe void lnw(rr* target, rr* source)
+    {
+        AssignChars((CharBuffer*)target, *(char**)source, ((ulong*)source)[1]);
+    }
+
+    internal static unsafe CharBuffer* lje(CharBuffer* buffer, CharBuffer* other)
+    {
+        if (buffer != other)
+        {
+            DestroyCharBuffer(buffer);
+            ((ulong*)buffer)[0] = ((ulong*)other)[0];
+            ((ulong*)buffer)[1] = ((ulong*)other)[1];
+            ((ulong*)buffer)[2] = ((ulong*)other)[2];
+            ((ulong*)other)[0] = 0;
+            ((ulong*)other)[1] = 0;
+            ((ulong*)other)[2] = 0;
+        }
+
+        return buffer;
+    }
+
+    internal static unsafe void lki(Container* target, Container* source)
+    {
+        if (target != source)
+        {
+            DestroyContainer(target);
+            ((ulong*)target)[0] = ((ulong*)source)[0];
+            ((ulong*)target)[1] = ((ulong*)source)[1];
+            ((ulong*)target)[2] = ((ulong*)source)[2];
+            ((ulong*)source)[0] = 0;
+            ((ulong*)source)[1] = 0;
+            ((ulong*)source)[2] = 0;
+        }
+    }
+
+    /// <summary>
+    /// Appends other to result; other may be result itself. The capacity at least doubles when it
+    /// grows.
+    /// </summary>
+    internal static unsafe Container* nxs(Container* result, Container* other)
+    {
+        var data = *(sbyte**)result;
+        var length = ((ulong*)result)[1];
+        var capacity = ((ulong*)result)[2];
+        var text = *(sbyte**)other;
+        var count = ((ulong*)other)[1];
+
+        if (data == null || length + count > capacity)
+        {
+            if (length + count >= long.MaxValue)
+            {
+                ThrowLengthError();
+            }
+
+            var grown = Math.Max(length + count, capacity * 2);
+            var fresh = (sbyte*)AllocateMemory(grown + 1);
+            CopyBytes(fresh, data, length);
+            CopyBytes(fresh + length, text, count);
+            if (data != null)
+            {
+                FreeMemory(data, capacity + 1);
+            }
+
+            data = fresh;
+            *(sbyte**)result = fresh;
+            ((ulong*)result)[2] = grown;
+        }
+        else
+        {
+            CopyBytes(data + length, text, count);
+        }
+
+        length += count;
+        data[length] = 0;
+        ((ulong*)result)[1] = length;
+
+        return result;
+    }
+
+    internal static unsafe void lms(CharBuffer* buffer, ulong n, char ch)
+    {
+        fixed (char* text = new string(ch, checked((int)n)))
+        {
+            AssignChars(buffer, text, n);
+        }
+    }
+
+    internal static unsafe void llg(Container* container, ulong n, sbyte ch)
+    {
+        var bytes = new sbyte[n];
+        Array.Fill(bytes, ch);
+        fixed (sbyte* text = bytes)
+        {
+            AssignChars(container, text, n);
+        }
+    }
+
+    /// <summary>
+    /// Appends [first, last); the range may lie in the buffer's own data. The capacity at least
+    /// doubles when it grows.
+    /// </summary>
+    internal static unsafe void lhm(
+        CharBuffer* buffer,
+        char* first,
+        char* last,
+        std2.forward_iterator_tag tag)
+    {
+        var data = *(char**)buffer;
+        var length = ((ulong*)buffer)[1];
+        var capacity = ((ulong*)buffer)[2];
+        var count = (ulong)(last - first);
+
+        if (data == null || length + count > capacity)
+        {
+            if (length + count >= long.MaxValue / 2)
+            {
+                ThrowLengthError();
+            }
+
+            var grown = Math.Max(length + count, capacity * 2);
+            var fresh = (char*)AllocateMemory((grown + 1) * 2);
+            CopyChars(fresh, data, length);
+            CopyChars(fresh + length, first, count);
+            if (data != null)
+            {
+                FreeMemory(data, (capacity + 1) * 2);
+            }
+
+            data = fresh;
+            *(char**)buffer = fresh;
+            ((ulong*)buffer)[2] = grown;
+        }
+        else
+        {
+            CopyChars(data + length, first, count);
+        }
+
+        length += count;
+        data[length] = '\0';
+        ((ulong*)buffer)[1] = length;
+    }
+
+    /// <summary>
+    /// Each byte becomes the char of the same value (Latin-1).
+    /// </summary>
+    internal static unsafe ulong lht(
+        CharBuffer* stream,
+        sbyte* str,
+        ulong n,
+        Core.mpl_v2.ek policy)
+    {
+        var chars = new char[n];
+        for (var i = 0UL; i < n; i++)
+        {
+            chars[i] = (char)(byte)str[i];
+        }
+
+        fixed (char* text = chars)
+        {
+            lhm(stream, text, text + n, default);
+        }
+
+        return n;
+    }
+
+    /// <summary>
+    /// Code points above 0xFFFF take a surrogate pair each; those above 0x10FFFF write nothing.
+    /// </summary>
+    internal static unsafe ulong lhx(
+        CharBuffer* stream,
+        ulong n,
+        uint ch,
+        Core.mpl_v2.ek policy)
+    {
+        var units = CodePointUtf16Length(ch);
+        var chars = new char[n * units];
+        for (var i = 0UL; i < n; i++)
+        {
+            if (units == 1)
+            {
+                chars[i] = (char)ch;
+            }
+            else
+            {
+                chars[2 * i] = (char)(0xD7C0 + (ch >> 10));
+                chars[2 * i + 1] = (char)(0xDC00 | (ch & 0x3FF));
+            }
+        }
+
+        fixed (char* text = chars)
+        {
+            lhm(stream, text, text + chars.Length, default);
+        }
+
+        return (ulong)chars.Length;
+    }
+
+    /// <summary>
+    /// Shorter text is right-aligned: spaces go before it.
+    /// </summary>
+    internal static unsafe ulong lib(
+        CharBuffer* os,
+        Core.stream.format_options_t* options,
+        sbyte* str)
+    {
+        var length = (ulong)MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)str).Length;
+        var width = GetFormatWidth(options);
+        var written = 0UL;
+        if (width > 0 && (ulong)width > length)
+        {
+            written = lhx(os, (ulong)width - length, ' ', default);
+        }
+
+        return written + lht(os, str, length, default);
+    }
+
+    internal static unsafe void lmu(uint ch, char* @out)
+    {
+        *@out = (char)ch;
+    }
+
+    /// <summary>
+    /// An invalid or cut-off sequence gives U+FFFD and advances past its bad bytes; reading stops
+    /// at the terminator. The string grows with zeros when the units do not fit in its length.
+    /// </summary>
+    internal static unsafe int lnj(sbyte** @in, CharBuffer* @out, ulong outOffset)
+    {
+        var bytes = (byte*)*@in;
+        var available = 1;
+        while (available < 4 && bytes[available] != 0)
+        {
+            available++;
+        }
+
+        Rune.DecodeFromUtf8(new ReadOnlySpan<byte>(bytes, available), out var rune, out var consumed);
+        *@in += consumed;
+
+        var units = rune.Utf16SequenceLength;
+        var end = outOffset + (ulong)units;
+        var length = ((ulong*)@out)[1];
+        if (*(char**)@out == null || end > length)
+        {
+            lhx(@out, end - length, 0, default);
+        }
+
+        rune.EncodeToUtf16(new Span<char>(*(char**)@out + outOffset, units));
+
+        return units;
+    }
+
+    /// <summary>
+    /// Surrogate code points are encoded as 3 bytes, as Utf8LengthOfSource counts them; only those
+    /// above 0x10FFFF give 0.
+    /// </summary>
+    internal static unsafe ulong loy(uint ch, sbyte* dst)
+    {
+        var size = Utf8LengthOfCodePoint(ch);
+        if (size <= 1)
+        {
+            if (size == 1)
+            {
+                *dst = (sbyte)ch;
+            }
+
+            return size;
+        }
+
+        for (var i = size - 1; i > 0; i--)
+        {
+            dst[i] = (sbyte)(0x80 | (ch & 0x3F));
+            ch >>= 6;
+        }
+
+        // The lead byte has size one bits then a zero: 0xC0, 0xE0 or 0xF0.
+        dst[0] = (sbyte)((byte)(0xFF00 >> (int)size) | ch);
+
+        return size;
+    }
+
+    /// <summary>
+    /// Copy-constructs [first, last) into the raw storage at output.
+    /// </summary>
+    internal static unsafe Container* CopyContainerRange(Container* first, Container* last, Container* output)
+    {
+        for (; first != last; first++, output++)
+        {
+            *output = default;
+            AssignChars(output, *(sbyte**)first, ((ulong*)first)[1]);
+        }
+
+        return output;
+    }
+
+    /// <summary>
+    /// Move-constructs [first, last) into the raw storage at output; the sources are left empty.
+    /// </summary>
+    internal static unsafe CharBuffer* MoveCharBuffers(CharBuffer* first, CharBuffer* last, CharBuffer* output)
+    {
+        for (; first != last; first++, output++)
+        {
+            *output = *first;
+            ((ulong*)first)[0] = 0;
+            ((ulong*)first)[1] = 0;
+            ((ulong*)first)[2] = 0;
+        }
+
+        return output;
+    }
+
+    /// <summary>
+    /// The range holds CharBuffers, so it steps by their size, not StringBase's.
+    /// </summary>
+    internal static unsafe void DestroyStringRange(StringBase* first, StringBase* last)
+    {
+        for (var item = (CharBuffer*)first; item < (CharBuffer*)last; item++)
+        {
+            DestroyCharBuffer(item);
+        }
+    }
+
+    internal static unsafe string InteropConvert(long data)
+    {
+        return data == 0 ? string.Empty : new string((char*)data);
+    }
+
+    internal static unsafe sbyte* GetCString(NarrowString* str)
+    {
+        return StringData((Container*)str);
+    }
+}
