@@ -13,5 +13,14 @@ namespace Enterprise.AI.Interop
         {
             m_pelnelixTracer = pelnelixTracer;
         }
+
+        /// <summary>
+        /// The target of a WriteMessageDelegate: hands exactly length bytes of the message to the
+        /// tracer as text, at the rounded trace level.
+        /// </summary>
+        public unsafe void WriteMessage(sbyte* messagePtr, int length, uint pelnelixTraceLevel)
+        {
+            m_pelnelixTracer.Write(Module1.RoundTraceLevel(pelnelixTraceLevel), new string(messagePtr, 0, length));
+        }
     }
 }

@@ -20,6 +20,27 @@ namespace Enterprise.AI.Interop.Licensing
 
         private IInteropLogger m_logger;
 
+        /// <summary>
+        /// Reads the locator once, as ZufLightStatisticsSender does. The data storage is held for
+        /// native code by the adapter that m_licensingDataStorage owns; the licensing and the time
+        /// provider start empty.
+        /// </summary>
+        public unsafe LicensingPdkFacade(IServiceLocatorProvider serviceLocatorProvider, ILicensingDataStorage licensingDataStorage, IInteropLogger logger)
+        {
+            m_serviceLocator = (IServiceLocator*)serviceLocatorProvider.GetServiceLocator();
+            m_logger = logger;
+
+            msclr.DataStorageRoot* storage = (msclr.DataStorageRoot*)Module1.AllocateMemory(8ul);
+            Module1.SetDataStorage(Module1.AllocateEmptyHandle(storage), licensingDataStorage);
+            m_licensingDataStorage = new NativeHandle((QueueEntry*)storage);
+            m_licensing = new LicensingHandle();
+
+            void* settings = Module1.AllocateMemory(320ul);
+            NativeMemory.Clear(settings, 320u);
+            m_activationSettings = new ActivationSettingsHandle((licensing.facade.product.ActivationSettings*)settings);
+            m_currentTimeProvider = new TimeProviderHandle();
+        }
+
         public void Reserved()
         {
         }
