@@ -5,9 +5,10 @@ public partial class LicensingHandle
 {
     unsafe public void Reset(long ptr)
     {
-        licensing.facade.product.ILicensing* old = m_ptr;
-        m_ptr = (licensing.facade.product.ILicensing*)ptr;
-        Module1.FreeMemory(old, 8ul);
+        fixed (licensing.facade.product.ILicensing** slot = &m_ptr)
+        {
+            Module1.ResetNativeHandle((Core.NativeHandleValue*)slot, Module1.NativeHandleReleaser, (licensing.facade.product.ILicensing*)ptr);
+        }
     }
 }
 public partial class TimeProviderHandle

@@ -82,21 +82,27 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The interface ids of the object's interfaces (IOnlineActivationCallback and its base) come
-    /// from the outside interface declarations and are not in the project, so no id is matched:
-    /// the query ends at the list's terminator, which clears the out pointer and fails.
+    /// A helper object begins with the id of the interface it implements, as a format_iid holds
+    /// it; any other id ends at the list's terminator, which clears the out pointer and fails.
     /// </summary>
     internal static unsafe int QueryInterfaceImpl(pelnelix_helpers.detail.HelperDetailBlock04* self, uint iid, void** @object)
     {
-        return QueryNullInterface((pelnelix_helpers.detail.NullItem*)self, iid, @object);
+        return QueryOwnInterface(self, iid, @object);
     }
 
-    /// <summary>
-    /// As QueryInterfaceImpl, for the event sink (ILicenseInfoRequesterEvents and its base).
-    /// </summary>
     internal static unsafe int QueryEventSinkInterfaceImpl(pelnelix_helpers.detail.HelperDetailBlock03* self, uint iid, void** @object)
     {
-        return QueryNullInterface((pelnelix_helpers.detail.NullItem*)self, iid, @object);
+        return QueryOwnInterface(self, iid, @object);
+    }
+
+    private static unsafe int QueryOwnInterface(void* self, uint iid, void** @object)
+    {
+        if (*(uint*)self != iid)
+        {
+            return QueryNullInterface((pelnelix_helpers.detail.NullItem*)self, iid, @object);
+        }
+        *@object = self;
+        return 0;
     }
 
     /// <summary>

@@ -101,18 +101,9 @@ internal partial class Module1
         szu(first, last);
     }
 
-    /// <summary>
-    /// Returns dest's end. The ranges may overlap.
-    /// </summary>
     internal static unsafe ApplicationInfo* ocf(ApplicationInfo* first, ApplicationInfo* last, ApplicationInfo* dest)
     {
-        long count = last - first;
-        if (count <= 0)
-        {
-            return dest;
-        }
-        memmove(dest, first, (ulong)count * (ulong)sizeof(ApplicationInfo));
-        return dest + count;
+        return CopyRecords(first, last, dest);
     }
 
     internal static unsafe ApplicationInfo* ocl(ApplicationInfo* first, ApplicationInfo* last, ApplicationInfo* dest)
@@ -136,13 +127,7 @@ internal partial class Module1
 
     internal static unsafe ProductInfo* oba(ProductInfo* first, ProductInfo* last, ProductInfo* dest)
     {
-        long count = last - first;
-        if (count <= 0)
-        {
-            return dest;
-        }
-        memmove(dest, first, (ulong)count * (ulong)sizeof(ProductInfo));
-        return dest + count;
+        return CopyRecords(first, last, dest);
     }
 
     /// <summary>
@@ -154,23 +139,25 @@ internal partial class Module1
 
     internal static unsafe PublicKeyInfo* obm(PublicKeyInfo* first, PublicKeyInfo* last, PublicKeyInfo* dest)
     {
-        long count = last - first;
-        if (count <= 0)
-        {
-            return dest;
-        }
-        memmove(dest, first, (ulong)count * (ulong)sizeof(PublicKeyInfo));
-        return dest + count;
+        return CopyRecords(first, last, dest);
     }
 
     internal static unsafe CompatibleApplication* obx(CompatibleApplication* first, CompatibleApplication* last, CompatibleApplication* dest)
+    {
+        return CopyRecords(first, last, dest);
+    }
+
+    /// <summary>
+    /// Copies records that own nothing as their bytes; returns dest's end. The ranges may overlap.
+    /// </summary>
+    private static unsafe T* CopyRecords<T>(T* first, T* last, T* dest) where T : unmanaged
     {
         long count = last - first;
         if (count <= 0)
         {
             return dest;
         }
-        memmove(dest, first, (ulong)count * (ulong)sizeof(CompatibleApplication));
+        memmove(dest, first, (ulong)count * (ulong)sizeof(T));
         return dest + count;
     }
 

@@ -184,13 +184,7 @@ internal partial class Module1
 
     internal static unsafe int* noa(uint* first, uint* last, int* dst)
     {
-        long count = last - first;
-        if (count > 0)
-        {
-            memmove(dst, first, (ulong)count * 4ul);
-            return dst + count;
-        }
-        return dst;
+        return (int*)CopyRecords(first, last, (uint*)dst);
     }
 
     internal static unsafe void CopyFileInfoValue(FileInfo* to, FileInfo* from)
@@ -228,18 +222,9 @@ internal partial class Module1
         }
     }
 
-    /// <summary>
-    /// Returns the output's end. The ranges may overlap.
-    /// </summary>
     internal static unsafe FileInfo* MoveFileInfoElements(FileInfo* first, FileInfo* last, FileInfo* output)
     {
-        long count = last - first;
-        if (count <= 0)
-        {
-            return output;
-        }
-        memmove(output, first, (ulong)count * 216ul);
-        return output + count;
+        return CopyRecords(first, last, output);
     }
 
     internal static unsafe FileInfo* MoveFileInfoUnchecked(FileInfo* first, FileInfo* last, FileInfo* output)
