@@ -112,12 +112,7 @@ internal partial class Module1
         if (buffer != other)
         {
             DestroyCharBuffer(buffer);
-            ((ulong*)buffer)[0] = ((ulong*)other)[0];
-            ((ulong*)buffer)[1] = ((ulong*)other)[1];
-            ((ulong*)buffer)[2] = ((ulong*)other)[2];
-            ((ulong*)other)[0] = 0;
-            ((ulong*)other)[1] = 0;
-            ((ulong*)other)[2] = 0;
+            TakeString((ulong*)buffer, (ulong*)other);
         }
 
         return buffer;
@@ -128,13 +123,21 @@ internal partial class Module1
         if (target != source)
         {
             DestroyContainer(target);
-            ((ulong*)target)[0] = ((ulong*)source)[0];
-            ((ulong*)target)[1] = ((ulong*)source)[1];
-            ((ulong*)target)[2] = ((ulong*)source)[2];
-            ((ulong*)source)[0] = 0;
-            ((ulong*)source)[1] = 0;
-            ((ulong*)source)[2] = 0;
+            TakeString((ulong*)target, (ulong*)source);
         }
+    }
+
+    /// <summary>
+    /// The target takes the source's data, length and capacity; the source is left empty.
+    /// </summary>
+    private static unsafe void TakeString(ulong* target, ulong* source)
+    {
+        target[0] = source[0];
+        target[1] = source[1];
+        target[2] = source[2];
+        source[0] = 0;
+        source[1] = 0;
+        source[2] = 0;
     }
 
     /// <summary>
@@ -402,10 +405,7 @@ internal partial class Module1
     {
         for (; first != last; first++, output++)
         {
-            *output = *first;
-            ((ulong*)first)[0] = 0;
-            ((ulong*)first)[1] = 0;
-            ((ulong*)first)[2] = 0;
+            TakeString((ulong*)output, (ulong*)first);
         }
 
         return output;
