@@ -22,15 +22,24 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// The scalar-deleting-destructor rule (as DeleteFileInfoArray): bit 0 of flags frees the
+    /// object's block; the same pointer comes back either way.
+    /// </summary>
+    private static unsafe void* DeleteIfFlagged<T>(T* item, uint flags) where T : unmanaged
+    {
+        if ((flags & 1u) != 0u)
+        {
+            FreeMemory(item, (ulong)sizeof(T));
+        }
+        return item;
+    }
+
+    /// <summary>
     /// A Service owns nothing; bit 0 of flags frees its 16 bytes.
     /// </summary>
     internal static unsafe void* GetServiceValue(Core.ServiceRegistry.Service* service, uint flags)
     {
-        if ((flags & 1u) != 0u)
-        {
-            FreeMemory(service, (ulong)sizeof(Core.ServiceRegistry.Service));
-        }
-        return service;
+        return DeleteIfFlagged(service, flags);
     }
 
     internal static unsafe Core.ServiceRegistry.Service* pfu(Core.ServiceRegistry.Service* first, Core.ServiceRegistry.Service* last, Core.ServiceRegistry.Service* @out)
@@ -77,11 +86,7 @@ internal partial class Module1
     internal static unsafe void* GetHlValue(Core.hl* holder, uint flags)
     {
         ReleaseServiceLocator(holder);
-        if ((flags & 1u) != 0u)
-        {
-            FreeMemory(holder, (ulong)sizeof(Core.hl));
-        }
-        return holder;
+        return DeleteIfFlagged(holder, flags);
     }
 
     /// <summary>
@@ -193,29 +198,17 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* GetReferencedItem(Core.ga.referenced_container* container, uint flags)
     {
-        if ((flags & 1u) != 0u)
-        {
-            FreeMemory(container, (ulong)sizeof(Core.ga.referenced_container));
-        }
-        return container;
+        return DeleteIfFlagged(container, flags);
     }
 
     internal static unsafe void* GetGuValue(Core.CursorSet* cursors, uint flags)
     {
-        if ((flags & 1u) != 0u)
-        {
-            FreeMemory(cursors, (ulong)sizeof(Core.CursorSet));
-        }
-        return cursors;
+        return DeleteIfFlagged(cursors, flags);
     }
 
     internal static unsafe void* GetApxValue(Core.KeyMaterial* key, uint flags)
     {
-        if ((flags & 1u) != 0u)
-        {
-            FreeMemory(key, (ulong)sizeof(Core.KeyMaterial));
-        }
-        return key;
+        return DeleteIfFlagged(key, flags);
     }
 
     /// <summary>
