@@ -1066,9 +1066,8 @@ internal unsafe partial class Module1
         converted = @string == null ? string.Empty : @string;
         sbyte* newString;
         newString = (sbyte*)Marshal.StringToHGlobalAnsi(converted).ToPointer();
-        // The length passed is the managed char count. For text whose ANSI encoding differs in
-        // byte length, this can differ from the byte count.
-        AssignChars((Core.types.Container*)outputString, (sbyte*)newString, (ulong)converted.Length);
+        // The length passed is the ANSI byte count, which can exceed the managed char count.
+        AssignChars((Core.types.Container*)outputString, (sbyte*)newString, (ulong)MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)newString).Length);
         Marshal.FreeHGlobal((IntPtr)newString);
     }
 

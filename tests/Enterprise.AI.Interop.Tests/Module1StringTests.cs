@@ -63,6 +63,15 @@ public class Module1StringTests
         Module1.ResetString(&str);
     }
 
+    [Fact]
+    public unsafe void NonAsciiManagedStringKeepsEveryAnsiByte()
+    {
+        var str = default(Container);
+        Module1.CopyManagedStringToAnsi("héllo wörld", &str);
+        Assert.Equal("héllo wörld", Marshal.PtrToStringAnsi((IntPtr)(*(sbyte**)&str), (int)Field(&str, 1)));
+        Module1.ResetString(&str);
+    }
+
     [Theory]
     [InlineData(new byte[] { 0x41 }, "A", 1)]
     [InlineData(new byte[] { 0xC3, 0xA9 }, "é", 2)]
