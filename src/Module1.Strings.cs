@@ -141,47 +141,53 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Appends other to result; other may be result itself. The capacity at least doubles when it
-    /// grows.
+    /// Appends other to result; other may be result itself.
     /// </summary>
     internal static unsafe Container* nxs(Container* result, Container* other)
     {
-        var data = *(sbyte**)result;
-        var length = ((ulong*)result)[1];
-        var capacity = ((ulong*)result)[2];
-        var text = *(sbyte**)other;
-        var count = ((ulong*)other)[1];
+        AppendItems((ulong*)result, *(sbyte**)other, ((ulong*)other)[1]);
+        return result;
+    }
+
+    /// <summary>
+    /// Appends count items of text to a string of items (data, length, capacity); text may lie in
+    /// the string's own data. The capacity at least doubles when it grows.
+    /// </summary>
+    private static unsafe void AppendItems<T>(ulong* str, T* text, ulong count) where T : unmanaged
+    {
+        var data = (T*)str[0];
+        var length = str[1];
+        var capacity = str[2];
+        var size = (ulong)sizeof(T);
 
         if (data == null || length + count > capacity)
         {
-            if (length + count >= long.MaxValue)
+            if (length + count >= long.MaxValue / size)
             {
                 ThrowLengthError();
             }
 
             var grown = Math.Max(length + count, capacity * 2);
-            var fresh = (sbyte*)AllocateMemory(grown + 1);
-            CopyBytes(fresh, data, length);
-            CopyBytes(fresh + length, text, count);
+            var fresh = (T*)AllocateMemory((grown + 1) * size);
+            memmove(fresh, data, length * size);
+            memmove(fresh + length, text, count * size);
             if (data != null)
             {
-                FreeMemory(data, capacity + 1);
+                FreeMemory(data, (capacity + 1) * size);
             }
 
             data = fresh;
-            *(sbyte**)result = fresh;
-            ((ulong*)result)[2] = grown;
+            str[0] = (ulong)fresh;
+            str[2] = grown;
         }
         else
         {
-            CopyBytes(data + length, text, count);
+            memmove(data + length, text, count * size);
         }
 
         length += count;
-        data[length] = 0;
-        ((ulong*)result)[1] = length;
-
-        return result;
+        data[length] = default;
+        str[1] = length;
     }
 
     internal static unsafe void lms(CharBuffer* buffer, ulong n, char ch)
@@ -203,8 +209,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Appends [first, last); the range may lie in the buffer's own data. The capacity at least
-    /// doubles when it grows.
+    /// Appends [first, last); the range may lie in the buffer's own data.
     /// </summary>
     internal static unsafe void lhm(
         CharBuffer* buffer,
@@ -212,39 +217,7 @@ internal partial class Module1
         char* last,
         std2.forward_iterator_tag tag)
     {
-        var data = *(char**)buffer;
-        var length = ((ulong*)buffer)[1];
-        var capacity = ((ulong*)buffer)[2];
-        var count = (ulong)(last - first);
-
-        if (data == null || length + count > capacity)
-        {
-            if (length + count >= long.MaxValue / 2)
-            {
-                ThrowLengthError();
-            }
-
-            var grown = Math.Max(length + count, capacity * 2);
-            var fresh = (char*)AllocateMemory((grown + 1) * 2);
-            CopyChars(fresh, data, length);
-            CopyChars(fresh + length, first, count);
-            if (data != null)
-            {
-                FreeMemory(data, (capacity + 1) * 2);
-            }
-
-            data = fresh;
-            *(char**)buffer = fresh;
-            ((ulong*)buffer)[2] = grown;
-        }
-        else
-        {
-            CopyChars(data + length, first, count);
-        }
-
-        length += count;
-        data[length] = '\0';
-        ((ulong*)buffer)[1] = length;
+        AppendItems((ulong*)buffer, first, (ulong)(last - first));
     }
 
     /// <summary>
