@@ -172,7 +172,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void StoreUintAsInt(int* _Ptr1, uint* _Ptr2)
 	{
-		*(int*)_Ptr1 = *(int*)_Ptr2;
+		*_Ptr1 = *(int*)_Ptr2;
 	}
 
 	internal static unsafe uint* ReturnUintArg(uint* _Val)

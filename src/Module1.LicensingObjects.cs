@@ -61,7 +61,7 @@ internal unsafe partial class Module1
     {
         global::System.IntPtr __pin__intPtr;
         __pin__intPtr = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
-        *(long*)a = (long)__pin__intPtr;
+        *(long*)a = __pin__intPtr;
         return a;
     }
 
@@ -279,11 +279,11 @@ internal unsafe partial class Module1
     {
         int v1;
         v1 = QueryInterfaceImpl((pelnelix_helpers.detail.HelperDetailBlock04*)a, iid, @object);
-        if (v1 != (int)-2147483647){
+        if (v1 != -2147483647){
             return v1;
         }
         *(long*)@object = 0;
-        return (int)-2147483647;
+        return -2147483647;
     }
 
     internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* GetLicenseInfoRequesterConstructRaw (Core.LicenseInfoRequesterConstructHandle* a)
@@ -347,7 +347,7 @@ internal unsafe partial class Module1
     {
         global::System.IntPtr __pin__intPtr;
         __pin__intPtr = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
-        *(long*)a = (long)__pin__intPtr;
+        *(long*)a = __pin__intPtr;
         return a;
     }
 
@@ -363,7 +363,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe msclr.ManualResetEventHandle* AssignManualResetEvent2 (msclr.ManualResetEventHandle* a, global::System.Threading.ManualResetEvent _right)
     {
-        ReplaceManualResetEvent((msclr.ManualResetEventHandle*)a, (global::System.Threading.ManualResetEvent)_right);
+        ReplaceManualResetEvent(a, _right);
         return a;
     }
 
@@ -375,11 +375,11 @@ internal unsafe partial class Module1
     {
         int v1;
         v1 = QueryEventSinkInterfaceImpl((pelnelix_helpers.detail.HelperDetailBlock03*)a, iid, @object);
-        if (v1 != (int)-2147483647){
+        if (v1 != -2147483647){
             return v1;
         }
         *(long*)@object = 0;
-        return (int)-2147483647;
+        return -2147483647;
     }
 
     internal static unsafe sbyte* IdentitySbytePointerA (sbyte* _Val)
@@ -431,7 +431,7 @@ internal unsafe partial class Module1
     {
         int v2;
         v2 = *_Meta;
-        if (v2 == (int)-1){
+        if (v2 == -1){
             v2 = 0;
         }
         return v2;
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
             }
             // The existing GCHandle slot is reused and only its target changes, so the slot must
             // already hold an allocated handle.
-            SetManualResetEventTarget((msclr.ManualResetEventCore*)a, (global::System.Threading.ManualResetEvent)_new_ptr);
+            SetManualResetEventTarget((msclr.ManualResetEventCore*)a, _new_ptr);
         }
     }
 
@@ -667,7 +667,7 @@ internal unsafe partial class Module1
 
     internal static unsafe sbyte* IntPtrToSbytePointer (nint intPtr)
     {
-        return (sbyte*)(void*)(IntPtr)intPtr;
+        return (sbyte*)(void*)intPtr;
     }
 
     /// <summary>
@@ -855,7 +855,7 @@ internal unsafe partial class Module1
     {
         Core.types.Container* v3;
         Core.types.Container* v5;
-        v3 = *(Core.types.Container**)_Left;
+        v3 = *_Left;
         *(long*)_Left = *(long*)_Right;
         v5 = v3;
         *_Right = v5;
@@ -874,7 +874,7 @@ internal unsafe partial class Module1
     {
         global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* v3;
         global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* v5;
-        v3 = *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)_Left;
+        v3 = *_Left;
         *(long*)_Left = *(long*)_Right;
         v5 = v3;
         *_Right = v5;
@@ -1067,14 +1067,14 @@ internal unsafe partial class Module1
         sbyte* newString;
         newString = (sbyte*)Marshal.StringToHGlobalAnsi(converted).ToPointer();
         // The length passed is the ANSI byte count, which can exceed the managed char count.
-        AssignChars((Core.types.Container*)outputString, (sbyte*)newString, (ulong)MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)newString).Length);
+        AssignChars(outputString, newString, (ulong)MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)newString).Length);
         Marshal.FreeHGlobal((IntPtr)newString);
     }
 
     internal static unsafe Core.types.Container* ConstructFromRangeTag (Core.types.Container* a, std2.ConstIterator first, std2.ConstIterator last)
     {
         std2.forward_iterator_tag forward_iterator_tag = default(std2.forward_iterator_tag);
-        AssignRangeFromIterators((Core.types.Container*)a, first, last, forward_iterator_tag);
+        AssignRangeFromIterators(a, first, last, forward_iterator_tag);
         return a;
     }
 
@@ -1137,7 +1137,7 @@ internal unsafe partial class Module1
     internal static unsafe Core.types.Container* CopyRangeToOutputB (Core.types.Container* begin, Core.types.Container* end, Core.types.Container* @out)
     {
         Core.types.Container* result;
-        result = CopyContainerRange((Core.types.Container*)begin, (Core.types.Container*)end, (Core.types.Container*)@out);
+        result = CopyContainerRange(begin, end, @out);
         return result;
     }
 
@@ -1198,7 +1198,7 @@ internal unsafe partial class Module1
 
     internal static unsafe Core.types.Container* AppendCharsFromPointer (Core.types.Container* a, sbyte* s, ulong n)
     {
-        AssignChars((Core.types.Container*)a, (sbyte*)s, (ulong)n);
+        AssignChars(a, s, n);
         return a;
     }
 
@@ -1245,7 +1245,7 @@ internal unsafe partial class Module1
     internal static unsafe Core.types.Container* AssignRangeFromPointers (Core.types.Container* a, sbyte* first, sbyte* last)
     {
         std2.forward_iterator_tag forward_iterator_tag = default(std2.forward_iterator_tag);
-        AssignCharRange((Core.types.Container*)a, (sbyte*)first, (sbyte*)last, forward_iterator_tag);
+        AssignCharRange(a, first, last, forward_iterator_tag);
         return a;
     }
 

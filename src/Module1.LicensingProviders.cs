@@ -67,7 +67,7 @@ internal partial class Module1 {
 		return *(long*) a != 0;
 	}
 	internal static unsafe int GetCytazoStatusEventNotImplemented(cytazo.ICytazoStatusEvent* a) {
-		return (int) -2147483581;
+		return -2147483581;
 	}
 	internal static unsafe int SetCytazoAvailability(Enterprise.AI.Interop.CytazoStatusEventDispatcher* a, [MarshalAs(UnmanagedType.U1)] bool available) {
 		return 0;
@@ -303,10 +303,10 @@ internal partial class Module1 {
 	/// </summary>
 	internal static unsafe void* ReleaseSequenceBuffer(Core.types.NativeBlock52* a, uint flags) {
 		DestroySequenceBuffer(a);
-		if ((flags & unchecked((uint) 1)) != 0u) {
-			delete((void*) a, (ulong) 32);
+		if ((flags & 1u) != 0u) {
+			delete(a, 32);
 		}
-		return (void*) a;
+		return a;
 	}
 	/// <summary>
 	/// Destroys the contents only and never frees the storage of the object itself.

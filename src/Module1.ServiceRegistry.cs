@@ -284,7 +284,7 @@ internal partial class Module1
 
 	internal unsafe static uint GetIuCount(Core.iu* p)
 	{
-		return (uint)pjj((uint*)(nint)p);
+		return pjj((uint*)(nint)p);
 	}
 
 	internal unsafe static Core.ga.referenced_container* GetHjContainerAlt(Core.hj* self)
@@ -1142,14 +1142,14 @@ internal partial class Module1
 
 	internal unsafe static void DestroyExceptionPtr(std2.exception_ptr* self)
 	{
-		__ExceptionPtrDestroy((void*)self);
+		__ExceptionPtrDestroy(self);
 	}
 
 	[SpecialName]
 	internal unsafe static std2.exception_ptr* CopyExceptionPtr(std2.exception_ptr* self, std2.exception_ptr* _Rhs)
 	{
 		// The copy goes into self, and self is returned so assignments can be chained.
-		__ExceptionPtrCopy((void*)self, (void*)_Rhs);
+		__ExceptionPtrCopy(self, _Rhs);
 		return self;
 	}
 

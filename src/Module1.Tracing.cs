@@ -216,7 +216,7 @@ internal partial class Module1
         ulong _Count)
     {
         // memmove allows the source and destination ranges to overlap.
-        memmove(((void*)_First1), ((void*)_First2), _Count);
+        memmove(_First1, _First2, _Count);
 
         return _First1;
     }
@@ -1182,7 +1182,7 @@ internal partial class Module1
     {
         // n counts UTF-16 units, so the byte count is doubled; 5 chars move 10 bytes. memmove
         // allows the ranges to overlap.
-        memmove(((void*)s), ((void*)p), n * 2);
+        memmove(s, p, n * 2);
 
         return s;
     }
@@ -1449,7 +1449,7 @@ internal partial class Module1
 
         // Only the handle's target changes; the handle value in the holder stays the same, so
         // native code keeping the holder sees the new handler at once.
-        gcHandle.Target = ((System.Object)(t));
+        gcHandle.Target = t;
 
         return holder;
     }
@@ -1475,7 +1475,7 @@ internal partial class Module1
     {
         // The handle is allocated with a null target so the holder is valid before any handler
         // exists; it keeps the handler reachable for the GC until FreeStateChangeHandle runs.
-        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((System.Object)(null));
+        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
 
         *((IntPtr*)holder) = handle;
 
@@ -1534,7 +1534,7 @@ internal partial class Module1
         sbyte* p,
         ulong n)
     {
-        memmove(((void*)s), ((void*)p), n);
+        memmove(s, p, n);
 
         return s;
     }

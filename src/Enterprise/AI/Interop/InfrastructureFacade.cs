@@ -17,7 +17,7 @@ namespace Enterprise.AI.Interop
         /// </summary>
         public virtual unsafe System.IntPtr GetServiceLocatorPtr()
         {
-            return (System.IntPtr)(void*)GetServiceLocator();
+            return (System.IntPtr)GetServiceLocator();
         }
 
         /// <summary>
