@@ -514,9 +514,7 @@ internal partial class Module1
     {
         var policy = default(Core.mpl_v2.ek);
 
-        var rv = lht(stream, str, n, policy);
-
-        return rv;
+        return lht(stream, str, n, policy);
     }
 
     internal static unsafe ulong CopyCodePoint(
@@ -556,9 +554,7 @@ internal partial class Module1
     {
         var policy = default(Core.mpl_v2.ek);
 
-        var rv = lhx(stream, n, ch, policy);
-
-        return rv;
+        return lhx(stream, n, ch, policy);
     }
 
     internal static unsafe ulong WriteWithOptions(
@@ -566,16 +562,12 @@ internal partial class Module1
         Core.stream.format_options_t* options,
         sbyte* str)
     {
-        var rv = lib(os, options, str);
-
-        return rv;
+        return lib(os, options, str);
     }
 
     internal static unsafe sbyte* ReadRnPointer(Core.stream.rn* stream)
     {
-        var pBuff = (sbyte*)(*(Core.types.CharBuffer**)stream);
-
-        return pBuff;
+        return (sbyte*)(*(Core.types.CharBuffer**)stream);
     }
 
     internal static int PELNELIX_GET_RESULT_FACILITY(int res)
@@ -602,9 +594,7 @@ internal partial class Module1
 
     internal static unsafe Core.IServiceLocator* GetServiceLocator(Core.hl* holder)
     {
-        var rv = *((Core.IServiceLocator**)holder);
-
-        return rv;
+        return *((Core.IServiceLocator**)holder);
     }
 
     internal static unsafe void* PlaceAt(ulong _Size, void* _Where)
@@ -625,9 +615,7 @@ internal partial class Module1
         Core.types.CharBuffer* buffer,
         Core.types.CharBuffer* other)
     {
-        var result = lje(buffer, other);
-
-        return result;
+        return lje(buffer, other);
     }
 
     internal static unsafe ulong MaxSizeRx(Core.types.SequenceBase* sequence)
@@ -803,9 +791,7 @@ internal partial class Module1
         Core.types.CharBuffer* @out,
         ulong outOffset)
     {
-        var rv = lnj(@in, @out, outOffset);
-
-        return rv;
+        return lnj(@in, @out, outOffset);
     }
 
     internal static unsafe Core.types.CharBuffer* WriteWideString(
@@ -843,9 +829,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* ReadSeBytesAlt(Core.types.Container* container)
     {
-        var strPtr = *((sbyte**)container);
-
-        return strPtr;
+        return *((sbyte**)container);
     }
 
     internal static unsafe int TraceHeader(
@@ -853,9 +837,7 @@ internal partial class Module1
         sbyte* traceHeader)
     {
         // Trace level 300 is fixed for every header written through here.
-        var r = lbd(tracer, ((Core.ITracer.TraceLevel)300), traceHeader);
-
-        return r;
+        return lbd(tracer, ((Core.ITracer.TraceLevel)300), traceHeader);
     }
 
     internal static unsafe ulong TraceBufferSize(Core.detail.TraceBufferHolder* holder)
@@ -987,30 +969,22 @@ internal partial class Module1
 
     internal static unsafe Core.ITracer* ReadTracer(Core.jk* holder)
     {
-        var rv = *((Core.ITracer**)holder);
-
-        return rv;
+        return *((Core.ITracer**)holder);
     }
 
     internal static unsafe Core.ITracer* ReadProviderTracer(Core.TracerProvider* provider)
     {
-        var rv = *((Core.ITracer**)provider);
-
-        return rv;
+        return *((Core.ITracer**)provider);
     }
 
     internal static unsafe Core.IServiceLocator* ReadServiceLocator(Core.hl* holder)
     {
-        var rv = *((Core.IServiceLocator**)holder);
-
-        return rv;
+        return *((Core.IServiceLocator**)holder);
     }
 
     internal static unsafe Core.IAllocator* ReadAllocator(Core.PointerSlot* slot)
     {
-        var rv = *((Core.IAllocator**)slot);
-
-        return rv;
+        return *((Core.IAllocator**)slot);
     }
 
     internal static unsafe Core.abi_v1_allocator* AssignAllocatorView(
@@ -1276,23 +1250,17 @@ internal partial class Module1
 
     internal static unsafe void* CastTgToVoid(Core.types.tg* value)
     {
-        var _ptr = (void*)(value);
-
-        return _ptr;
+        return (void*)(value);
     }
 
     internal static unsafe Core.IAllocator* ReadAllocatorA(Core.PointerSlot* slot)
     {
-        var allocator = *((Core.IAllocator**)slot);
-
-        return allocator;
+        return *((Core.IAllocator**)slot);
     }
 
     internal static unsafe Core.IAllocator* ReadAllocatorB(Core.PointerSlot* slot)
     {
-        var allocator = *((Core.IAllocator**)slot);
-
-        return allocator;
+        return *((Core.IAllocator**)slot);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1334,9 +1302,7 @@ internal partial class Module1
 
     internal static unsafe Core.IAllocator* ReadAllocatorC(Core.PointerSlot* slot)
     {
-        var rv = *((Core.IAllocator**)slot);
-
-        return rv;
+        return *((Core.IAllocator**)slot);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -1368,9 +1334,7 @@ internal partial class Module1
 
     internal static unsafe void* CastTgToVoidView(Core.types.tg* value)
     {
-        var rv = (void*)(value);
-
-        return rv;
+        return (void*)(value);
     }
 
     internal static unsafe Core.PointerSlot* ClearJj(Core.PointerSlot* slot)
@@ -1503,9 +1467,7 @@ internal partial class Module1
 
     internal static unsafe void* CastTpToVoid(Core.tp* value)
     {
-        var pointer = (void*)(value);
-
-        return pointer;
+        return (void*)(value);
     }
 
     internal static unsafe void ThrowIfNull(
@@ -1576,30 +1538,22 @@ internal partial class Module1
 
     internal static unsafe cytazo.ICytazoComponentsValidator* ReadValidator(Core.vd* holder)
     {
-        var rv = *((cytazo.ICytazoComponentsValidator**)holder);
-
-        return rv;
+        return *((cytazo.ICytazoComponentsValidator**)holder);
     }
 
     internal static unsafe crypto.openssl_verifier.IValidator* ReadOpenSslValidator(Core.ve* holder)
     {
-        var rv = *((crypto.openssl_verifier.IValidator**)holder);
-
-        return rv;
+        return *((crypto.openssl_verifier.IValidator**)holder);
     }
 
     internal static unsafe app_core.facade.IServiceManager* ReadServiceManager(Core.vf* holder)
     {
-        var rv = *((app_core.facade.IServiceManager**)holder);
-
-        return rv;
+        return *((app_core.facade.IServiceManager**)holder);
     }
 
     internal static unsafe cytazo.IDiscoveryEventSubscription* ReadDiscoverySubscription(Core.vg* holder)
     {
-        var rv = *((cytazo.IDiscoveryEventSubscription**)holder);
-
-        return rv;
+        return *((cytazo.IDiscoveryEventSubscription**)holder);
     }
 
     internal static unsafe cytazo.IDiscoveryEventSubscription** SlotDiscoverySubscription(Core.vg* holder)
@@ -1616,9 +1570,7 @@ internal partial class Module1
 
     internal static unsafe cytazo.ICytazoStatusProvider* ReadStatusProvider(Core.vh* holder)
     {
-        var rv = *((cytazo.ICytazoStatusProvider**)holder);
-
-        return rv;
+        return *((cytazo.ICytazoStatusProvider**)holder);
     }
 
     internal static unsafe cytazo.ICytazoStatusProvider** SlotStatusProvider(Core.vh* holder)
