@@ -12,13 +12,12 @@ internal unsafe partial class Module1
     /// not a valid handle.
     /// </summary>
     [System.Security.SecuritySafeCritical]
-    internal static unsafe Enterprise.Pelnelix.Interfaces.Licensing.ILicensingDataStorage GetDataStorage (msclr.DataStorageRoot* a)
+    internal static unsafe Enterprise.Pelnelix.Interfaces.Licensing.ILicensingDataStorage GetDataStorage (msclr.DataStorageRoot* root)
     {
-        global::System.IntPtr __pin__intPtr;
         // The handle is stored as a long, so this layout assumes 64-bit pointers.
-        __pin__intPtr = (IntPtr)(*(long*)a);
-        System.Runtime.InteropServices.GCHandle h = (global::System.Runtime.InteropServices.GCHandle)__pin__intPtr;
-        return (Enterprise.Pelnelix.Interfaces.Licensing.ILicensingDataStorage)h.Target;
+        global::System.IntPtr handle = (IntPtr)(*(long*)root);
+        System.Runtime.InteropServices.GCHandle gcHandle = (global::System.Runtime.InteropServices.GCHandle)handle;
+        return (Enterprise.Pelnelix.Interfaces.Licensing.ILicensingDataStorage)gcHandle.Target;
     }
 
     /// <summary>
@@ -27,13 +26,12 @@ internal unsafe partial class Module1
     /// </summary>
     [DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe msclr.DataStorageRoot* SetDataStorage (msclr.DataStorageRoot* a, global::Enterprise.Pelnelix.Interfaces.Licensing.ILicensingDataStorage t)
+    internal static unsafe msclr.DataStorageRoot* SetDataStorage (msclr.DataStorageRoot* root, global::Enterprise.Pelnelix.Interfaces.Licensing.ILicensingDataStorage storage)
     {
-        global::System.IntPtr __pin__intPtr;
-        __pin__intPtr = (IntPtr)(*(long*)a);
-        System.Runtime.InteropServices.GCHandle h = (global::System.Runtime.InteropServices.GCHandle)__pin__intPtr;
-        h.Target = t;
-        return a;
+        global::System.IntPtr handle = (IntPtr)(*(long*)root);
+        System.Runtime.InteropServices.GCHandle gcHandle = (global::System.Runtime.InteropServices.GCHandle)handle;
+        gcHandle.Target = storage;
+        return root;
     }
     /// <summary>
     /// Frees the GCHandle and then zeroes the slot, so a later Get or Free on the same root reads
@@ -41,13 +39,12 @@ internal unsafe partial class Module1
     /// </summary>
     [DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void FreeDataStorage (msclr.DataStorageRoot* a)
+    internal static unsafe void FreeDataStorage (msclr.DataStorageRoot* root)
     {
-        global::System.IntPtr __pin__intPtr;
-        __pin__intPtr = (IntPtr)(*(long*)a);
-        System.Runtime.InteropServices.GCHandle h = (global::System.Runtime.InteropServices.GCHandle)__pin__intPtr;
-        h.Free();
-        *(long*)a = 0;
+        global::System.IntPtr handle = (IntPtr)(*(long*)root);
+        System.Runtime.InteropServices.GCHandle gcHandle = (global::System.Runtime.InteropServices.GCHandle)handle;
+        gcHandle.Free();
+        *(long*)root = 0;
     }
 
     /// <summary>
@@ -57,12 +54,11 @@ internal unsafe partial class Module1
     /// </summary>
     [System.Security.SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe msclr.DataStorageRoot* AllocateEmptyHandle (msclr.DataStorageRoot* a)
+    internal static unsafe msclr.DataStorageRoot* AllocateEmptyHandle (msclr.DataStorageRoot* root)
     {
-        global::System.IntPtr __pin__intPtr;
-        __pin__intPtr = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
-        *(long*)a = __pin__intPtr;
-        return a;
+        global::System.IntPtr handle = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)root = handle;
+        return root;
     }
 
     /// <summary>
@@ -180,10 +176,10 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static unsafe Core.vector_detail.VectorBlock11* SetVectorIterator (Core.vector_detail.VectorBlock11* a, uint* element)
+    internal static unsafe Core.vector_detail.VectorBlock11* SetVectorIterator (Core.vector_detail.VectorBlock11* iterator, uint* element)
     {
-        *(uint**)a = element;
-        return a;
+        *(uint**)iterator = element;
+        return iterator;
     }
 
     /// <summary>
@@ -209,9 +205,9 @@ internal unsafe partial class Module1
         return *(global::licensing.functional_tests.ICurrentTimeProvider**)a;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage* GetLicensingFactoryRaw (Core.LicensingFactoryHandle* a)
+    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage* GetLicensingFactoryRaw (Core.LicensingFactoryHandle* slot)
     {
-        return *(global::licensing.facade.product.ILicensingFactoryWithStorage**)a;
+        return *(global::licensing.facade.product.ILicensingFactoryWithStorage**)slot;
     }
 
     internal static unsafe void ResetAfpPlaceholder (Core.QueueEntry* a)
@@ -220,48 +216,45 @@ internal unsafe partial class Module1
 
 
 
-    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationContent* GetOnlineActivationContentRaw (Core.OnlineActivationContentHandle* a)
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationContent* GetOnlineActivationContentRaw (Core.OnlineActivationContentHandle* slot)
     {
-        return *(global::licensing.facade.product.activation.IOnlineActivationContent**)a;
+        return *(global::licensing.facade.product.activation.IOnlineActivationContent**)slot;
     }
 
-    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory* GetOnlineActivationFactoryRaw (Core.OnlineActivationFactoryHandle* a)
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory* GetOnlineActivationFactoryRaw (Core.OnlineActivationFactoryHandle* slot)
     {
-        return *(global::licensing.facade.product.activation.IOnlineActivationFactory**)a;
+        return *(global::licensing.facade.product.activation.IOnlineActivationFactory**)slot;
     }
 
-    internal static unsafe global::licensing.facade.product.activation.IOnlineActivation* GetOnlineActivationRaw (Core.OnlineActivationHandle* a)
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivation* GetOnlineActivationRaw (Core.OnlineActivationHandle* slot)
     {
-        return *(global::licensing.facade.product.activation.IOnlineActivation**)a;
+        return *(global::licensing.facade.product.activation.IOnlineActivation**)slot;
     }
 
-    internal static unsafe global::licensing.facade.product.ITicketManager* GetTicketManagerRaw (Core.TicketManagerHandle* a)
+    internal static unsafe global::licensing.facade.product.ITicketManager* GetTicketManagerRaw (Core.TicketManagerHandle* slot)
     {
-        return *(global::licensing.facade.product.ITicketManager**)a;
+        return *(global::licensing.facade.product.ITicketManager**)slot;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicensing* GetLicensingRaw (Core.NativeHandleValue* a)
+    internal static unsafe global::licensing.facade.product.ILicensing* GetLicensingRaw (Core.NativeHandleValue* slot)
     {
-        return *(global::licensing.facade.product.ILicensing**)a;
+        return *(global::licensing.facade.product.ILicensing**)slot;
     }
 
     /// <summary>
     /// Swaps the two raw 64-bit slots. Reference counts are left unchanged because ownership simply
     /// trades places.
     /// </summary>
-    internal static unsafe void SwapLicensingPointers (Core.NativeHandleValue* a, Core.NativeHandleValue* other)
+    internal static unsafe void SwapLicensingPointers (Core.NativeHandleValue* slot, Core.NativeHandleValue* other)
     {
-        global::licensing.facade.product.ILicensing* v2;
-        global::licensing.facade.product.ILicensing* v5;
-        v2 = *(global::licensing.facade.product.ILicensing**)a;
-        *(long*)a = *(long*)other;
-        v5 = v2;
-        *(global::licensing.facade.product.ILicensing**)other = v5;
+        global::licensing.facade.product.ILicensing* held = *(global::licensing.facade.product.ILicensing**)slot;
+        *(long*)slot = *(long*)other;
+        *(global::licensing.facade.product.ILicensing**)other = held;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicensing* GetLicensingPointer (Core.NativeHandleValue* a)
+    internal static unsafe global::licensing.facade.product.ILicensing* GetLicensingPointer (Core.NativeHandleValue* slot)
     {
-        return *(global::licensing.facade.product.ILicensing**)a;
+        return *(global::licensing.facade.product.ILicensing**)slot;
     }
 
     internal static unsafe void ResetAgyPlaceholder (Core.ThreadContext* a)
@@ -275,54 +268,52 @@ internal unsafe partial class Module1
     /// Forwards to QueryInterfaceImpl. Any result other than -2147483647 is returned as it is. On
     /// that one result the out pointer is zeroed, so callers never see a stale interface pointer.
     /// </summary>
-    internal static unsafe int QueryInterfaceAdapter (pelnelix_helpers.HelperBlock02* a, uint iid, void** @object)
+    internal static unsafe int QueryInterfaceAdapter (pelnelix_helpers.HelperBlock02* helper, uint iid, void** @object)
     {
-        int v1;
-        v1 = QueryInterfaceImpl((pelnelix_helpers.detail.HelperDetailBlock04*)a, iid, @object);
-        if (v1 != -2147483647){
-            return v1;
+        int result = QueryInterfaceImpl((pelnelix_helpers.detail.HelperDetailBlock04*)helper, iid, @object);
+        if (result != -2147483647){
+            return result;
         }
         *(long*)@object = 0;
         return -2147483647;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* GetLicenseInfoRequesterConstructRaw (Core.LicenseInfoRequesterConstructHandle* a)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* GetLicenseInfoRequesterConstructRaw (Core.LicenseInfoRequesterConstructHandle* slot)
     {
-        return *(global::licensing.facade.product.ILicenseInfoRequesterConstruct**)a;
+        return *(global::licensing.facade.product.ILicenseInfoRequesterConstruct**)slot;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester* GetLicenseInfoRequesterRaw (Core.LicenseInfoRequesterHandle* a)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester* GetLicenseInfoRequesterRaw (Core.LicenseInfoRequesterHandle* slot)
     {
-        return *(global::licensing.facade.product.ILicenseInfoRequester**)a;
+        return *(global::licensing.facade.product.ILicenseInfoRequester**)slot;
     }
 
 
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* GetLicenseInfoEventsSubscriptionRaw (Core.LicenseInfoRequesterSlot* a)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* GetLicenseInfoEventsSubscriptionRaw (Core.LicenseInfoRequesterSlot* slot)
     {
-        return *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)a;
+        return *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)slot;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription** GetLicenseInfoEventsSubscriptionPointer (Core.LicenseInfoRequesterSlot* a)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription** GetLicenseInfoEventsSubscriptionPointer (Core.LicenseInfoRequesterSlot* slot)
     {
-        return (global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)a;
+        return (global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)slot;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* GetLicenseInfoEventsSubscriptionValue (Core.LicenseInfoRequesterSlot* a)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* GetLicenseInfoEventsSubscriptionValue (Core.LicenseInfoRequesterSlot* slot)
     {
-        return *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)a;
+        return *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)slot;
     }
     /// <summary>
     /// Unwraps the GCHandle stored in the event core. It returns null while no event has been
     /// assigned, which HasManualResetEvent relies on.
     /// </summary>
     [System.Security.SecuritySafeCritical]
-    internal static unsafe global::System.Threading.ManualResetEvent GetManualResetEvent (msclr.ManualResetEventCore* a)
+    internal static unsafe global::System.Threading.ManualResetEvent GetManualResetEvent (msclr.ManualResetEventCore* root)
     {
-        global::System.IntPtr __pin__intPtr;
-        __pin__intPtr = (IntPtr)(*(long*)a);
-        System.Runtime.InteropServices.GCHandle h = (global::System.Runtime.InteropServices.GCHandle)__pin__intPtr;
-        return (global::System.Threading.ManualResetEvent)h.Target;
+        global::System.IntPtr handle = (IntPtr)(*(long*)root);
+        System.Runtime.InteropServices.GCHandle gcHandle = (global::System.Runtime.InteropServices.GCHandle)handle;
+        return (global::System.Threading.ManualResetEvent)gcHandle.Target;
     }
     /// <summary>
     /// Frees the handle and clears the slot, so the event is no longer kept alive for native code.
@@ -330,53 +321,50 @@ internal unsafe partial class Module1
     /// </summary>
     [System.Security.SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeManualResetEventHandle (msclr.ManualResetEventCore* a)
+    internal static unsafe void FreeManualResetEventHandle (msclr.ManualResetEventCore* root)
     {
-        global::System.IntPtr __pin__intPtr;
-        __pin__intPtr = (IntPtr)(*(long*)a);
-        System.Runtime.InteropServices.GCHandle h = (global::System.Runtime.InteropServices.GCHandle)__pin__intPtr;
-        h.Free();
-        *(long*)a = 0;
+        global::System.IntPtr handle = (IntPtr)(*(long*)root);
+        System.Runtime.InteropServices.GCHandle gcHandle = (global::System.Runtime.InteropServices.GCHandle)handle;
+        gcHandle.Free();
+        *(long*)root = 0;
     }
 
     /// <summary>
     /// Allocates a new handle for the event and overwrites the slot. Any handle already in the slot
     /// is not freed first.
     /// </summary>
-    internal static unsafe msclr.ManualResetEventCore* SetManualResetEventHandle (msclr.ManualResetEventCore* a, global::System.Threading.ManualResetEvent t)
+    internal static unsafe msclr.ManualResetEventCore* SetManualResetEventHandle (msclr.ManualResetEventCore* root, global::System.Threading.ManualResetEvent resetEvent)
     {
-        global::System.IntPtr __pin__intPtr;
-        __pin__intPtr = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
-        *(long*)a = __pin__intPtr;
-        return a;
+        global::System.IntPtr handle = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(resetEvent);
+        *(long*)root = handle;
+        return root;
     }
 
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HasManualResetEvent (msclr.ManualResetEventHandle* a)
+    internal static unsafe bool HasManualResetEvent (msclr.ManualResetEventHandle* eventHandle)
     {
-        return GetManualResetEvent((msclr.ManualResetEventCore*)a) != null;
+        return GetManualResetEvent((msclr.ManualResetEventCore*)eventHandle) != null;
     }
 
     /// <summary>
     /// Assignment goes through ReplaceManualResetEvent, so the previously held event is disposed.
     /// </summary>
-    internal static unsafe msclr.ManualResetEventHandle* AssignManualResetEvent2 (msclr.ManualResetEventHandle* a, global::System.Threading.ManualResetEvent _right)
+    internal static unsafe msclr.ManualResetEventHandle* AssignManualResetEvent2 (msclr.ManualResetEventHandle* eventHandle, global::System.Threading.ManualResetEvent _right)
     {
-        ReplaceManualResetEvent(a, _right);
-        return a;
+        ReplaceManualResetEvent(eventHandle, _right);
+        return eventHandle;
     }
 
     /// <summary>
     /// Same contract as QueryInterfaceAdapter: on the -2147483647 result the out pointer is cleared
     /// before returning.
     /// </summary>
-    internal static unsafe int QueryInterfaceForEventSink (pelnelix_helpers.HelperBlock01* a, uint iid, void** @object)
+    internal static unsafe int QueryInterfaceForEventSink (pelnelix_helpers.HelperBlock01* helper, uint iid, void** @object)
     {
-        int v1;
-        v1 = QueryEventSinkInterfaceImpl((pelnelix_helpers.detail.HelperDetailBlock03*)a, iid, @object);
-        if (v1 != -2147483647){
-            return v1;
+        int result = QueryEventSinkInterfaceImpl((pelnelix_helpers.detail.HelperDetailBlock03*)helper, iid, @object);
+        if (result != -2147483647){
+            return result;
         }
         *(long*)@object = 0;
         return -2147483647;
@@ -429,68 +417,65 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe int GetMetaValueOrZero (int* _Meta)
     {
-        int v2;
-        v2 = *_Meta;
-        if (v2 == -1){
-            v2 = 0;
+        int value = *_Meta;
+        if (value == -1){
+            value = 0;
         }
-        return v2;
+        return value;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool AreCharsEqual (sbyte* _Left, sbyte* _Right)
     {
-        bool operator_result_ext;
-        operator_result_ext = *_Left == *_Right;
-        return operator_result_ext;
+        return *_Left == *_Right;
     }
 
     /// <summary>
-    /// Destructor entry point: bit 0 of A_0 selects whether the 320-byte block is also freed.
+    /// Destructor entry point: bit 0 of flags selects whether the 320-byte block is also freed.
     /// Without that bit, only the destructor runs and the memory stays with the caller.
     /// </summary>
-    internal static unsafe void* DestroyActivationSettingsIfOwned (global::licensing.facade.product.ActivationSettings* a, uint A_0)
+    internal static unsafe void* DestroyActivationSettingsIfOwned (global::licensing.facade.product.ActivationSettings* settings, uint flags)
     {
-        DestructActivationSettings(a);
-        if ((A_0 & 1) != 0){
-            delete(a, 320);
+        DestructActivationSettings(settings);
+        if ((flags & 1) != 0){
+            delete(settings, 320);
         }
-        return a;
+        return settings;
     }
 
-    internal static unsafe void ReleaseOnlineActivationCallback (Enterprise.AI.Interop.Licensing.OnlineActivationCallback* a)
+    internal static unsafe void ReleaseOnlineActivationCallback (Enterprise.AI.Interop.Licensing.OnlineActivationCallback* callback)
     {
-        ReleaseHelperReference((pelnelix_helpers.HelperBlock02*)a);
+        ReleaseHelperReference((pelnelix_helpers.HelperBlock02*)callback);
     }
 
-    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock02* ReturnAiuPointer (pelnelix_helpers.detail.HelperDetailBlock02* a)
+    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock02* ReturnAiuPointer (pelnelix_helpers.detail.HelperDetailBlock02* pointer)
     {
-        return a;
+        return pointer;
     }
 
-    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock04* ReturnAivPointer (pelnelix_helpers.detail.HelperDetailBlock04* a)
+    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock04* ReturnAivPointer (pelnelix_helpers.detail.HelperDetailBlock04* pointer)
     {
-        return a;
+        return pointer;
     }
 
-    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationCallback* ReturnOnlineActivationCallbackPointer (global::licensing.facade.product.activation.IOnlineActivationCallback* a)
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationCallback* ReturnOnlineActivationCallbackPointer (global::licensing.facade.product.activation.IOnlineActivationCallback* pointer)
     {
-        return a;
+        return pointer;
     }
 
-    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock01* ReturnAiwPointer (pelnelix_helpers.detail.HelperDetailBlock01* a)
+    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock01* ReturnAiwPointer (pelnelix_helpers.detail.HelperDetailBlock01* pointer)
     {
-        return a;
+        return pointer;
     }
 
-    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock03* ReturnAixPointer (pelnelix_helpers.detail.HelperDetailBlock03* a)
+    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock03* ReturnAixPointer (pelnelix_helpers.detail.HelperDetailBlock03* pointer)
     {
-        return a;
+        return pointer;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEvents* ReturnLicenseInfoEventsPointer (global::licensing.facade.product.ILicenseInfoRequesterEvents* a)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEvents* ReturnLicenseInfoEventsPointer (global::licensing.facade.product.ILicenseInfoRequesterEvents* pointer)
     {
-        return a;
+        return pointer;
     }
 
     internal static unsafe global::licensing.functional_tests.ICurrentTimeProvider* GetCurrentTimeProviderValue (Core.CurrentTimeProviderHandle* a)
@@ -498,19 +483,16 @@ internal unsafe partial class Module1
         return *(global::licensing.functional_tests.ICurrentTimeProvider**)a;
     }
 
-    internal static unsafe void SwapLicenseInfoEventsSubscription (Core.LicenseInfoRequesterSlot* a, Core.LicenseInfoRequesterSlot* other)
+    internal static unsafe void SwapLicenseInfoEventsSubscription (Core.LicenseInfoRequesterSlot* slot, Core.LicenseInfoRequesterSlot* other)
     {
-        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* v2;
-        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* v5;
-        v2 = *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)a;
-        *(long*)a = *(long*)other;
-        v5 = v2;
-        *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)other = v5;
+        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* held = *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)slot;
+        *(long*)slot = *(long*)other;
+        *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)other = held;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* GetLicenseInfoEventsSubscriptionRef (Core.LicenseInfoRequesterSlot* a)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* GetLicenseInfoEventsSubscriptionRef (Core.LicenseInfoRequesterSlot* slot)
     {
-        return *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)a;
+        return *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)slot;
     }
 
 
@@ -523,20 +505,15 @@ internal unsafe partial class Module1
     /// Replaces the event held by the handle and disposes the previous one. When the new event is
     /// the same object as the current one, nothing is disposed and the handle is left unchanged.
     /// </summary>
-    internal static unsafe void ReplaceManualResetEvent (msclr.ManualResetEventHandle* a, global::System.Threading.ManualResetEvent _new_ptr)
+    internal static unsafe void ReplaceManualResetEvent (msclr.ManualResetEventHandle* eventHandle, global::System.Threading.ManualResetEvent _new_ptr)
     {
-        global::System.Threading.ManualResetEvent _old_ptr;
-        _old_ptr = GetManualResetEvent((msclr.ManualResetEventCore*)a);
-        bool v2;
+        global::System.Threading.ManualResetEvent _old_ptr = GetManualResetEvent((msclr.ManualResetEventCore*)eventHandle);
         // This identity check comes before the dispose. Without it, assigning the current event
         // again would dispose it and then store the disposed object.
-        v2 = _old_ptr != _new_ptr;
-        if (v2){
+        if (_old_ptr != _new_ptr){
             global::System.Threading.ManualResetEvent _free_ptr;
-            bool v8;
-            v8 = GetManualResetEvent((msclr.ManualResetEventCore*)a) != null;
-            if (v8){
-                _free_ptr = GetManualResetEvent((msclr.ManualResetEventCore*)a);
+            if (GetManualResetEvent((msclr.ManualResetEventCore*)eventHandle) != null){
+                _free_ptr = GetManualResetEvent((msclr.ManualResetEventCore*)eventHandle);
                 if (_free_ptr != null){
                     // The old event is disposed before the handle's target is overwritten, so the
                     // handle never points at a disposed event.
@@ -545,7 +522,7 @@ internal unsafe partial class Module1
             }
             // The existing GCHandle slot is reused and only its target changes, so the slot must
             // already hold an allocated handle.
-            SetManualResetEventTarget((msclr.ManualResetEventCore*)a, _new_ptr);
+            SetManualResetEventTarget((msclr.ManualResetEventCore*)eventHandle, _new_ptr);
         }
     }
 
@@ -555,35 +532,32 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int ComputeOpenModeFlags (int _Mode)
     {
-        int v3;
-        v3 = 0;
-        int v8;
+        int flags;
         if ((_Mode & 1) != 0){
-            v8 = v3;
+            flags = 0;
           }
           else 
         {
-            v8 = 4;
+            flags = 4;
         }
-        v3 = v8;
         // The 2 flag is set when bit 2 is absent, so this test is inverted compared with the other
         // bits.
         if ((_Mode & 2) == 0){
-            v3 = v3 | 2;
+            flags = flags | 2;
         }
         if ((_Mode & 8) != 0){
-            v3 = v3 | 8;
+            flags = flags | 8;
         }
         if ((_Mode & 4) != 0){
-            v3 = v3 | 16;
+            flags = flags | 16;
         }
-        return v3;
+        return flags;
     }
 
     /// <summary>
     /// Largest element count for 16-byte elements: ulong.MaxValue / 16 = 1152921504606846975.
     /// </summary>
-    internal static unsafe ulong GetMaxCountAid (Core.types.Allocator16* a)
+    internal static unsafe ulong GetMaxCountAid (Core.types.Allocator16* allocator)
     {
         return 1152921504606846975;
     }
@@ -591,7 +565,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// For 4-byte elements: ulong.MaxValue / 4 = 4611686018427387903.
     /// </summary>
-    internal static unsafe ulong GetMaxCountAif (Core.types.Allocator4* a)
+    internal static unsafe ulong GetMaxCountAif (Core.types.Allocator4* allocator)
     {
         return 4611686018427387903;
     }
@@ -599,22 +573,22 @@ internal unsafe partial class Module1
     /// <summary>
     /// For 8-byte elements: ulong.MaxValue / 8 = 2305843009213693951.
     /// </summary>
-    internal static unsafe ulong GetMaxCountAih (Core.types.Allocator8A* a)
+    internal static unsafe ulong GetMaxCountAih (Core.types.Allocator8A* allocator)
     {
         return 2305843009213693951;
     }
 
-    internal static unsafe ulong GetMaxCountAij (Core.types.Allocator8B* a)
+    internal static unsafe ulong GetMaxCountAij (Core.types.Allocator8B* allocator)
     {
         return 2305843009213693951;
     }
 
-    internal static unsafe ulong GetMaxCountAil (Core.types.Allocator8C* a)
+    internal static unsafe ulong GetMaxCountAil (Core.types.Allocator8C* allocator)
     {
         return 2305843009213693951;
     }
 
-    internal static unsafe ulong GetMaxCountAin (Core.types.Allocator8D* a)
+    internal static unsafe ulong GetMaxCountAin (Core.types.Allocator8D* allocator)
     {
         return 2305843009213693951;
     }
@@ -631,12 +605,11 @@ internal unsafe partial class Module1
     /// Hands the stored pointer to the caller and zeroes the slot, so the slot no longer releases
     /// it. The caller becomes responsible for the reference.
     /// </summary>
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* TakeLicenseInfoEventsSubscription (Core.LicenseInfoRequesterSlot* a)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* TakeLicenseInfoEventsSubscription (Core.LicenseInfoRequesterSlot* slot)
     {
-        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* v2;
-        v2 = *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)a;
-        *(long*)a = 0;
-        return v2;
+        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* held = *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)slot;
+        *(long*)slot = 0;
+        return held;
     }
     /// <summary>
     /// Changes only the target of an already allocated handle. The slot must have been filled by
@@ -644,13 +617,12 @@ internal unsafe partial class Module1
     /// </summary>
     [System.Security.SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe msclr.ManualResetEventCore* SetManualResetEventTarget (msclr.ManualResetEventCore* a, global::System.Threading.ManualResetEvent t)
+    internal static unsafe msclr.ManualResetEventCore* SetManualResetEventTarget (msclr.ManualResetEventCore* root, global::System.Threading.ManualResetEvent resetEvent)
     {
-        global::System.IntPtr __pin__intPtr;
-        __pin__intPtr = (IntPtr)(*(long*)a);
-        System.Runtime.InteropServices.GCHandle h = (global::System.Runtime.InteropServices.GCHandle)__pin__intPtr;
-        h.Target = t;
-        return a;
+        global::System.IntPtr handle = (IntPtr)(*(long*)root);
+        System.Runtime.InteropServices.GCHandle gcHandle = (global::System.Runtime.InteropServices.GCHandle)handle;
+        gcHandle.Target = resetEvent;
+        return root;
     }
 
     /// <summary>
@@ -659,8 +631,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* ExchangeLicenseInfoEventsSubscription (global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription** val, global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* newVal)
     {
-        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* _old_val;
-        _old_val = *val;
+        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* _old_val = *val;
         *val = newVal;
         return _old_val;
     }
@@ -699,18 +670,17 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe ulong* MaxUlongPointer (ulong* _Left, ulong* _Right)
     {
-        ulong* operator_result_ext;
-        operator_result_ext = _Left;
+        ulong* larger = _Left;
         if (*_Left < *_Right){
-            operator_result_ext = _Right;
+            larger = _Right;
         }
-        return operator_result_ext;
+        return larger;
     }
 
-    internal static unsafe std2.CharSlot* SetCharValue (std2.CharSlot* a, sbyte _Ch)
+    internal static unsafe std2.CharSlot* SetCharValue (std2.CharSlot* slot, sbyte _Ch)
     {
-        *(sbyte*)a = _Ch;
-        return a;
+        *(sbyte*)slot = _Ch;
+        return slot;
     }
 
     /// <summary>
@@ -718,50 +688,46 @@ internal unsafe partial class Module1
     /// owns the pointer. Whatever pointer the target held before is overwritten without being
     /// released.
     /// </summary>
-    internal static unsafe Core.LicenseInfoRequesterHandle* MoveAssignLicenseInfoRequester (Core.LicenseInfoRequesterHandle* a, Core.LicenseInfoRequesterHandle* p)
+    internal static unsafe Core.LicenseInfoRequesterHandle* MoveAssignLicenseInfoRequester (Core.LicenseInfoRequesterHandle* slot, Core.LicenseInfoRequesterHandle* source)
     {
-        long tmp;
-        tmp = *(long*)p;
-        *(long*)p = 0;
-        *(long*)a = tmp;
-        return a;
+        long held = *(long*)source;
+        *(long*)source = 0;
+        *(long*)slot = held;
+        return slot;
     }
 
-    internal static unsafe Core.LicenseInfoRequesterConstructHandle* MoveAssignLicenseInfoRequesterConstruct (Core.LicenseInfoRequesterConstructHandle* a, Core.LicenseInfoRequesterConstructHandle* p)
+    internal static unsafe Core.LicenseInfoRequesterConstructHandle* MoveAssignLicenseInfoRequesterConstruct (Core.LicenseInfoRequesterConstructHandle* slot, Core.LicenseInfoRequesterConstructHandle* source)
     {
-        long tmp;
-        tmp = *(long*)p;
-        *(long*)p = 0;
-        *(long*)a = tmp;
-        return a;
+        long held = *(long*)source;
+        *(long*)source = 0;
+        *(long*)slot = held;
+        return slot;
     }
 
-    internal static unsafe Core.OnlineActivationFactoryHandle* MoveAssignOnlineActivationFactory (Core.OnlineActivationFactoryHandle* a, Core.OnlineActivationFactoryHandle* p)
+    internal static unsafe Core.OnlineActivationFactoryHandle* MoveAssignOnlineActivationFactory (Core.OnlineActivationFactoryHandle* slot, Core.OnlineActivationFactoryHandle* source)
     {
-        long tmp;
-        tmp = *(long*)p;
-        *(long*)p = 0;
-        *(long*)a = tmp;
-        return a;
+        long held = *(long*)source;
+        *(long*)source = 0;
+        *(long*)slot = held;
+        return slot;
     }
 
-    internal static unsafe Core.LicensingFactoryHandle* MoveAssignLicensingFactory (Core.LicensingFactoryHandle* a, Core.LicensingFactoryHandle* p)
+    internal static unsafe Core.LicensingFactoryHandle* MoveAssignLicensingFactory (Core.LicensingFactoryHandle* slot, Core.LicensingFactoryHandle* source)
     {
-        long tmp;
-        tmp = *(long*)p;
-        *(long*)p = 0;
-        *(long*)a = tmp;
-        return a;
+        long held = *(long*)source;
+        *(long*)source = 0;
+        *(long*)slot = held;
+        return slot;
     }
 
     /// <summary>
-    /// Goes through the attach overload, so the licensing handle takes ownership of p without
+    /// Goes through the attach overload, so the licensing handle takes ownership of pointer without
     /// adding a reference.
     /// </summary>
-    internal static unsafe Core.NativeHandleValue* AssignLicensing (Core.NativeHandleValue* a, global::licensing.facade.product.ILicensing* p)
+    internal static unsafe Core.NativeHandleValue* AssignLicensing (Core.NativeHandleValue* slot, global::licensing.facade.product.ILicensing* pointer)
     {
-        AttachLicensingPointer(a, AttachRefTag, p);
-        return a;
+        AttachLicensingPointer(slot, AttachRefTag, pointer);
+        return slot;
     }
 
     /// <summary>
@@ -783,15 +749,15 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe sbyte** MaxSbytePointerRef (sbyte** _Left, sbyte** _Right)
     {
-        sbyte** operator_result_ext;
+        sbyte** larger;
         if ((ulong)*_Left >= (ulong)*_Right){
-            operator_result_ext = _Left;
+            larger = _Left;
         }
           else 
         {
-            operator_result_ext = _Right;
+            larger = _Right;
         }
-        return operator_result_ext;
+        return larger;
     }
 
     internal static unsafe std2.StdValue* ReturnStdAhf (std2.StdValue* _Val)
@@ -816,9 +782,7 @@ internal unsafe partial class Module1
 
     internal static unsafe Core.types.Container* CopyRangeToOutput (Core.types.Container* begin, Core.types.Container* end, Core.types.Container* @out)
     {
-        Core.types.Container* result;
-        result = CopyContainerRange(begin, end, @out);
-        return result;
+        return CopyContainerRange(begin, end, @out);
     }
 
     internal static unsafe Core.types.RangeData* ReturnTypesAir (Core.types.RangeData* _Arg)
@@ -828,12 +792,9 @@ internal unsafe partial class Module1
 
     internal static unsafe void SwapLicensingPointerRefs (global::licensing.facade.product.ILicensing** _Left, global::licensing.facade.product.ILicensing** _Right)
     {
-        global::licensing.facade.product.ILicensing* v3;
-        global::licensing.facade.product.ILicensing* v5;
-        v3 = *_Left;
+        global::licensing.facade.product.ILicensing* held = *_Left;
         *(long*)_Left = *(long*)_Right;
-        v5 = v3;
-        *_Right = v5;
+        *_Right = held;
     }
 
     internal static unsafe sbyte* IdentitySbytePointerB (sbyte* _Val)
@@ -843,22 +804,16 @@ internal unsafe partial class Module1
 
     internal static unsafe void SwapUintPointers (uint** _Left, uint** _Right)
     {
-        uint* v3;
-        uint* v5;
-        v3 = *_Left;
+        uint* held = *_Left;
         *(long*)_Left = *(long*)_Right;
-        v5 = v3;
-        *_Right = v5;
+        *_Right = held;
     }
 
     internal static unsafe void SwapSePointers (Core.types.Container** _Left, Core.types.Container** _Right)
     {
-        Core.types.Container* v3;
-        Core.types.Container* v5;
-        v3 = *_Left;
+        Core.types.Container* held = *_Left;
         *(long*)_Left = *(long*)_Right;
-        v5 = v3;
-        *_Right = v5;
+        *_Right = held;
     }
 
 
@@ -872,12 +827,9 @@ internal unsafe partial class Module1
 
     internal static unsafe void SwapLicenseInfoEventsSubscriptionPointers (global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription** _Left, global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription** _Right)
     {
-        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* v3;
-        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* v5;
-        v3 = *_Left;
+        global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* held = *_Left;
         *(long*)_Left = *(long*)_Right;
-        v5 = v3;
-        *_Right = v5;
+        *_Right = held;
     }
 
     internal static unsafe global::licensing.functional_tests.ICurrentTimeProvider** CastToCurrentTimeProviderPointer (Core.CurrentTimeProviderHandle* a)
@@ -898,131 +850,120 @@ internal unsafe partial class Module1
     /// <summary>
     /// Detaches the factory: the caller gets the pointer and the handle is left null.
     /// </summary>
-    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage* TakeLicensingFactory (Core.LicensingFactoryHandle* a)
+    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage* TakeLicensingFactory (Core.LicensingFactoryHandle* slot)
     {
-        global::licensing.facade.product.ILicensingFactoryWithStorage* v2;
-        v2 = *(global::licensing.facade.product.ILicensingFactoryWithStorage**)a;
-        *(long*)a = 0;
-        return v2;
+        global::licensing.facade.product.ILicensingFactoryWithStorage* held = *(global::licensing.facade.product.ILicensingFactoryWithStorage**)slot;
+        *(long*)slot = 0;
+        return held;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage** CastToLicensingFactoryPointer (Core.LicensingFactoryHandle* a)
+    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage** CastToLicensingFactoryPointer (Core.LicensingFactoryHandle* slot)
     {
-        return (global::licensing.facade.product.ILicensingFactoryWithStorage**)a;
+        return (global::licensing.facade.product.ILicensingFactoryWithStorage**)slot;
     }
 
-    internal static unsafe Core.LicensingFactoryHandle* ClearLicensingFactoryRef (Core.LicensingFactoryHandle* a)
+    internal static unsafe Core.LicensingFactoryHandle* ClearLicensingFactoryRef (Core.LicensingFactoryHandle* slot)
     {
-        *(long*)a = 0;
-        return a;
+        *(long*)slot = 0;
+        return slot;
     }
 
-    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory* TakeOnlineActivationFactory (Core.OnlineActivationFactoryHandle* a)
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory* TakeOnlineActivationFactory (Core.OnlineActivationFactoryHandle* slot)
     {
-        global::licensing.facade.product.activation.IOnlineActivationFactory* v2;
-        v2 = *(global::licensing.facade.product.activation.IOnlineActivationFactory**)a;
-        *(long*)a = 0;
-        return v2;
+        global::licensing.facade.product.activation.IOnlineActivationFactory* held = *(global::licensing.facade.product.activation.IOnlineActivationFactory**)slot;
+        *(long*)slot = 0;
+        return held;
     }
 
-    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory** CastToOnlineActivationFactoryPointer (Core.OnlineActivationFactoryHandle* a)
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory** CastToOnlineActivationFactoryPointer (Core.OnlineActivationFactoryHandle* slot)
     {
-        return (global::licensing.facade.product.activation.IOnlineActivationFactory**)a;
+        return (global::licensing.facade.product.activation.IOnlineActivationFactory**)slot;
     }
 
-    internal static unsafe Core.OnlineActivationFactoryHandle* ClearOnlineActivationFactoryRef (Core.OnlineActivationFactoryHandle* a)
+    internal static unsafe Core.OnlineActivationFactoryHandle* ClearOnlineActivationFactoryRef (Core.OnlineActivationFactoryHandle* slot)
     {
-        *(long*)a = 0;
-        return a;
+        *(long*)slot = 0;
+        return slot;
     }
 
-    internal static unsafe void SwapTicketManager (Core.TicketManagerHandle* a, Core.TicketManagerHandle* other)
+    internal static unsafe void SwapTicketManager (Core.TicketManagerHandle* slot, Core.TicketManagerHandle* other)
     {
-        global::licensing.facade.product.ITicketManager* v2;
-        global::licensing.facade.product.ITicketManager* v5;
-        v2 = *(global::licensing.facade.product.ITicketManager**)a;
-        *(long*)a = *(long*)other;
-        v5 = v2;
-        *(global::licensing.facade.product.ITicketManager**)other = v5;
+        global::licensing.facade.product.ITicketManager* held = *(global::licensing.facade.product.ITicketManager**)slot;
+        *(long*)slot = *(long*)other;
+        *(global::licensing.facade.product.ITicketManager**)other = held;
     }
 
-    internal static unsafe global::licensing.facade.product.ITicketManager** CastToTicketManagerPointer (Core.TicketManagerHandle* a)
+    internal static unsafe global::licensing.facade.product.ITicketManager** CastToTicketManagerPointer (Core.TicketManagerHandle* slot)
     {
-        return (global::licensing.facade.product.ITicketManager**)a;
+        return (global::licensing.facade.product.ITicketManager**)slot;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* TakeLicenseInfoRequesterConstruct (Core.LicenseInfoRequesterConstructHandle* a)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* TakeLicenseInfoRequesterConstruct (Core.LicenseInfoRequesterConstructHandle* slot)
     {
-        global::licensing.facade.product.ILicenseInfoRequesterConstruct* v2;
-        v2 = *(global::licensing.facade.product.ILicenseInfoRequesterConstruct**)a;
-        *(long*)a = 0;
-        return v2;
+        global::licensing.facade.product.ILicenseInfoRequesterConstruct* held = *(global::licensing.facade.product.ILicenseInfoRequesterConstruct**)slot;
+        *(long*)slot = 0;
+        return held;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct** CastToLicenseInfoRequesterConstructPointer (Core.LicenseInfoRequesterConstructHandle* a)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct** CastToLicenseInfoRequesterConstructPointer (Core.LicenseInfoRequesterConstructHandle* slot)
     {
-        return (global::licensing.facade.product.ILicenseInfoRequesterConstruct**)a;
+        return (global::licensing.facade.product.ILicenseInfoRequesterConstruct**)slot;
     }
 
-    internal static unsafe Core.LicenseInfoRequesterConstructHandle* ClearLicenseInfoRequesterConstructRef (Core.LicenseInfoRequesterConstructHandle* a)
+    internal static unsafe Core.LicenseInfoRequesterConstructHandle* ClearLicenseInfoRequesterConstructRef (Core.LicenseInfoRequesterConstructHandle* slot)
     {
-        *(long*)a = 0;
-        return a;
+        *(long*)slot = 0;
+        return slot;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester* TakeLicenseInfoRequester (Core.LicenseInfoRequesterHandle* a)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester* TakeLicenseInfoRequester (Core.LicenseInfoRequesterHandle* slot)
     {
-        global::licensing.facade.product.ILicenseInfoRequester* v2;
-        v2 = *(global::licensing.facade.product.ILicenseInfoRequester**)a;
-        *(long*)a = 0;
-        return v2;
+        global::licensing.facade.product.ILicenseInfoRequester* held = *(global::licensing.facade.product.ILicenseInfoRequester**)slot;
+        *(long*)slot = 0;
+        return held;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester** CastToLicenseInfoRequesterPointer (Core.LicenseInfoRequesterHandle* a)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester** CastToLicenseInfoRequesterPointer (Core.LicenseInfoRequesterHandle* slot)
     {
-        return (global::licensing.facade.product.ILicenseInfoRequester**)a;
+        return (global::licensing.facade.product.ILicenseInfoRequester**)slot;
     }
 
-    internal static unsafe Core.LicenseInfoRequesterHandle* ClearLicenseInfoRequesterRef (Core.LicenseInfoRequesterHandle* a)
+    internal static unsafe Core.LicenseInfoRequesterHandle* ClearLicenseInfoRequesterRef (Core.LicenseInfoRequesterHandle* slot)
     {
-        *(long*)a = 0;
-        return a;
+        *(long*)slot = 0;
+        return slot;
     }
 
-    internal static unsafe std2.CharSlot* SetCharValueB (std2.CharSlot* a, sbyte _Ch)
+    internal static unsafe std2.CharSlot* SetCharValueB (std2.CharSlot* slot, sbyte _Ch)
     {
-        *(sbyte*)a = _Ch;
-        return a;
+        *(sbyte*)slot = _Ch;
+        return slot;
     }
 
     internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage* ExchangeLicensingFactory (global::licensing.facade.product.ILicensingFactoryWithStorage** val, global::licensing.facade.product.ILicensingFactoryWithStorage* newVal)
     {
-        global::licensing.facade.product.ILicensingFactoryWithStorage* _old_val;
-        _old_val = *val;
+        global::licensing.facade.product.ILicensingFactoryWithStorage* _old_val = *val;
         *val = newVal;
         return _old_val;
     }
 
     internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory* ExchangeOnlineActivationFactory (global::licensing.facade.product.activation.IOnlineActivationFactory** val, global::licensing.facade.product.activation.IOnlineActivationFactory* newVal)
     {
-        global::licensing.facade.product.activation.IOnlineActivationFactory* _old_val;
-        _old_val = *val;
+        global::licensing.facade.product.activation.IOnlineActivationFactory* _old_val = *val;
         *val = newVal;
         return _old_val;
     }
 
     internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* ExchangeLicenseInfoRequesterConstruct (global::licensing.facade.product.ILicenseInfoRequesterConstruct** val, global::licensing.facade.product.ILicenseInfoRequesterConstruct* newVal)
     {
-        global::licensing.facade.product.ILicenseInfoRequesterConstruct* _old_val;
-        _old_val = *val;
+        global::licensing.facade.product.ILicenseInfoRequesterConstruct* _old_val = *val;
         *val = newVal;
         return _old_val;
     }
 
     internal static unsafe global::licensing.facade.product.ILicenseInfoRequester* ExchangeLicenseInfoRequester (global::licensing.facade.product.ILicenseInfoRequester** val, global::licensing.facade.product.ILicenseInfoRequester* newVal)
     {
-        global::licensing.facade.product.ILicenseInfoRequester* _old_val;
-        _old_val = *val;
+        global::licensing.facade.product.ILicenseInfoRequester* _old_val = *val;
         *val = newVal;
         return _old_val;
     }
@@ -1035,13 +976,12 @@ internal unsafe partial class Module1
         return 4611686018427387903;
     }
 
-    internal static unsafe Core.TicketManagerHandle* MoveAssignTicketManager (Core.TicketManagerHandle* a, Core.TicketManagerHandle* p)
+    internal static unsafe Core.TicketManagerHandle* MoveAssignTicketManager (Core.TicketManagerHandle* slot, Core.TicketManagerHandle* source)
     {
-        long tmp;
-        tmp = *(long*)p;
-        *(long*)p = 0;
-        *(long*)a = tmp;
-        return a;
+        long held = *(long*)source;
+        *(long*)source = 0;
+        *(long*)slot = held;
+        return slot;
     }
 
     internal static unsafe void ThrowIfNullArgumentMessage (char* condition, sbyte* message)
@@ -1062,36 +1002,34 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void CopyManagedStringToAnsi (string @string, Core.types.Container* outputString)
     {
-        string converted;
-        converted = @string == null ? string.Empty : @string;
-        sbyte* newString;
-        newString = (sbyte*)Marshal.StringToHGlobalAnsi(converted).ToPointer();
+        string converted = @string == null ? string.Empty : @string;
+        sbyte* newString = (sbyte*)Marshal.StringToHGlobalAnsi(converted).ToPointer();
         // The length passed is the ANSI byte count, which can exceed the managed char count.
         AssignChars(outputString, newString, (ulong)MemoryMarshal.CreateReadOnlySpanFromNullTerminated((byte*)newString).Length);
         Marshal.FreeHGlobal((IntPtr)newString);
     }
 
-    internal static unsafe Core.types.Container* ConstructFromRangeTag (Core.types.Container* a, std2.ConstIterator first, std2.ConstIterator last)
+    internal static unsafe Core.types.Container* ConstructFromRangeTag (Core.types.Container* container, std2.ConstIterator first, std2.ConstIterator last)
     {
         std2.forward_iterator_tag forward_iterator_tag = default(std2.forward_iterator_tag);
-        AssignRangeFromIterators(a, first, last, forward_iterator_tag);
-        return a;
+        AssignRangeFromIterators(container, first, last, forward_iterator_tag);
+        return container;
     }
 
     /// <summary>
-    /// Attach adopts p as it is, taking over the caller's reference without adding one. The tag
+    /// Attach adopts pointer as it is, taking over the caller's reference without adding one. The tag
     /// argument only selects this overload.
     /// </summary>
-    internal static unsafe Core.LicenseInfoRequesterHandle* AttachLicenseInfoRequester (Core.LicenseInfoRequesterHandle* a, Core.attach_ref_t __unnamed000, global::licensing.facade.product.ILicenseInfoRequester* p)
+    internal static unsafe Core.LicenseInfoRequesterHandle* AttachLicenseInfoRequester (Core.LicenseInfoRequesterHandle* slot, Core.attach_ref_t __unnamed000, global::licensing.facade.product.ILicenseInfoRequester* pointer)
     {
-        *(global::licensing.facade.product.ILicenseInfoRequester**)a = p;
-        return a;
+        *(global::licensing.facade.product.ILicenseInfoRequester**)slot = pointer;
+        return slot;
     }
 
-    internal static unsafe Core.LicenseInfoRequesterConstructHandle* AttachLicenseInfoRequesterConstruct (Core.LicenseInfoRequesterConstructHandle* a, Core.attach_ref_t __unnamed000, global::licensing.facade.product.ILicenseInfoRequesterConstruct* p)
+    internal static unsafe Core.LicenseInfoRequesterConstructHandle* AttachLicenseInfoRequesterConstruct (Core.LicenseInfoRequesterConstructHandle* slot, Core.attach_ref_t __unnamed000, global::licensing.facade.product.ILicenseInfoRequesterConstruct* pointer)
     {
-        *(global::licensing.facade.product.ILicenseInfoRequesterConstruct**)a = p;
-        return a;
+        *(global::licensing.facade.product.ILicenseInfoRequesterConstruct**)slot = pointer;
+        return slot;
     }
 
     internal static unsafe Core.TicketManagerHandle* ReturnAgxPointer (Core.TicketManagerHandle* _Arg)
@@ -1099,16 +1037,16 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static unsafe Core.OnlineActivationFactoryHandle* AttachOnlineActivationFactory (Core.OnlineActivationFactoryHandle* a, Core.attach_ref_t __unnamed000, global::licensing.facade.product.activation.IOnlineActivationFactory* p)
+    internal static unsafe Core.OnlineActivationFactoryHandle* AttachOnlineActivationFactory (Core.OnlineActivationFactoryHandle* slot, Core.attach_ref_t __unnamed000, global::licensing.facade.product.activation.IOnlineActivationFactory* pointer)
     {
-        *(global::licensing.facade.product.activation.IOnlineActivationFactory**)a = p;
-        return a;
+        *(global::licensing.facade.product.activation.IOnlineActivationFactory**)slot = pointer;
+        return slot;
     }
 
-    internal static unsafe Core.LicensingFactoryHandle* AttachLicensingFactory (Core.LicensingFactoryHandle* a, Core.attach_ref_t __unnamed000, global::licensing.facade.product.ILicensingFactoryWithStorage* p)
+    internal static unsafe Core.LicensingFactoryHandle* AttachLicensingFactory (Core.LicensingFactoryHandle* slot, Core.attach_ref_t __unnamed000, global::licensing.facade.product.ILicensingFactoryWithStorage* pointer)
     {
-        *(global::licensing.facade.product.ILicensingFactoryWithStorage**)a = p;
-        return a;
+        *(global::licensing.facade.product.ILicensingFactoryWithStorage**)slot = pointer;
+        return slot;
     }
 
     /// <summary>
@@ -1136,9 +1074,7 @@ internal unsafe partial class Module1
 
     internal static unsafe Core.types.Container* CopyRangeToOutputB (Core.types.Container* begin, Core.types.Container* end, Core.types.Container* @out)
     {
-        Core.types.Container* result;
-        result = CopyContainerRange(begin, end, @out);
-        return result;
+        return CopyContainerRange(begin, end, @out);
     }
 
     internal static unsafe global::licensing.facade.product.ILicensing** ReturnLicensingPointerRef (global::licensing.facade.product.ILicensing** _Arg)
@@ -1153,19 +1089,16 @@ internal unsafe partial class Module1
 
     internal static unsafe void SwapTicketManagerRefs (global::licensing.facade.product.ITicketManager** _Left, global::licensing.facade.product.ITicketManager** _Right)
     {
-        global::licensing.facade.product.ITicketManager* v3;
-        global::licensing.facade.product.ITicketManager* v5;
-        v3 = *_Left;
+        global::licensing.facade.product.ITicketManager* held = *_Left;
         *(long*)_Left = *(long*)_Right;
-        v5 = v3;
-        *_Right = v5;
+        *_Right = held;
     }
 
-    internal static unsafe void ResetAjeToNull (Core.JobEntry* a)
+    internal static unsafe void ResetAjeToNull (Core.JobEntry* entry)
     {
-        *(long*)a = 0;
+        *(long*)entry = 0;
     }
-    internal static unsafe void ResetAjePlaceholder (Core.JobEntry* a)
+    internal static unsafe void ResetAjePlaceholder (Core.JobEntry* entry)
     {
     }
 
@@ -1173,11 +1106,9 @@ internal unsafe partial class Module1
     /// True when the first 8 bytes of the frame are nonzero.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HasNonZeroValue (Core.JobFrame* a)
+    internal static unsafe bool HasNonZeroValue (Core.JobFrame* frame)
     {
-        bool operator_result_ext;
-        operator_result_ext = *(long*)a != 0;
-        return operator_result_ext;
+        return *(long*)frame != 0;
     }
 
     internal static unsafe global::licensing.functional_tests.ICurrentTimeProvider* TakeCurrentTimeProvider (Core.CurrentTimeProviderHandle* a)
@@ -1188,18 +1119,17 @@ internal unsafe partial class Module1
         return v2;
     }
 
-    internal static unsafe global::licensing.facade.product.ITicketManager* TakeTicketManager (Core.TicketManagerHandle* a)
+    internal static unsafe global::licensing.facade.product.ITicketManager* TakeTicketManager (Core.TicketManagerHandle* slot)
     {
-        global::licensing.facade.product.ITicketManager* v2;
-        v2 = *(global::licensing.facade.product.ITicketManager**)a;
-        *(long*)a = 0;
-        return v2;
+        global::licensing.facade.product.ITicketManager* held = *(global::licensing.facade.product.ITicketManager**)slot;
+        *(long*)slot = 0;
+        return held;
     }
 
-    internal static unsafe Core.types.Container* AppendCharsFromPointer (Core.types.Container* a, sbyte* s, ulong n)
+    internal static unsafe Core.types.Container* AppendCharsFromPointer (Core.types.Container* container, sbyte* chars, ulong count)
     {
-        AssignChars(a, s, n);
-        return a;
+        AssignChars(container, chars, count);
+        return container;
     }
 
 
@@ -1216,16 +1146,15 @@ internal unsafe partial class Module1
 
     internal static unsafe global::licensing.facade.product.ITicketManager* ExchangeTicketManager (global::licensing.facade.product.ITicketManager** val, global::licensing.facade.product.ITicketManager* newVal)
     {
-        global::licensing.facade.product.ITicketManager* _old_val;
-        _old_val = *val;
+        global::licensing.facade.product.ITicketManager* _old_val = *val;
         *val = newVal;
         return _old_val;
     }
 
-    internal static unsafe Core.TicketManagerHandle* AttachTicketManager (Core.TicketManagerHandle* a, Core.attach_ref_t __unnamed000, global::licensing.facade.product.ITicketManager* p)
+    internal static unsafe Core.TicketManagerHandle* AttachTicketManager (Core.TicketManagerHandle* slot, Core.attach_ref_t __unnamed000, global::licensing.facade.product.ITicketManager* pointer)
     {
-        *(global::licensing.facade.product.ITicketManager**)a = p;
-        return a;
+        *(global::licensing.facade.product.ITicketManager**)slot = pointer;
+        return slot;
     }
 
 
@@ -1233,20 +1162,20 @@ internal unsafe partial class Module1
 
 
 
-    internal static unsafe sbyte* GetSeDataPointer (Core.types.Container* r)
+    internal static unsafe sbyte* GetSeDataPointer (Core.types.Container* container)
     {
-        return *(sbyte**)r;
+        return *(sbyte**)container;
     }
 
     /// <summary>
     /// The forward iterator tag selects the range overload that can measure last minus first before
     /// copying.
     /// </summary>
-    internal static unsafe Core.types.Container* AssignRangeFromPointers (Core.types.Container* a, sbyte* first, sbyte* last)
+    internal static unsafe Core.types.Container* AssignRangeFromPointers (Core.types.Container* container, sbyte* first, sbyte* last)
     {
         std2.forward_iterator_tag forward_iterator_tag = default(std2.forward_iterator_tag);
-        AssignCharRange(a, first, last, forward_iterator_tag);
-        return a;
+        AssignCharRange(container, first, last, forward_iterator_tag);
+        return container;
     }
 
 
@@ -1300,10 +1229,10 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static unsafe Core.vector_detail.VectorBlock06* SetIteratorPointerAjh (Core.vector_detail.VectorBlock06* a, uint* iter)
+    internal static unsafe Core.vector_detail.VectorBlock06* SetIteratorPointerAjh (Core.vector_detail.VectorBlock06* iterator, uint* iter)
     {
-        *(uint**)a = iter;
-        return a;
+        *(uint**)iterator = iter;
+        return iterator;
     }
 
     internal static unsafe global::licensing.facade.product.ITicketManager* ReturnTicketManagerPointer (global::licensing.facade.product.ITicketManager* @object)
@@ -1311,9 +1240,9 @@ internal unsafe partial class Module1
         return @object;
     }
 
-    internal static unsafe sbyte* GetSeDataPointerB (Core.types.Container* c)
+    internal static unsafe sbyte* GetSeDataPointerB (Core.types.Container* container)
     {
-        return *(sbyte**)c;
+        return *(sbyte**)container;
     }
 
 
