@@ -12,7 +12,7 @@ internal partial class Module1
 
 	internal static unsafe void MoveString(Container* _Dest, Container* _Source)
 	{
-		lki(_Dest, _Source);
+		MoveAssignContainer(_Dest, _Source);
 	}
 
 	internal static unsafe void ClearUintRange(uint* _First, uint* _Last)
@@ -85,7 +85,7 @@ internal partial class Module1
 		if (_Count != 0)
 		{
 			long num = *(long*)_This;
-			noa(num, num + (long)(_Count * 4), _Gendst);
+			CopyUintRangeToInt(num, num + (long)(_Count * 4), _Gendst);
 		}
 	}
 
@@ -133,7 +133,7 @@ internal partial class Module1
 
 	internal static unsafe int* CopyUintToInt(uint* first, uint* second, int* third)
 	{
-		return noa(first, second, third);
+		return CopyUintRangeToInt(first, second, third);
 	}
 
 	/// <summary>
@@ -152,7 +152,7 @@ internal partial class Module1
 
 	internal static unsafe int* CopyUintToIntAlt(uint* first, uint* second, int* third)
 	{
-		return noa(first, second, third);
+		return CopyUintRangeToInt(first, second, third);
 	}
 
 	internal static unsafe void NoOpIntRangeAlt(int* _First, int* _Last)
@@ -357,7 +357,7 @@ internal partial class Module1
 
 	internal static unsafe Core.detail.TraceStream2* WriteIndentedInt(Core.detail.TraceStream2* _Ostr, int _Val)
 	{
-		nqu(_Ostr, _Val);
+		WriteTraceInt(_Ostr, _Val);
 		return _Ostr;
 	}
 
@@ -743,7 +743,7 @@ internal partial class Module1
 
 	internal static unsafe Container* ConcatStrings(Container* result, Container* other)
 	{
-		return nxs(result, other);
+		return AppendNarrowString(result, other);
 	}
 
 	internal static unsafe Core.afy* SetCheckingMode(Core.afy* _This, licensing.facade.product.checking_mode.Enum value)
@@ -782,7 +782,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* DestroyStringWithFlags(Container* str, uint flags)
 	{
-		lkl(str);
+		DestroyNarrowString(str);
 		if ((flags & 1) != 0)
 		{
 			// 48 must match the allocation size of Container, or the sized delete will not match
@@ -794,7 +794,7 @@ internal partial class Module1
 
 	internal static unsafe void ResetString(Container* p)
 	{
-		lkl(p);
+		DestroyNarrowString(p);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -840,28 +840,28 @@ internal partial class Module1
 
 	internal static unsafe void MoveApplicationInfo(licensing.facade.product.ApplicationInfo* _Ptr1, licensing.facade.product.ApplicationInfo* _Ptr2)
 	{
-		szu(_Ptr1, _Ptr2);
+		DestroyApplicationInfoRange(_Ptr1, _Ptr2);
 	}
 
 	internal static unsafe void MoveApplicationInfoAlt(licensing.facade.product.ApplicationInfo* _First, licensing.facade.product.ApplicationInfo* _Last)
 	{
-		szu(_First, _Last);
+		DestroyApplicationInfoRange(_First, _Last);
 	}
 
 	internal static unsafe void MoveApplicationInfoAlt2(licensing.facade.product.ApplicationInfo* _First, licensing.facade.product.ApplicationInfo* _Last)
 	{
-		szu(_First, _Last);
+		DestroyApplicationInfoRange(_First, _Last);
 	}
 
 	/// <summary>
 	/// Nothing is moved for a zero count. For a non-zero count only the _First element is passed to
-	/// szu, together with the pointer stored at the start of _Where.
+	/// DestroyApplicationInfoRange, together with the pointer stored at the start of _Where.
 	/// </summary>
 	internal static unsafe void CopyApplicationInfoRange(VectorBlock10* _Where, licensing.facade.product.ApplicationInfo* _First, ulong _Count)
 	{
 		if (_Count != 0)
 		{
-			szu(_First, *(licensing.facade.product.ApplicationInfo**)_Where);
+			DestroyApplicationInfoRange(_First, *(licensing.facade.product.ApplicationInfo**)_Where);
 		}
 	}
 
@@ -888,17 +888,17 @@ internal partial class Module1
 
 	internal static unsafe void MoveProductInfo(licensing.facade.product.ProductInfo* _Ptr1, licensing.facade.product.ProductInfo* _Ptr2)
 	{
-		oax(_Ptr1, _Ptr2);
+		DestroyProductInfoRange(_Ptr1, _Ptr2);
 	}
 
 	internal static unsafe licensing.facade.product.ProductInfo* CopyProductInfoRange(licensing.facade.product.ProductInfo* _First, licensing.facade.product.ProductInfo* _Last, licensing.facade.product.ProductInfo* _Dest)
 	{
-		return oba(_First, _Last, _Dest);
+		return CopyProductInfoRecords(_First, _Last, _Dest);
 	}
 
 	internal static unsafe licensing.facade.product.ProductInfo* CopyProductInfoRangeAlt(licensing.facade.product.ProductInfo* _First, licensing.facade.product.ProductInfo* _Last, licensing.facade.product.ProductInfo* _Dest)
 	{
-		return oba(_First, _Last, _Dest);
+		return CopyProductInfoRecords(_First, _Last, _Dest);
 	}
 
 	internal static unsafe ulong MaxSizeHandleE(Core.types.amo* handle)
@@ -913,17 +913,17 @@ internal partial class Module1
 
 	internal static unsafe void MovePublicKeyInfo(licensing.facade.product.PublicKeyInfo* _Ptr1, licensing.facade.product.PublicKeyInfo* _Ptr2)
 	{
-		obi(_Ptr1, _Ptr2);
+		DestroyPublicKeyInfoRange(_Ptr1, _Ptr2);
 	}
 
 	internal static unsafe licensing.facade.product.PublicKeyInfo* CopyPublicKeyRange(licensing.facade.product.PublicKeyInfo* _First, licensing.facade.product.PublicKeyInfo* _Last, licensing.facade.product.PublicKeyInfo* _Dest)
 	{
-		return obm(_First, _Last, _Dest);
+		return CopyPublicKeyInfoRecords(_First, _Last, _Dest);
 	}
 
 	internal static unsafe licensing.facade.product.PublicKeyInfo* CopyPublicKeyRangeAlt(licensing.facade.product.PublicKeyInfo* _First, licensing.facade.product.PublicKeyInfo* _Last, licensing.facade.product.PublicKeyInfo* _Dest)
 	{
-		return obm(_First, _Last, _Dest);
+		return CopyPublicKeyInfoRecords(_First, _Last, _Dest);
 	}
 
 	internal static unsafe ulong MaxSizeHandleF(Core.types.amr* handle)
@@ -938,12 +938,12 @@ internal partial class Module1
 
 	internal static unsafe licensing.facade.product.CompatibleApplication* CopyCompatibleApplicationRange(licensing.facade.product.CompatibleApplication* _First, licensing.facade.product.CompatibleApplication* _Last, licensing.facade.product.CompatibleApplication* _Dest)
 	{
-		return obx(_First, _Last, _Dest);
+		return CopyCompatibleApplicationRecords(_First, _Last, _Dest);
 	}
 
 	internal static unsafe licensing.facade.product.CompatibleApplication* CopyCompatibleApplicationRangeAlt(licensing.facade.product.CompatibleApplication* _First, licensing.facade.product.CompatibleApplication* _Last, licensing.facade.product.CompatibleApplication* _Dest)
 	{
-		return obx(_First, _Last, _Dest);
+		return CopyCompatibleApplicationRecords(_First, _Last, _Dest);
 	}
 
 	internal static unsafe licensing.facade.product.ApplicationInfo* ReturnApplicationInfoAlt(licensing.facade.product.ApplicationInfo* _Val)
@@ -953,19 +953,19 @@ internal partial class Module1
 
 	internal static unsafe void MoveApplicationInfoB(licensing.facade.product.ApplicationInfo* _Ptr1, licensing.facade.product.ApplicationInfo* _Ptr2)
 	{
-		nzp(_Ptr1, _Ptr2);
+		DestroyApplicationInfoRangeAlt(_Ptr1, _Ptr2);
 	}
 
 	internal static unsafe licensing.facade.product.ApplicationInfo* CopyApplicationInfoRangeB(licensing.facade.product.ApplicationInfo* _First, licensing.facade.product.ApplicationInfo* _Last, licensing.facade.product.ApplicationInfo* _Dest)
 	{
-		return ocf(_First, _Last, _Dest);
+		return CopyApplicationInfoRecords(_First, _Last, _Dest);
 	}
 
 	internal static unsafe void* DestroyApplicationInfoWithFlags(licensing.facade.product.ApplicationInfo* _This, uint flags)
 	{
-		// Destroy before free: the record's owned members are released through otn before its
+		// Destroy before free: the record's owned members are released through DestroyApplicationInfo before its
 		// 496-byte block goes.
-		otn(_This);
+		DestroyApplicationInfo(_This);
 		if ((flags & 1) != 0)
 		{
 			delete(_This, 496uL);
@@ -975,17 +975,17 @@ internal partial class Module1
 
 	internal static unsafe void ResetApplicationInfo(licensing.facade.product.ApplicationInfo* _Ptr)
 	{
-		otn(_Ptr);
+		DestroyApplicationInfo(_Ptr);
 	}
 
 	internal static unsafe licensing.facade.product.ApplicationInfo* CopyApplicationInfoRangeC(licensing.facade.product.ApplicationInfo* _First, licensing.facade.product.ApplicationInfo* _Last, licensing.facade.product.ApplicationInfo* _Dest)
 	{
-		return ocl(_First, _Last, _Dest);
+		return CopyApplicationInfoRecordsAlt(_First, _Last, _Dest);
 	}
 
 	internal static unsafe licensing.facade.product.ApplicationInfo* CopyApplicationInfoRangeD(licensing.facade.product.ApplicationInfo* _First, licensing.facade.product.ApplicationInfo* _Last, licensing.facade.product.ApplicationInfo* _Dest)
 	{
-		return ocl(_First, _Last, _Dest);
+		return CopyApplicationInfoRecordsAlt(_First, _Last, _Dest);
 	}
 
 	internal static unsafe licensing.facade.product.ApplicationInfo** ReturnApplicationInfoPointer(licensing.facade.product.ApplicationInfo** _Val)
@@ -1175,7 +1175,7 @@ internal partial class Module1
 			// mapped back.
 			if ((hr & 268369920) == 458752)
 			{
-				result = oeu((uint)(hr & 65535));
+				result = HresultFromWin32((uint)(hr & 65535));
 			}
 			else
 			{

@@ -19,7 +19,7 @@ internal partial class Module1
         return HeapAllocateAligned(size, 32ul);
     }
 
-    internal static unsafe void* lfd(ulong size)
+    internal static unsafe void* AllocateLargeBlock(ulong size)
     {
         return AllocateAligned(size);
     }

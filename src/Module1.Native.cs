@@ -46,7 +46,7 @@ internal partial class Module1
         DestroyContainer((Core.types.Container*)exception);
     }
 
-    internal static unsafe void lis(Core.Exception* exception)
+    internal static unsafe void DestroyException(Core.Exception* exception)
     {
         DisposeException(exception);
     }

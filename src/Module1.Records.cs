@@ -42,7 +42,7 @@ internal partial class Module1
         return DeleteIfFlagged(service, flags);
     }
 
-    internal static unsafe Core.ServiceRegistry.Service* pfu(Core.ServiceRegistry.Service* first, Core.ServiceRegistry.Service* last, Core.ServiceRegistry.Service* @out)
+    internal static unsafe Core.ServiceRegistry.Service* CopyServiceElements(Core.ServiceRegistry.Service* first, Core.ServiceRegistry.Service* last, Core.ServiceRegistry.Service* @out)
     {
         for (; first < last; first++, @out++)
         {
@@ -54,7 +54,7 @@ internal partial class Module1
     /// <summary>
     /// Each output holder gets the same locator as its input holder.
     /// </summary>
-    internal static unsafe Core.hl* pfz(Core.hl* first, Core.hl* last, Core.hl* @out)
+    internal static unsafe Core.hl* CopyLocatorHolders(Core.hl* first, Core.hl* last, Core.hl* @out)
     {
         for (; first < last; first++, @out++)
         {
@@ -63,15 +63,15 @@ internal partial class Module1
         return @out;
     }
 
-    internal static unsafe Core.hl* piq(Core.hl* first, Core.hl* last, Core.hl* @out)
+    internal static unsafe Core.hl* CopyLocatorHoldersUnchecked(Core.hl* first, Core.hl* last, Core.hl* @out)
     {
-        return pfz(first, last, @out);
+        return CopyLocatorHolders(first, last, @out);
     }
 
     /// <summary>
     /// Every holder in [first, last) gets in's locator.
     /// </summary>
-    internal static unsafe void pif(Core.hl* first, Core.hl* last, Core.hl* @in)
+    internal static unsafe void FillLocatorHolders(Core.hl* first, Core.hl* last, Core.hl* @in)
     {
         Core.IServiceLocator* locator = GetServiceLocator(@in);
         for (; first < last; first++)
@@ -83,7 +83,7 @@ internal partial class Module1
     /// <summary>
     /// The holder lets go of its locator and is left null; bit 0 of flags frees its 8 bytes.
     /// </summary>
-    internal static unsafe void* GetHlValue(Core.hl* holder, uint flags)
+    internal static unsafe void* DestroyLocatorHolderWithFlags(Core.hl* holder, uint flags)
     {
         ReleaseServiceLocator(holder);
         return DeleteIfFlagged(holder, flags);
@@ -93,61 +93,61 @@ internal partial class Module1
     /// Destroys [first, last). The callers pass a range (one of them a vector's backout range),
     /// never a source and a destination.
     /// </summary>
-    internal static unsafe void szu(ApplicationInfo* first, ApplicationInfo* last)
+    internal static unsafe void DestroyApplicationInfoRange(ApplicationInfo* first, ApplicationInfo* last)
     {
         for (; first < last; first++)
         {
-            otn(first);
+            DestroyApplicationInfo(first);
         }
     }
 
-    internal static unsafe void nzp(ApplicationInfo* first, ApplicationInfo* last)
+    internal static unsafe void DestroyApplicationInfoRangeAlt(ApplicationInfo* first, ApplicationInfo* last)
     {
-        szu(first, last);
+        DestroyApplicationInfoRange(first, last);
     }
 
-    internal static unsafe ApplicationInfo* ocf(ApplicationInfo* first, ApplicationInfo* last, ApplicationInfo* dest)
+    internal static unsafe ApplicationInfo* CopyApplicationInfoRecords(ApplicationInfo* first, ApplicationInfo* last, ApplicationInfo* dest)
     {
         return CopyRecords(first, last, dest);
     }
 
-    internal static unsafe ApplicationInfo* ocl(ApplicationInfo* first, ApplicationInfo* last, ApplicationInfo* dest)
+    internal static unsafe ApplicationInfo* CopyApplicationInfoRecordsAlt(ApplicationInfo* first, ApplicationInfo* last, ApplicationInfo* dest)
     {
-        return ocf(first, last, dest);
+        return CopyApplicationInfoRecords(first, last, dest);
     }
 
     /// <summary>
     /// An ApplicationInfo owns nothing, so there is nothing to release.
     /// </summary>
-    internal static unsafe void otn(ApplicationInfo* info)
+    internal static unsafe void DestroyApplicationInfo(ApplicationInfo* info)
     {
     }
 
     /// <summary>
-    /// Destroys [first, last), as szu does; a ProductInfo owns nothing, so memory is left as is.
+    /// Destroys [first, last), as DestroyApplicationInfoRange does; a ProductInfo owns nothing, so memory is left as is.
     /// </summary>
-    internal static unsafe void oax(ProductInfo* first, ProductInfo* last)
+    internal static unsafe void DestroyProductInfoRange(ProductInfo* first, ProductInfo* last)
     {
     }
 
-    internal static unsafe ProductInfo* oba(ProductInfo* first, ProductInfo* last, ProductInfo* dest)
+    internal static unsafe ProductInfo* CopyProductInfoRecords(ProductInfo* first, ProductInfo* last, ProductInfo* dest)
     {
         return CopyRecords(first, last, dest);
     }
 
     /// <summary>
-    /// Destroys [first, last), as szu does; a PublicKeyInfo owns nothing, so memory is left as is.
+    /// Destroys [first, last), as DestroyApplicationInfoRange does; a PublicKeyInfo owns nothing, so memory is left as is.
     /// </summary>
-    internal static unsafe void obi(PublicKeyInfo* first, PublicKeyInfo* last)
+    internal static unsafe void DestroyPublicKeyInfoRange(PublicKeyInfo* first, PublicKeyInfo* last)
     {
     }
 
-    internal static unsafe PublicKeyInfo* obm(PublicKeyInfo* first, PublicKeyInfo* last, PublicKeyInfo* dest)
+    internal static unsafe PublicKeyInfo* CopyPublicKeyInfoRecords(PublicKeyInfo* first, PublicKeyInfo* last, PublicKeyInfo* dest)
     {
         return CopyRecords(first, last, dest);
     }
 
-    internal static unsafe CompatibleApplication* obx(CompatibleApplication* first, CompatibleApplication* last, CompatibleApplication* dest)
+    internal static unsafe CompatibleApplication* CopyCompatibleApplicationRecords(CompatibleApplication* first, CompatibleApplication* last, CompatibleApplication* dest)
     {
         return CopyRecords(first, last, dest);
     }
@@ -166,12 +166,12 @@ internal partial class Module1
         return dest + count;
     }
 
-    internal static unsafe void pqp(Core.types.NativeBlock38* block)
+    internal static unsafe void InitNativeBlock38(Core.types.NativeBlock38* block)
     {
         *block = default;
     }
 
-    internal static unsafe void pqq(Core.types.NativeBlock38* to, Core.types.NativeBlock38* from)
+    internal static unsafe void CopyNativeBlock38(Core.types.NativeBlock38* to, Core.types.NativeBlock38* from)
     {
         *to = *from;
     }
@@ -179,18 +179,18 @@ internal partial class Module1
     /// <summary>
     /// A NativeBlock38 owns nothing, so there is nothing to release.
     /// </summary>
-    internal static unsafe void ppx(Core.types.NativeBlock38* block)
+    internal static unsafe void DestroyNativeBlock38(Core.types.NativeBlock38* block)
     {
     }
 
-    internal static unsafe void ppy(Core.types.NativeBlock38* block, Core.types.NativeBlock38* other)
+    internal static unsafe void ConstructNativeBlock38(Core.types.NativeBlock38* block, Core.types.NativeBlock38* other)
     {
-        pqq(block, other);
+        CopyNativeBlock38(block, other);
     }
 
-    internal static unsafe void ppy(Core.types.NativeBlock38* block)
+    internal static unsafe void ConstructNativeBlock38(Core.types.NativeBlock38* block)
     {
-        pqp(block);
+        InitNativeBlock38(block);
     }
 
     /// <summary>
@@ -201,12 +201,12 @@ internal partial class Module1
         return DeleteIfFlagged(container, flags);
     }
 
-    internal static unsafe void* GetGuValue(Core.CursorSet* cursors, uint flags)
+    internal static unsafe void* DestroyCursorSetWithFlags(Core.CursorSet* cursors, uint flags)
     {
         return DeleteIfFlagged(cursors, flags);
     }
 
-    internal static unsafe void* GetApxValue(Core.KeyMaterial* key, uint flags)
+    internal static unsafe void* DestroyKeyMaterialWithFlags(Core.KeyMaterial* key, uint flags)
     {
         return DeleteIfFlagged(key, flags);
     }
@@ -216,7 +216,7 @@ internal partial class Module1
     /// IPelnelixTracer that gets the text. Returns 0 when the text was handed on, 1 when the root
     /// holds no tracer, E_POINTER for a null tracer or text.
     /// </summary>
-    internal static unsafe int lbd(Core.ITracer* tracer, Core.ITracer.TraceLevel level, sbyte* text)
+    internal static unsafe int WriteTraceMessage(Core.ITracer* tracer, Core.ITracer.TraceLevel level, sbyte* text)
     {
         if (tracer == null || text == null)
         {
@@ -235,7 +235,7 @@ internal partial class Module1
     /// A trace stream holds the buffer it writes into, then its tracer and its level (an int).
     /// The holder begins with the buffer, which starts each message empty.
     /// </summary>
-    internal static unsafe void loi(Core.detail.TraceStream2* stream, Core.detail.TraceBufferHolder* holder)
+    internal static unsafe void InitTraceStream(Core.detail.TraceStream2* stream, Core.detail.TraceBufferHolder* holder)
     {
         var buffer = (Core.types.CharBuffer*)holder;
         char* data = *(char**)buffer;
@@ -250,34 +250,34 @@ internal partial class Module1
     /// <summary>
     /// Appends the n narrow chars, right-aligned to width with spaces before them.
     /// </summary>
-    internal static unsafe void lol(Core.detail.TraceStream2* stream, Core.mpl_v2.ek policy, ulong width, sbyte* str, ulong n)
+    internal static unsafe void WriteTraceNarrowPadded(Core.detail.TraceStream2* stream, Core.mpl_v2.ek policy, ulong width, sbyte* str, ulong n)
     {
         var buffer = *(Core.types.CharBuffer**)stream;
         if (width > n)
         {
-            lhx(buffer, width - n, ' ', policy);
+            AppendRepeatedCodePoint(buffer, width - n, ' ', policy);
         }
-        lht(buffer, str, n, policy);
+        AppendNarrowChars(buffer, str, n, policy);
     }
 
     /// <summary>
     /// Appends the n wide chars, right-aligned to width with spaces before them.
     /// </summary>
-    internal static unsafe void lpi(Core.detail.TraceStream2* stream, Core.mpl_v2.ek policy, ulong width, char* str, ulong n)
+    internal static unsafe void WriteTraceWidePadded(Core.detail.TraceStream2* stream, Core.mpl_v2.ek policy, ulong width, char* str, ulong n)
     {
         var buffer = *(Core.types.CharBuffer**)stream;
         if (width > n)
         {
-            lhx(buffer, width - n, ' ', policy);
+            AppendRepeatedCodePoint(buffer, width - n, ' ', policy);
         }
-        lhm(buffer, str, str + n, default);
+        AppendCharRange(buffer, str, str + n, default);
     }
 
     /// <summary>
-    /// Hands the buffer's text (as UTF-8) to the stream's tracer through lbd, then empties the
+    /// Hands the buffer's text (as UTF-8) to the stream's tracer through WriteTraceMessage, then empties the
     /// buffer for the next message.
     /// </summary>
-    internal static unsafe void lpm(Core.detail.TraceStream2* stream)
+    internal static unsafe void FlushTraceStream(Core.detail.TraceStream2* stream)
     {
         var buffer = *(Core.types.CharBuffer**)stream;
         char* data = *(char**)buffer;
@@ -286,7 +286,7 @@ internal partial class Module1
         fixed (byte* bytes = text)
         {
             Encoding.UTF8.GetBytes(data, length, bytes, text.Length - 1);
-            lbd(((Core.ITracer**)stream)[1], (Core.ITracer.TraceLevel)(*(int*)((long*)stream + 2)), (sbyte*)bytes);
+            WriteTraceMessage(((Core.ITracer**)stream)[1], (Core.ITracer.TraceLevel)(*(int*)((long*)stream + 2)), (sbyte*)bytes);
         }
         if (data != null)
         {
@@ -298,24 +298,24 @@ internal partial class Module1
     /// <summary>
     /// Writes the value in decimal.
     /// </summary>
-    internal static unsafe void nqu(Core.detail.TraceStream2* stream, int value)
+    internal static unsafe void WriteTraceInt(Core.detail.TraceStream2* stream, int value)
     {
         byte[] digits = Encoding.ASCII.GetBytes(value.ToString(System.Globalization.CultureInfo.InvariantCulture));
         fixed (byte* text = digits)
         {
-            lol(stream, default, 0ul, (sbyte*)text, (ulong)digits.Length);
+            WriteTraceNarrowPadded(stream, default, 0ul, (sbyte*)text, (ulong)digits.Length);
         }
     }
 
     /// <summary>
     /// Writes the interface id (the format_iid's first uint) as 0x and eight hex digits.
     /// </summary>
-    internal static unsafe Core.stream.qd* lcz(Core.stream.qd* stream, Core.format_iid* value)
+    internal static unsafe Core.stream.qd* WriteInterfaceId(Core.stream.qd* stream, Core.format_iid* value)
     {
         byte[] digits = Encoding.ASCII.GetBytes("0x" + (*(uint*)value).ToString("X8"));
         fixed (byte* text = digits)
         {
-            lht(*(Core.types.CharBuffer**)stream, (sbyte*)text, (ulong)digits.Length, default);
+            AppendNarrowChars(*(Core.types.CharBuffer**)stream, (sbyte*)text, (ulong)digits.Length, default);
         }
         return stream;
     }
@@ -348,7 +348,7 @@ internal partial class Module1
     /// HRESULT_FROM_WIN32: 0 (and any value that is already negative as an int) is kept; otherwise
     /// the low 16 bits go under facility 7 with the failure bit, so 5 gives 0x80070005.
     /// </summary>
-    internal static int oeu(uint error)
+    internal static int HresultFromWin32(uint error)
     {
         return (int)error <= 0 ? (int)error : (int)((error & 0xFFFFu) | 0x80070000u);
     }
@@ -357,7 +357,7 @@ internal partial class Module1
     /// The handle is a counted container (its first uint is the count): one reference is dropped,
     /// and the last one frees it.
     /// </summary>
-    internal static unsafe void oyw(ulong handle)
+    internal static unsafe void ReleaseCountedContainer(ulong handle)
     {
         var container = (Core.ga.referenced_container*)handle;
         if (Interlocked.Decrement(ref *(uint*)container) == 0u)
@@ -371,12 +371,12 @@ internal partial class Module1
         return *(void**)p;
     }
 
-    internal static unsafe uint pjj(uint* count)
+    internal static unsafe uint ReadCountVolatile(uint* count)
     {
         return Volatile.Read(ref *count);
     }
 
-    internal static unsafe Core.PointerSlot* ljb(Core.PointerSlot* target, Core.PointerSlot* source)
+    internal static unsafe Core.PointerSlot* AssignAllocatorSlot(Core.PointerSlot* target, Core.PointerSlot* source)
     {
         return AssignAllocatorFromJj(target, source);
     }

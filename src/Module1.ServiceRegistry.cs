@@ -144,7 +144,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// A zero value means the slot is empty and oyw is skipped. The slot keeps its value
+	/// A zero value means the slot is empty and ReleaseCountedContainer is skipped. The slot keeps its value
 	/// afterwards.
 	/// </summary>
 	internal unsafe static void ReleaseGdHandle(Core.detail.FormatSlot8B* self)
@@ -152,7 +152,7 @@ internal partial class Module1
 		ulong handle = *(ulong*)(nint)self;
 		if (handle != 0)
 		{
-			oyw(handle);
+			ReleaseCountedContainer(handle);
 		}
 	}
 
@@ -182,14 +182,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Zero is skipped, so oyw only ever sees a nonzero value.
+	/// Zero is skipped, so ReleaseCountedContainer only ever sees a nonzero value.
 	/// </summary>
 	internal unsafe static void ReleaseHj(Core.hj* self)
 	{
 		ulong handle = *(ulong*)(nint)self;
 		if (handle != 0)
 		{
-			oyw(handle);
+			ReleaseCountedContainer(handle);
 		}
 	}
 
@@ -198,7 +198,7 @@ internal partial class Module1
 		ulong handle = *(ulong*)(nint)self;
 		if (handle != 0)
 		{
-			oyw(handle);
+			ReleaseCountedContainer(handle);
 		}
 	}
 
@@ -284,7 +284,7 @@ internal partial class Module1
 
 	internal unsafe static uint GetIuCount(Core.iu* p)
 	{
-		return pjj((uint*)(nint)p);
+		return ReadCountVolatile((uint*)(nint)p);
 	}
 
 	internal unsafe static Core.ga.referenced_container* GetHjContainerAlt(Core.hj* self)
@@ -484,13 +484,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// A null self is skipped before GetGuValue is called with 1u.
+	/// A null self is skipped before DestroyCursorSetWithFlags is called with 1u.
 	/// </summary>
 	internal unsafe static void ReleaseGu(Core.CursorSet* self)
 	{
 		if (self != null)
 		{
-			GetGuValue(self, 1u);
+			DestroyCursorSetWithFlags(self, 1u);
 		}
 	}
 
@@ -513,7 +513,7 @@ internal partial class Module1
 
 	internal unsafe static Core.ServiceRegistry.Service* CopyServiceRange(Core.ServiceRegistry.Service* begin, Core.ServiceRegistry.Service* end, Core.ServiceRegistry.Service* @out)
 	{
-		return pfu(begin, end, @out);
+		return CopyServiceElements(begin, end, @out);
 	}
 
 	internal unsafe static uint ServiceLocatorRegistryAddRef(Core.ServiceLocatorRegistry* obj, uint refs, void* unused)
@@ -522,13 +522,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// A null self is skipped before GetApxValue is called with 1u.
+	/// A null self is skipped before DestroyKeyMaterialWithFlags is called with 1u.
 	/// </summary>
 	internal unsafe static void ReleaseApx(Core.KeyMaterial* self)
 	{
 		if (self != null)
 		{
-			GetApxValue(self, 1u);
+			DestroyKeyMaterialWithFlags(self, 1u);
 		}
 	}
 
@@ -558,7 +558,7 @@ internal partial class Module1
 
 	internal unsafe static Core.hl* CopyHlRange(Core.hl* begin, Core.hl* end, Core.hl* @out)
 	{
-		return pfz(begin, end, @out);
+		return CopyLocatorHolders(begin, end, @out);
 	}
 
 	internal unsafe static Core.vector_detail.VectorBlock01* SetVectorJlElement(Core.vector_detail.VectorBlock01* self, Core.hl* element)
@@ -726,7 +726,7 @@ internal partial class Module1
 
 	internal unsafe static Core.ServiceRegistry.Service* CopyServiceRangeAlt(Core.ServiceRegistry.Service* begin, Core.ServiceRegistry.Service* end, Core.ServiceRegistry.Service* @out)
 	{
-		return pfu(begin, end, @out);
+		return CopyServiceElements(begin, end, @out);
 	}
 
 	internal unsafe static std2.iq* ReturnIq(std2.iq* _Arg)
@@ -761,7 +761,7 @@ internal partial class Module1
 
 	internal unsafe static Core.hl* CopyHlRangeAlt(Core.hl* begin, Core.hl* end, Core.hl* @out)
 	{
-		return pfz(begin, end, @out);
+		return CopyLocatorHolders(begin, end, @out);
 	}
 
 	internal unsafe static void SwapGuPointers(Core.CursorSet** _Left, Core.CursorSet** _Right)
@@ -905,7 +905,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The end pointer is first + n * 8. For example, n = 4 gives first + 32. When n is 0, piq is
+	/// The end pointer is first + n * 8. For example, n = 4 gives first + 32. When n is 0, CopyLocatorHoldersUnchecked is
 	/// not called at all.
 	/// </summary>
 	internal unsafe static void FreeVectorKeBuffer(Core.vector_detail.VectorBlock05* self, Core.hl* ptr, ulong n)
@@ -913,13 +913,13 @@ internal partial class Module1
 		if (n != 0)
 		{
 			long first = *(long*)(nint)self;
-			piq((Core.hl*)first, (Core.hl*)(first + (long)(n * 8)), ptr);
+			CopyLocatorHoldersUnchecked((Core.hl*)first, (Core.hl*)(first + (long)(n * 8)), ptr);
 		}
 	}
 
 	internal unsafe static void MoveHlRange(Core.hl* begin, Core.hl* end, Core.hl* @in)
 	{
-		pif(begin, end, @in);
+		FillLocatorHolders(begin, end, @in);
 	}
 
 	internal unsafe static void CopyServiceValue(Core.ServiceRegistry.Service* @out, Core.ServiceRegistry.Service* @in)
@@ -944,7 +944,7 @@ internal partial class Module1
 
 	internal unsafe static void ResetHl(Core.hl* p)
 	{
-		GetHlValue(p, 0u);
+		DestroyLocatorHolderWithFlags(p, 0u);
 	}
 
 	/// <summary>
@@ -1004,12 +1004,12 @@ internal partial class Module1
 
 	internal unsafe static Core.hl* CopyHlRangeOut(Core.hl* begin, Core.hl* end, Core.hl* @out)
 	{
-		return piq(begin, end, @out);
+		return CopyLocatorHoldersUnchecked(begin, end, @out);
 	}
 
 	internal unsafe static void CopyHlRangeIn(Core.hl* begin, Core.hl* end, Core.hl* @in)
 	{
-		pif(begin, end, @in);
+		FillLocatorHolders(begin, end, @in);
 	}
 
 	internal unsafe static void AssignServiceValue(Core.ServiceRegistry.Service* @out, Core.ServiceRegistry.Service* @in)
@@ -1019,7 +1019,7 @@ internal partial class Module1
 
 	internal unsafe static Core.hl* CopyHlRangeOutAlt(Core.hl* begin, Core.hl* end, Core.hl* @out)
 	{
-		return piq(begin, end, @out);
+		return CopyLocatorHoldersUnchecked(begin, end, @out);
 	}
 
 	internal unsafe static void NoOpKz(Core.detail.RefSlot8D* self, Core.hl* unused)
@@ -1180,46 +1180,46 @@ internal partial class Module1
 
 	/// <summary>
 	/// A C# pointer cast never adjusts the address, so each Dispose* helper relies on the
-	/// Core.Exception part sitting at offset 0 of the passed type before lis receives it.
+	/// Core.Exception part sitting at offset 0 of the passed type before DestroyException receives it.
 	/// </summary>
 	internal unsafe static void DisposeRuntimeError(Core.RuntimeError* exception)
 	{
-		lis((Core.Exception*)exception);
+		DestroyException((Core.Exception*)exception);
 	}
 
 	internal unsafe static void DisposeArd(Core.HandshakeState* exception)
 	{
-		lis((Core.Exception*)exception);
+		DestroyException((Core.Exception*)exception);
 	}
 
 	internal unsafe static void DisposeCheckFailed(Core.CheckFailedException* exception)
 	{
-		lis((Core.Exception*)exception);
+		DestroyException((Core.Exception*)exception);
 	}
 
 	internal unsafe static void DisposeAre(Core.ErrorTrace* exception)
 	{
-		lis((Core.Exception*)exception);
+		DestroyException((Core.Exception*)exception);
 	}
 
 	internal unsafe static void DisposeCheckResultFailed(Core.CheckResultFailedException* exception)
 	{
-		lis((Core.Exception*)exception);
+		DestroyException((Core.Exception*)exception);
 	}
 
 	internal unsafe static void DisposeArf(Core.DiagnosticLog* exception)
 	{
-		lis((Core.Exception*)exception);
+		DestroyException((Core.Exception*)exception);
 	}
 
 	internal unsafe static void DisposeBadQueryInterface(Core.BadQueryInterfaceException* exception)
 	{
-		lis((Core.Exception*)exception);
+		DestroyException((Core.Exception*)exception);
 	}
 
 	internal unsafe static void DisposeArh(Core.SessionCache* exception)
 	{
-		lis((Core.Exception*)exception);
+		DestroyException((Core.Exception*)exception);
 	}
 
 	/// <summary>
@@ -1292,32 +1292,32 @@ internal partial class Module1
 
 	/// <summary>
 	/// This always returns true, so callers never see a failure from here. The destination is
-	/// passed to pqp before pqq receives both blocks.
+	/// passed to InitNativeBlock38 before CopyNativeBlock38 receives both blocks.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool CopyAuvValue(Core.MediaSink* self, void* from, void* to)
 	{
-		pqp((Core.types.NativeBlock38*)to);
-		pqq((Core.types.NativeBlock38*)to, (Core.types.NativeBlock38*)from);
+		InitNativeBlock38((Core.types.NativeBlock38*)to);
+		CopyNativeBlock38((Core.types.NativeBlock38*)to, (Core.types.NativeBlock38*)from);
 		return true;
 	}
 
 	internal unsafe static void DestroyAuv(Core.MediaSink* self, void* obj)
 	{
-		ppx((Core.types.NativeBlock38*)obj);
+		DestroyNativeBlock38((Core.types.NativeBlock38*)obj);
 	}
 
 	/// <summary>
-	/// A null other selects the one-argument ppy overload on obj alone.
+	/// A null other selects the one-argument ConstructNativeBlock38 overload on obj alone.
 	/// </summary>
 	internal unsafe static void AssignAuv(Core.MediaSink* self, void* obj, void* other)
 	{
 		if (other != null)
 		{
-			ppy((Core.types.NativeBlock38*)obj, (Core.types.NativeBlock38*)other);
+			ConstructNativeBlock38((Core.types.NativeBlock38*)obj, (Core.types.NativeBlock38*)other);
 			return;
 		}
-		ppy((Core.types.NativeBlock38*)obj);
+		ConstructNativeBlock38((Core.types.NativeBlock38*)obj);
 	}
 
 	/// <summary>

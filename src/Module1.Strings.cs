@@ -15,7 +15,7 @@ internal partial class Module1
         return (ulong)MemoryMarshal.CreateReadOnlySpanFromNullTerminated(text).Length;
     }
 
-    internal static unsafe ulong lpk(char* text)
+    internal static unsafe ulong WideStringLength(char* text)
     {
         return CharLength(text);
     }
@@ -29,10 +29,10 @@ internal partial class Module1
             ((ulong*)buffer)[1] = 0;
         }
 
-        lhm(buffer, text, text + length, default);
+        AppendCharRange(buffer, text, text + length, default);
     }
 
-    internal static unsafe void lrs(CharBuffer* buffer, char* text, ulong length)
+    internal static unsafe void AssignWideChars(CharBuffer* buffer, char* text, ulong length)
     {
         AssignChars(buffer, text, length);
     }
@@ -50,7 +50,7 @@ internal partial class Module1
             ((ulong*)container)[1] = 0;
         }
 
-        nxs(container, &view);
+        AppendNarrowString(container, &view);
     }
 
     internal static unsafe void AssignCharRange(
@@ -97,17 +97,17 @@ internal partial class Module1
         ((ulong*)container)[2] = 0;
     }
 
-    internal static unsafe void lkl(Container* container)
+    internal static unsafe void DestroyNarrowString(Container* container)
     {
         DestroyContainer(container);
     }
 
-    internal static unsafe void lnw(rr* target, rr* source)
+    internal static unsafe void CopyWideString(rr* target, rr* source)
     {
         AssignChars((CharBuffer*)target, *(char**)source, ((ulong*)source)[1]);
     }
 
-    internal static unsafe CharBuffer* lje(CharBuffer* buffer, CharBuffer* other)
+    internal static unsafe CharBuffer* MoveCharBuffer(CharBuffer* buffer, CharBuffer* other)
     {
         if (buffer != other)
         {
@@ -118,7 +118,7 @@ internal partial class Module1
         return buffer;
     }
 
-    internal static unsafe void lki(Container* target, Container* source)
+    internal static unsafe void MoveAssignContainer(Container* target, Container* source)
     {
         if (target != source)
         {
@@ -143,7 +143,7 @@ internal partial class Module1
     /// <summary>
     /// Appends other to result; other may be result itself.
     /// </summary>
-    internal static unsafe Container* nxs(Container* result, Container* other)
+    internal static unsafe Container* AppendNarrowString(Container* result, Container* other)
     {
         AppendItems((ulong*)result, *(sbyte**)other, ((ulong*)other)[1]);
         return result;
@@ -190,7 +190,7 @@ internal partial class Module1
         str[1] = length;
     }
 
-    internal static unsafe void lms(CharBuffer* buffer, ulong n, char ch)
+    internal static unsafe void AssignRepeatedChar(CharBuffer* buffer, ulong n, char ch)
     {
         fixed (char* text = new string(ch, checked((int)n)))
         {
@@ -198,7 +198,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void llg(Container* container, ulong n, sbyte ch)
+    internal static unsafe void AssignRepeatedByte(Container* container, ulong n, sbyte ch)
     {
         var bytes = new sbyte[n];
         Array.Fill(bytes, ch);
@@ -211,7 +211,7 @@ internal partial class Module1
     /// <summary>
     /// Appends [first, last); the range may lie in the buffer's own data.
     /// </summary>
-    internal static unsafe void lhm(
+    internal static unsafe void AppendCharRange(
         CharBuffer* buffer,
         char* first,
         char* last,
@@ -223,7 +223,7 @@ internal partial class Module1
     /// <summary>
     /// Each byte becomes the char of the same value (Latin-1).
     /// </summary>
-    internal static unsafe ulong lht(
+    internal static unsafe ulong AppendNarrowChars(
         CharBuffer* stream,
         sbyte* str,
         ulong n,
@@ -237,7 +237,7 @@ internal partial class Module1
 
         fixed (char* text = chars)
         {
-            lhm(stream, text, text + n, default);
+            AppendCharRange(stream, text, text + n, default);
         }
 
         return n;
@@ -246,7 +246,7 @@ internal partial class Module1
     /// <summary>
     /// Code points above 0xFFFF take a surrogate pair each; those above 0x10FFFF write nothing.
     /// </summary>
-    internal static unsafe ulong lhx(
+    internal static unsafe ulong AppendRepeatedCodePoint(
         CharBuffer* stream,
         ulong n,
         uint ch,
@@ -269,7 +269,7 @@ internal partial class Module1
 
         fixed (char* text = chars)
         {
-            lhm(stream, text, text + chars.Length, default);
+            AppendCharRange(stream, text, text + chars.Length, default);
         }
 
         return (ulong)chars.Length;
@@ -278,7 +278,7 @@ internal partial class Module1
     /// <summary>
     /// Shorter text is right-aligned: spaces go before it.
     /// </summary>
-    internal static unsafe ulong lib(
+    internal static unsafe ulong WritePaddedNarrow(
         CharBuffer* os,
         Core.stream.format_options_t* options,
         sbyte* str)
@@ -288,13 +288,13 @@ internal partial class Module1
         var written = 0UL;
         if (width > 0 && (ulong)width > length)
         {
-            written = lhx(os, (ulong)width - length, ' ', default);
+            written = AppendRepeatedCodePoint(os, (ulong)width - length, ' ', default);
         }
 
-        return written + lht(os, str, length, default);
+        return written + AppendNarrowChars(os, str, length, default);
     }
 
-    internal static unsafe void lmu(uint ch, char* @out)
+    internal static unsafe void StoreWideChar(uint ch, char* @out)
     {
         *@out = (char)ch;
     }
@@ -303,7 +303,7 @@ internal partial class Module1
     /// An invalid or cut-off sequence gives U+FFFD and advances past its bad bytes; reading stops
     /// at the terminator. The string grows with zeros when the units do not fit in its length.
     /// </summary>
-    internal static unsafe int lnj(sbyte** @in, CharBuffer* @out, ulong outOffset)
+    internal static unsafe int DecodeUtf8CodePoint(sbyte** @in, CharBuffer* @out, ulong outOffset)
     {
         var bytes = (byte*)*@in;
         var available = 1;
@@ -320,7 +320,7 @@ internal partial class Module1
         var length = ((ulong*)@out)[1];
         if (*(char**)@out == null || end > length)
         {
-            lhx(@out, end - length, 0, default);
+            AppendRepeatedCodePoint(@out, end - length, 0, default);
         }
 
         rune.EncodeToUtf16(new Span<char>(*(char**)@out + outOffset, units));
@@ -332,7 +332,7 @@ internal partial class Module1
     /// Surrogate code points are encoded as 3 bytes, as Utf8LengthOfSource counts them; only those
     /// above 0x10FFFF give 0.
     /// </summary>
-    internal static unsafe ulong loy(uint ch, sbyte* dst)
+    internal static unsafe ulong EncodeUtf8CodePoint(uint ch, sbyte* dst)
     {
         var size = Utf8LengthOfCodePoint(ch);
         if (size <= 1)

@@ -36,17 +36,17 @@ internal partial class Module1
 
     internal static unsafe void AssignFbAsRr(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
     {
-        lnw(((Core.types.rr*)@out), ((Core.types.rr*)@in));
+        CopyWideString(((Core.types.rr*)@out), ((Core.types.rr*)@in));
     }
 
     internal static unsafe void AssignFbAsRrSecond(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
     {
-        lnw(((Core.types.rr*)@out), ((Core.types.rr*)@in));
+        CopyWideString(((Core.types.rr*)@out), ((Core.types.rr*)@in));
     }
 
     internal static unsafe void AssignFbAsRrThird(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
     {
-        lnw(((Core.types.rr*)@out), ((Core.types.rr*)@in));
+        CopyWideString(((Core.types.rr*)@out), ((Core.types.rr*)@in));
     }
 
     internal static unsafe void NoOpRefCount(std2._Ref_count_base* refCount)
@@ -129,12 +129,12 @@ internal partial class Module1
 
     internal static unsafe void DisposeGetInterfaceException(Core.GetInterfaceException* exception)
     {
-        lis(((Core.Exception*)exception));
+        DestroyException(((Core.Exception*)exception));
     }
 
     internal static unsafe void DisposePy(Core.SigningKey* exception)
     {
-        lis(((Core.Exception*)exception));
+        DestroyException(((Core.Exception*)exception));
     }
 
     internal static unsafe Core.IAllocator** AllocatorSlot(Core.PointerSlot* slot)
@@ -163,7 +163,7 @@ internal partial class Module1
         Core.stream.detail.qe* os,
         Core.format_iid* value)
     {
-        return lcz(((Core.stream.qd*)os), value);
+        return WriteInterfaceId(((Core.stream.qd*)os), value);
     }
 
     internal static unsafe Core.format_iid* SetFormatId(
@@ -176,12 +176,12 @@ internal partial class Module1
 
     internal static unsafe void DisposeCreateInstanceException(Core.CreateInstanceException* exception)
     {
-        lis(((Core.Exception*)exception));
+        DestroyException(((Core.Exception*)exception));
     }
 
     internal static unsafe void DisposeQb(Core.CertificateStore* exception)
     {
-        lis(((Core.Exception*)exception));
+        DestroyException(((Core.Exception*)exception));
     }
 
     internal static unsafe void ReleaseObject(sbyte** _Obj)
@@ -264,12 +264,12 @@ internal partial class Module1
     {
         void* memory = default;
 
-        // Requests of 4096 bytes or more go through lfd and smaller ones through AllocateMemory; a
+        // Requests of 4096 bytes or more go through AllocateLargeBlock and smaller ones through AllocateMemory; a
         // zero count returns null and allocates nothing. The caller must free with the routine
         // that matches the size it passed.
         if (_Count >= 0x1000)
         {
-            memory = lfd(_Count);
+            memory = AllocateLargeBlock(_Count);
         }
         else
         {
@@ -341,11 +341,11 @@ internal partial class Module1
 
     internal static unsafe void* AllocateOrHeap(ulong _Bytes)
     {
-        // Same split as AllocateBytes: 4096 or more uses lfd, 1 to 4095 uses AllocateMemory, zero
+        // Same split as AllocateBytes: 4096 or more uses AllocateLargeBlock, 1 to 4095 uses AllocateMemory, zero
         // returns null.
         if (_Bytes >= 0x1000)
         {
-            return lfd(_Bytes);
+            return AllocateLargeBlock(_Bytes);
         }
         else
         {
@@ -450,7 +450,7 @@ internal partial class Module1
 
     internal static unsafe void DisposeSystemException(Core.SystemException* exception)
     {
-        lis(((Core.Exception*)exception));
+        DestroyException(((Core.Exception*)exception));
     }
 
     internal static unsafe Core.stream.detail.dp* SetStreamDetailDp(
@@ -502,7 +502,7 @@ internal partial class Module1
     {
         var tag = default(std2.forward_iterator_tag);
 
-        lhm(buffer, first, last, tag);
+        AppendCharRange(buffer, first, last, tag);
 
         return buffer;
     }
@@ -514,7 +514,7 @@ internal partial class Module1
     {
         var policy = default(Core.mpl_v2.ek);
 
-        return lht(stream, str, n, policy);
+        return AppendNarrowChars(stream, str, n, policy);
     }
 
     internal static unsafe ulong CopyCodePoint(
@@ -542,7 +542,7 @@ internal partial class Module1
             return false;
         }
 
-        lmu(wch, @out);
+        StoreWideChar(wch, @out);
 
         return true;
     }
@@ -554,7 +554,7 @@ internal partial class Module1
     {
         var policy = default(Core.mpl_v2.ek);
 
-        return lhx(stream, n, ch, policy);
+        return AppendRepeatedCodePoint(stream, n, ch, policy);
     }
 
     internal static unsafe ulong WriteWithOptions(
@@ -562,7 +562,7 @@ internal partial class Module1
         Core.stream.format_options_t* options,
         sbyte* str)
     {
-        return lib(os, options, str);
+        return WritePaddedNarrow(os, options, str);
     }
 
     internal static unsafe sbyte* ReadRnPointer(Core.stream.rn* stream)
@@ -579,17 +579,17 @@ internal partial class Module1
 
     internal static unsafe void DisposeQx(Core.NonceTracker* exception)
     {
-        lis(((Core.Exception*)exception));
+        DestroyException(((Core.Exception*)exception));
     }
 
     internal static unsafe void DisposeResultCodeException(Core.ResultCodeException* exception)
     {
-        lis(((Core.Exception*)exception));
+        DestroyException(((Core.Exception*)exception));
     }
 
     internal static unsafe void DisposeQy(Core.RecordLayer* exception)
     {
-        lis(((Core.Exception*)exception));
+        DestroyException(((Core.Exception*)exception));
     }
 
     internal static unsafe Core.IServiceLocator* GetServiceLocator(Core.hl* holder)
@@ -606,7 +606,7 @@ internal partial class Module1
         Core.abi_v1_allocator* target,
         Core.abi_v1_allocator* source)
     {
-        ljb(((Core.PointerSlot*)target), ((Core.PointerSlot*)source));
+        AssignAllocatorSlot(((Core.PointerSlot*)target), ((Core.PointerSlot*)source));
 
         return target;
     }
@@ -615,7 +615,7 @@ internal partial class Module1
         Core.types.CharBuffer* buffer,
         Core.types.CharBuffer* other)
     {
-        return lje(buffer, other);
+        return MoveCharBuffer(buffer, other);
     }
 
     internal static unsafe ulong MaxSizeRx(Core.types.SequenceBase* sequence)
@@ -674,7 +674,7 @@ internal partial class Module1
     internal static unsafe void ZeroFill(Core.types.Container* container, ulong n)
     {
         // This fills n bytes with zero.
-        llg(container, n, 0);
+        AssignRepeatedByte(container, n, 0);
     }
 
     internal static unsafe Core.types.sc* CastSeToSc(Core.types.Container* container)
@@ -751,7 +751,7 @@ internal partial class Module1
     internal static unsafe void FillFb(Core.types.CharBuffer* buffer, ulong n)
     {
         // This fills n chars with '\0'.
-        lms(buffer, n, '\0');
+        AssignRepeatedChar(buffer, n, '\0');
     }
 
     internal static unsafe char* ReadFbCharsView(Core.types.CharBuffer* buffer)
@@ -791,15 +791,15 @@ internal partial class Module1
         Core.types.CharBuffer* @out,
         ulong outOffset)
     {
-        return lnj(@in, @out, outOffset);
+        return DecodeUtf8CodePoint(@in, @out, outOffset);
     }
 
     internal static unsafe Core.types.CharBuffer* WriteWideString(
         Core.types.CharBuffer* buffer,
         char* s)
     {
-        // The length comes from lpk on s, so s must be null-terminated.
-        lrs(buffer, s, lpk(s));
+        // The length comes from WideStringLength on s, so s must be null-terminated.
+        AssignWideChars(buffer, s, WideStringLength(s));
 
         return buffer;
     }
@@ -817,7 +817,7 @@ internal partial class Module1
         Core.types.CharBuffer* buffer,
         Core.types.CharBuffer* other)
     {
-        lnw(((Core.types.rr*)buffer), ((Core.types.rr*)other));
+        CopyWideString(((Core.types.rr*)buffer), ((Core.types.rr*)other));
 
         return buffer;
     }
@@ -837,7 +837,7 @@ internal partial class Module1
         sbyte* traceHeader)
     {
         // Trace level 300 is fixed for every header written through here.
-        return lbd(tracer, ((Core.ITracer.TraceLevel)300), traceHeader);
+        return WriteTraceMessage(tracer, ((Core.ITracer.TraceLevel)300), traceHeader);
     }
 
     internal static unsafe ulong TraceBufferSize(Core.detail.TraceBufferHolder* holder)
@@ -850,7 +850,7 @@ internal partial class Module1
         Core.detail.TraceStreamProxy* proxy,
         Core.detail.TraceBufferHolder* holder)
     {
-        loi(((Core.detail.TraceStream2*)proxy), holder);
+        InitTraceStream(((Core.detail.TraceStream2*)proxy), holder);
 
         return proxy;
     }
@@ -865,7 +865,7 @@ internal partial class Module1
         sbyte* str,
         ulong n)
     {
-        lol(os, default, 0UL, str, n);
+        WriteTraceNarrowPadded(os, default, 0UL, str, n);
     }
 
     /// <summary>
@@ -929,13 +929,13 @@ internal partial class Module1
         uint src,
         sbyte* dst)
     {
-        var size = loy(src, dst);
+        var size = EncodeUtf8CodePoint(src, dst);
 
-        // If loy writes nothing for the code point, 0x3F is written instead, so the result is
+        // If EncodeUtf8CodePoint writes nothing for the code point, 0x3F is written instead, so the result is
         // never zero and a bad code point takes one output byte.
         if (size == 0)
         {
-            size = loy(0x3F, dst);
+            size = EncodeUtf8CodePoint(0x3F, dst);
         }
 
         return size;
@@ -946,14 +946,14 @@ internal partial class Module1
         char* str,
         ulong n)
     {
-        lpi(os, default, 0UL, str, n);
+        WriteTraceWidePadded(os, default, 0UL, str, n);
     }
 
     internal static unsafe Core.detail.TraceStream2* SubmitTraceStream(
         Core.detail.TraceSubmitter* submitter,
         Core.detail.TraceStream2* traceStream)
     {
-        lpm(traceStream);
+        FlushTraceStream(traceStream);
 
         return traceStream;
     }
@@ -1384,7 +1384,7 @@ internal partial class Module1
 
     internal static unsafe void DisposeSegmentInfo(cytazo.SegmentInfo* segmentInfo)
     {
-        lkl(((Core.types.Container*)segmentInfo));
+        DestroyNarrowString(((Core.types.Container*)segmentInfo));
     }
 
     [System.Security.SecuritySafeCritical]
@@ -1517,7 +1517,7 @@ internal partial class Module1
 
     internal static unsafe pelnelix.sensitive_data.Ciphertext* DisposeCiphertext(pelnelix.sensitive_data.Ciphertext* ciphertext)
     {
-        ljw(((Core.types.NativeBlock52*)ciphertext));
+        WipeSequenceBuffer(((Core.types.NativeBlock52*)ciphertext));
 
         return ciphertext;
     }
@@ -1526,14 +1526,14 @@ internal partial class Module1
         pelnelix.sensitive_data.Ciphertext* ciphertext,
         pelnelix.sensitive_data.Ciphertext* other)
     {
-        ljk(((Core.types.SequenceBase*)ciphertext), ((Core.types.SequenceBase*)other));
+        AssignByteSequence(((Core.types.SequenceBase*)ciphertext), ((Core.types.SequenceBase*)other));
 
         return ciphertext;
     }
 
     internal static unsafe void DestroyCiphertext(pelnelix.sensitive_data.Ciphertext* ciphertext)
     {
-        moc(((Core.types.NativeBlock52*)ciphertext));
+        DestroyByteSequence(((Core.types.NativeBlock52*)ciphertext));
     }
 
     internal static unsafe cytazo.ICytazoComponentsValidator* ReadValidator(Core.vd* holder)

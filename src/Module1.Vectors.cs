@@ -38,7 +38,7 @@ internal partial class Module1
         fields[1] = length;
     }
 
-    internal static unsafe void ljk(Core.types.SequenceBase* a, Core.types.SequenceBase* other)
+    internal static unsafe void AssignByteSequence(Core.types.SequenceBase* a, Core.types.SequenceBase* other)
     {
         AssignSequenceBase(a, other);
     }
@@ -71,7 +71,7 @@ internal partial class Module1
         fields[2] = 0ul;
     }
 
-    internal static unsafe void moc(Core.types.NativeBlock52* sequence)
+    internal static unsafe void DestroyByteSequence(Core.types.NativeBlock52* sequence)
     {
         DestroySequenceBuffer(sequence);
     }
@@ -79,7 +79,7 @@ internal partial class Module1
     /// <summary>
     /// For sensitive data: the whole capacity is zeroed before the buffer is freed.
     /// </summary>
-    internal static unsafe void ljw(Core.types.NativeBlock52* sequence)
+    internal static unsafe void WipeSequenceBuffer(Core.types.NativeBlock52* sequence)
     {
         void* data = *(void**)sequence;
         if (data != null)
@@ -177,12 +177,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int* noa(long first, long last, int* dst)
+    internal static unsafe int* CopyUintRangeToInt(long first, long last, int* dst)
     {
-        return noa((uint*)first, (uint*)last, dst);
+        return CopyUintRangeToInt((uint*)first, (uint*)last, dst);
     }
 
-    internal static unsafe int* noa(uint* first, uint* last, int* dst)
+    internal static unsafe int* CopyUintRangeToInt(uint* first, uint* last, int* dst)
     {
         return (int*)CopyRecords(first, last, (uint*)dst);
     }
