@@ -66,18 +66,18 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyAllocator(AllocatorBase* allocator)
     {
-        ClearJj((Core.PointerSlot*)allocator);
+        ClearAllocatorSlot((Core.PointerSlot*)allocator);
     }
 
     internal static unsafe ParserState* InitParserState(ParserState* state, Core.IServiceLocator* locator)
     {
-        InitTkServiceLocator((Core.WriteBuffer*)state, locator);
+        InitServiceLocatorBase((Core.WriteBuffer*)state, locator);
         return state;
     }
 
     internal static unsafe SchemaFieldBase* InitSchemaFieldBase(SchemaFieldBase* field, Core.IServiceLocator* locator)
     {
-        InitTkServiceLocator((Core.WriteBuffer*)field, locator);
+        InitServiceLocatorBase((Core.WriteBuffer*)field, locator);
         return field;
     }
 

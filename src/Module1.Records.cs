@@ -378,6 +378,6 @@ internal partial class Module1
 
     internal static unsafe Core.PointerSlot* AssignAllocatorSlot(Core.PointerSlot* target, Core.PointerSlot* source)
     {
-        return AssignAllocatorFromJj(target, source);
+        return AssignAllocatorFromSlot(target, source);
     }
 }

@@ -29,22 +29,22 @@ internal partial class Module1
         return *left >= *right ? right : left;
     }
 
-    internal static unsafe Core.types.CharBuffer* IdentityFbPointer(Core.types.CharBuffer* _Arg)
+    internal static unsafe Core.types.CharBuffer* IdentityCharBufferPointer(Core.types.CharBuffer* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void AssignFbAsRr(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
+    internal static unsafe void AssignCharBuffer(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
     {
         CopyWideString(((Core.types.rr*)@out), ((Core.types.rr*)@in));
     }
 
-    internal static unsafe void AssignFbAsRrSecond(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
+    internal static unsafe void AssignCharBufferSecond(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
     {
         CopyWideString(((Core.types.rr*)@out), ((Core.types.rr*)@in));
     }
 
-    internal static unsafe void AssignFbAsRrThird(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
+    internal static unsafe void AssignCharBufferThird(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
     {
         CopyWideString(((Core.types.rr*)@out), ((Core.types.rr*)@in));
     }
@@ -132,7 +132,7 @@ internal partial class Module1
         DestroyException(((Core.Exception*)exception));
     }
 
-    internal static unsafe void DisposePy(Core.SigningKey* exception)
+    internal static unsafe void DisposeSigningKey(Core.SigningKey* exception)
     {
         DestroyException(((Core.Exception*)exception));
     }
@@ -154,7 +154,7 @@ internal partial class Module1
         return *((Core.types.CharBuffer**)stream);
     }
 
-    internal static unsafe Core.stream.qd* CastToStreamQd(Core.stream.detail.qe* stream)
+    internal static unsafe Core.stream.qd* CastToBufferStream(Core.stream.detail.qe* stream)
     {
         return (Core.stream.qd*)stream;
     }
@@ -179,7 +179,7 @@ internal partial class Module1
         DestroyException(((Core.Exception*)exception));
     }
 
-    internal static unsafe void DisposeQb(Core.CertificateStore* exception)
+    internal static unsafe void DisposeCertificateStore(Core.CertificateStore* exception)
     {
         DestroyException(((Core.Exception*)exception));
     }
@@ -188,7 +188,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std2.qh* IdentityQh(std2.qh* helper)
+    internal static unsafe std2.qh* IdentityByteAllocator(std2.qh* helper)
     {
         return helper;
     }
@@ -202,7 +202,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void DestroyQi(std2.qi* policy)
+    internal static unsafe void DestroyStringStorage(std2.qi* policy)
     {
     }
 
@@ -221,7 +221,7 @@ internal partial class Module1
         return _First1;
     }
 
-    internal static unsafe ulong MaxSizeQh(std2.qh* allocator)
+    internal static unsafe ulong MaxSizeByteAllocator(std2.qh* allocator)
     {
         return ulong.MaxValue;
     }
@@ -412,7 +412,7 @@ internal partial class Module1
         return holder;
     }
 
-    internal static unsafe Core.hl* IdentityHl(Core.hl* _Arg)
+    internal static unsafe Core.hl* IdentityServiceLocatorHolder(Core.hl* _Arg)
     {
         return _Arg;
     }
@@ -453,7 +453,7 @@ internal partial class Module1
         DestroyException(((Core.Exception*)exception));
     }
 
-    internal static unsafe Core.stream.detail.dp* SetStreamDetailDp(
+    internal static unsafe Core.stream.detail.dp* SetStreamDetailIntValue(
         Core.stream.detail.dp* detail,
         int value_)
     {
@@ -565,7 +565,7 @@ internal partial class Module1
         return WritePaddedNarrow(os, options, str);
     }
 
-    internal static unsafe sbyte* ReadRnPointer(Core.stream.rn* stream)
+    internal static unsafe sbyte* ReadStreamBufferBytes(Core.stream.rn* stream)
     {
         return (sbyte*)(*(Core.types.CharBuffer**)stream);
     }
@@ -577,7 +577,7 @@ internal partial class Module1
         return (res >> 16) & 0x7FFF;
     }
 
-    internal static unsafe void DisposeQx(Core.NonceTracker* exception)
+    internal static unsafe void DisposeNonceTracker(Core.NonceTracker* exception)
     {
         DestroyException(((Core.Exception*)exception));
     }
@@ -587,7 +587,7 @@ internal partial class Module1
         DestroyException(((Core.Exception*)exception));
     }
 
-    internal static unsafe void DisposeQy(Core.RecordLayer* exception)
+    internal static unsafe void DisposeRecordLayer(Core.RecordLayer* exception)
     {
         DestroyException(((Core.Exception*)exception));
     }
@@ -611,7 +611,7 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe Core.types.CharBuffer* MoveFb(
+    internal static unsafe Core.types.CharBuffer* MoveAssignCharBuffer(
         Core.types.CharBuffer* buffer,
         Core.types.CharBuffer* other)
     {
@@ -641,7 +641,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void DestroySe(Core.types.Container* container)
+    internal static unsafe void NoOpDestroyContainer(Core.types.Container* container)
     {
     }
 
@@ -660,7 +660,7 @@ internal partial class Module1
         return *((char**)r);
     }
 
-    internal static unsafe ulong MaxSizeSe(Core.types.Container* container)
+    internal static unsafe ulong MaxSizeContainer(Core.types.Container* container)
     {
         // One below ulong.MaxValue, so the largest size never equals ulong.MaxValue.
         return 18446744073709551614UL;
@@ -682,27 +682,27 @@ internal partial class Module1
         return (Core.types.sc*)container;
     }
 
-    internal static unsafe sbyte* ReadSeBytes(Core.types.Container* container)
+    internal static unsafe sbyte* ReadContainerBytes(Core.types.Container* container)
     {
         return *((sbyte**)container);
     }
 
-    internal static unsafe char* ReadFbChars(Core.types.CharBuffer* buffer)
+    internal static unsafe char* ReadCharBufferChars(Core.types.CharBuffer* buffer)
     {
         return *((char**)buffer);
     }
 
-    internal static unsafe char* ReadFbCharsC(Core.types.CharBuffer* c)
+    internal static unsafe char* ReadCharBufferCharsC(Core.types.CharBuffer* c)
     {
         return *((char**)c);
     }
 
-    internal static unsafe char* ReadFbCharsR(Core.types.CharBuffer* r)
+    internal static unsafe char* ReadCharBufferCharsR(Core.types.CharBuffer* r)
     {
         return *((char**)r);
     }
 
-    internal static unsafe char* ReadFbCharsS(Core.types.CharBuffer* r)
+    internal static unsafe char* ReadCharBufferCharsS(Core.types.CharBuffer* r)
     {
         return *((char**)r);
     }
@@ -714,17 +714,17 @@ internal partial class Module1
         return *it;
     }
 
-    internal static unsafe sbyte* ReadSmBytes(Core.types.sm* view)
+    internal static unsafe sbyte* ReadNarrowViewBytes(Core.types.sm* view)
     {
         return *((sbyte**)view);
     }
 
-    internal static unsafe sbyte* ReadSmBytesC(Core.types.sm* c)
+    internal static unsafe sbyte* ReadNarrowViewBytesC(Core.types.sm* c)
     {
         return *((sbyte**)c);
     }
 
-    internal static unsafe sbyte* ReadSmBytesR(Core.types.sm* r)
+    internal static unsafe sbyte* ReadNarrowViewBytesR(Core.types.sm* r)
     {
         return *((sbyte**)r);
     }
@@ -748,13 +748,13 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe void FillFb(Core.types.CharBuffer* buffer, ulong n)
+    internal static unsafe void ZeroFillCharBuffer(Core.types.CharBuffer* buffer, ulong n)
     {
         // This fills n chars with '\0'.
         AssignRepeatedChar(buffer, n, '\0');
     }
 
-    internal static unsafe char* ReadFbCharsView(Core.types.CharBuffer* buffer)
+    internal static unsafe char* ReadCharBufferCharsView(Core.types.CharBuffer* buffer)
     {
         return *((char**)buffer);
     }
@@ -813,7 +813,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe Core.types.CharBuffer* AssignFbThenReturn(
+    internal static unsafe Core.types.CharBuffer* AssignCharBufferThenReturn(
         Core.types.CharBuffer* buffer,
         Core.types.CharBuffer* other)
     {
@@ -827,7 +827,7 @@ internal partial class Module1
         return (Core.types.sc*)container;
     }
 
-    internal static unsafe sbyte* ReadSeBytesAlt(Core.types.Container* container)
+    internal static unsafe sbyte* ReadContainerBytesAlt(Core.types.Container* container)
     {
         return *((sbyte**)container);
     }
@@ -1066,7 +1066,7 @@ internal partial class Module1
         return slot;
     }
 
-    internal static unsafe Core.PointerSlot* IdentityJj(Core.PointerSlot* _Arg)
+    internal static unsafe Core.PointerSlot* IdentityAllocatorPointerSlot(Core.PointerSlot* _Arg)
     {
         return _Arg;
     }
@@ -1117,7 +1117,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe ulong MaxSizeFb(Core.types.CharBuffer* buffer)
+    internal static unsafe ulong MaxSizeCharBuffer(Core.types.CharBuffer* buffer)
     {
         return 9223372036854775807UL;
     }
@@ -1166,7 +1166,7 @@ internal partial class Module1
         return (Core.types.td*)buffer;
     }
 
-    internal static unsafe char* ReadFbCharPointer(Core.types.CharBuffer* buffer)
+    internal static unsafe char* ReadCharBufferCharPointer(Core.types.CharBuffer* buffer)
     {
         return *((char**)buffer);
     }
@@ -1306,7 +1306,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe Core.PointerSlot* AssignAllocatorFromJj(
+    internal static unsafe Core.PointerSlot* AssignAllocatorFromSlot(
         Core.PointerSlot* slot,
         Core.PointerSlot* p)
     {
@@ -1337,7 +1337,7 @@ internal partial class Module1
         return (void*)(value);
     }
 
-    internal static unsafe Core.PointerSlot* ClearJj(Core.PointerSlot* slot)
+    internal static unsafe Core.PointerSlot* ClearAllocatorSlot(Core.PointerSlot* slot)
     {
         *((Core.IAllocator**)slot) = null;
 
@@ -1348,7 +1348,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void NoOpFb(Core.types.CharBuffer* buffer)
+    internal static unsafe void NoOpCharBuffer(Core.types.CharBuffer* buffer)
     {
     }
 
@@ -1446,7 +1446,7 @@ internal partial class Module1
         return holder;
     }
 
-    internal static unsafe Core.WriteBuffer* InitTkServiceLocator(
+    internal static unsafe Core.WriteBuffer* InitServiceLocatorBase(
         Core.WriteBuffer* buffer,
         Core.IServiceLocator* sl)
     {
@@ -1585,22 +1585,22 @@ internal partial class Module1
         return holder;
     }
 
-    internal static unsafe uint ReadViFirst(Core.TextEncoder* rv)
+    internal static unsafe uint ReturnZeroTextEncoderA(Core.TextEncoder* rv)
     {
         return 0;
     }
 
-    internal static unsafe uint ReadViSecond(Core.TextEncoder* rv)
+    internal static unsafe uint ReturnZeroTextEncoderB(Core.TextEncoder* rv)
     {
         return 0;
     }
 
-    internal static unsafe uint ReadVjFirst(Core.PathResolver* rv)
+    internal static unsafe uint ReturnZeroPathResolverA(Core.PathResolver* rv)
     {
         return 0;
     }
 
-    internal static unsafe uint ReadVjSecond(Core.PathResolver* rv)
+    internal static unsafe uint ReturnZeroPathResolverB(Core.PathResolver* rv)
     {
         return 0;
     }

@@ -392,7 +392,7 @@ internal partial class Module1
         return block;
     }
 
-    internal static unsafe void NoOpFa(ConnectionState* state)
+    internal static unsafe void NoOpConnectionState(ConnectionState* state)
     {
     }
 
@@ -406,7 +406,7 @@ internal partial class Module1
         return *(Enterprise.AI.Interop.ServiceLocator**)handle;
     }
 
-    internal static unsafe QueryPlan* InitGiWithLocator(QueryPlan* plan, Core.IServiceLocator* locator)
+    internal static unsafe QueryPlan* InitQueryPlanWithLocator(QueryPlan* plan, Core.IServiceLocator* locator)
     {
         InitParserState((ParserState*)plan, locator);
         return plan;
@@ -433,20 +433,20 @@ internal partial class Module1
         return (NodeAllocator*)deque;
     }
 
-    internal static unsafe void NoOpHg(NativeBlock55* block)
+    internal static unsafe void NoOpFileInfoVector(NativeBlock55* block)
     {
     }
 
-    internal static unsafe NativeBlock14* CastToIrVector(NativeBlock55* block)
+    internal static unsafe NativeBlock14* CastToNativeBlock14(NativeBlock55* block)
     {
         return (NativeBlock14*)block;
     }
 
-    internal static unsafe void NoOpHp(NativeBlock31* block)
+    internal static unsafe void NoOpNativeBlock31(NativeBlock31* block)
     {
     }
 
-    internal static unsafe void NoOpHq(NullHelper* helper)
+    internal static unsafe void NoOpNullHelper(NullHelper* helper)
     {
     }
 
@@ -467,34 +467,34 @@ internal partial class Module1
         return *(ListNode**)left == *(ListNode**)right;
     }
 
-    internal static unsafe NodeAllocator* CastToIpBase(AllocatorHolder* holder)
+    internal static unsafe NodeAllocator* CastHolderToNodeAllocator(AllocatorHolder* holder)
     {
         return (NodeAllocator*)holder;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNonNullHx(FileInfoVectorRef* reference)
+    internal static unsafe bool IsNonNullFileInfoVectorRef(FileInfoVectorRef* reference)
     {
         return *(void**)reference != null;
     }
 
-    internal static unsafe NativeBlock14* CastToIrVectorAlt(NativeBlock55* block)
+    internal static unsafe NativeBlock14* CastToNativeBlock14Alt(NativeBlock55* block)
     {
         return (NativeBlock14*)block;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNonNullHz(OwnedHandle* handle)
+    internal static unsafe bool IsNonNullOwnedHandle(OwnedHandle* handle)
     {
         return *(void**)handle != null;
     }
 
-    internal static unsafe NativeBlockBase* CastToJaVector(NativeBlock31* block)
+    internal static unsafe NativeBlockBase* CastToNativeBlockBase(NativeBlock31* block)
     {
         return (NativeBlockBase*)block;
     }
 
-    internal static unsafe void NoOpGh(ReadBuffer* buffer)
+    internal static unsafe void NoOpReadBuffer(ReadBuffer* buffer)
     {
     }
 
@@ -506,18 +506,18 @@ internal partial class Module1
     /// Largest element count whose 216-byte total still fits in a ulong: 85401592933840516 × 216 =
     /// 18446744073709551456.
     /// </summary>
-    internal static unsafe ulong GetMaxElementCountHx(FileInfoVectorRef* reference)
+    internal static unsafe ulong GetMaxElementCountFileInfoVectorRef(FileInfoVectorRef* reference)
     {
         return 85401592933840516ul;
     }
 
-    internal static unsafe SchemaField* InitGnWithLocator(SchemaField* field, Core.IServiceLocator* locator)
+    internal static unsafe SchemaField* InitSchemaFieldWithLocator(SchemaField* field, Core.IServiceLocator* locator)
     {
         InitSchemaFieldBase((SchemaFieldBase*)field, locator);
         return field;
     }
 
-    internal static unsafe LocatorConsumer* PassThroughJd(LocatorConsumer* consumer, Core.IServiceLocator* locator)
+    internal static unsafe LocatorConsumer* PassThroughLocatorConsumer(LocatorConsumer* consumer, Core.IServiceLocator* locator)
     {
         return consumer;
     }
@@ -552,7 +552,7 @@ internal partial class Module1
     /// Transfers ownership: the source is nulled before the target takes the pointer, so only one
     /// holder owns the block. Any pointer the target held before is overwritten, not released.
     /// </summary>
-    internal static unsafe LocatorPtr* MoveServiceLocatorFromGp(LocatorPtr* target, PayloadBlockPtr* source)
+    internal static unsafe LocatorPtr* MoveServiceLocatorFromPayloadBlock(LocatorPtr* target, PayloadBlockPtr* source)
     {
         PayloadBlock* block = *(PayloadBlock**)source;
         *(PayloadBlock**)source = null;
@@ -561,7 +561,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same move rule as MoveServiceLocatorFromGp. The target's previous pointer is overwritten
+    /// Same move rule as MoveServiceLocatorFromPayloadBlock. The target's previous pointer is overwritten
     /// without release.
     /// </summary>
     internal static unsafe LocatorPtr* MoveServiceLocatorHandle(LocatorPtr* target, LocatorPtr* source)
@@ -675,19 +675,19 @@ internal partial class Module1
     /// Hands the pointer to the caller and nulls the holder, so the caller becomes responsible for
     /// freeing it.
     /// </summary>
-    internal static unsafe PayloadBlock* TakeIlHandle(PayloadBlockPtr* pointer)
+    internal static unsafe PayloadBlock* TakePayloadBlockHandle(PayloadBlockPtr* pointer)
     {
         PayloadBlock* block = *(PayloadBlock**)pointer;
         *(PayloadBlock**)pointer = null;
         return block;
     }
 
-    internal static unsafe PayloadBlock** CastGpToIlPointer(PayloadBlockPtr* pointer)
+    internal static unsafe PayloadBlock** CastToPayloadBlockPointer(PayloadBlockPtr* pointer)
     {
         return (PayloadBlock**)pointer;
     }
 
-    internal static unsafe PayloadBlockPtr* ResetGpHandle(PayloadBlockPtr* pointer)
+    internal static unsafe PayloadBlockPtr* ResetPayloadBlockHandle(PayloadBlockPtr* pointer)
     {
         *(PayloadBlock**)pointer = null;
         return pointer;
@@ -714,7 +714,7 @@ internal partial class Module1
         return (ListValue*)deque;
     }
 
-    internal static unsafe PointerLess* CastToIqBase(NodeDeque* deque)
+    internal static unsafe PointerLess* CastDequeToPointerLess(NodeDeque* deque)
     {
         return (PointerLess*)deque;
     }
@@ -783,7 +783,7 @@ internal partial class Module1
         return tracer;
     }
 
-    internal static unsafe void NoOpJn(TracerDeleter* deleter)
+    internal static unsafe void NoOpTracerDeleter(TracerDeleter* deleter)
     {
     }
 
@@ -795,7 +795,7 @@ internal partial class Module1
     /// <summary>
     /// Plain exchange with no atomicity, so callers must already hold any lock they need.
     /// </summary>
-    internal static unsafe PayloadBlock* ExchangeIlPointer(PayloadBlock** value, PayloadBlock* newValue)
+    internal static unsafe PayloadBlock* ExchangePayloadBlockPointer(PayloadBlock** value, PayloadBlock* newValue)
     {
         PayloadBlock* old = *value;
         *value = newValue;
@@ -809,12 +809,12 @@ internal partial class Module1
         return old;
     }
 
-    internal static unsafe PointerLess* CastToIqPointer(ComparatorHolder* holder)
+    internal static unsafe PointerLess* CastHolderToPointerLess(ComparatorHolder* holder)
     {
         return (PointerLess*)holder;
     }
 
-    internal static unsafe ulong GetMaxElementCountHg(NativeBlock55* block)
+    internal static unsafe ulong GetMaxElementCountFileInfoVector(NativeBlock55* block)
     {
         return 85401592933840516ul;
     }
@@ -823,17 +823,17 @@ internal partial class Module1
     /// 384307168202282325 × 48 = 18446744073709551600, the largest count of 48-byte elements that
     /// fits in a ulong.
     /// </summary>
-    internal static unsafe ulong GetMaxElementCountHp(NativeBlock31* block)
+    internal static unsafe ulong GetMaxElementCountNativeBlock31(NativeBlock31* block)
     {
         return 384307168202282325ul;
     }
 
-    internal static unsafe NativeBlockBase* CastToJaVectorAlt(NativeBlock31* block)
+    internal static unsafe NativeBlockBase* CastToNativeBlockBaseAlt(NativeBlock31* block)
     {
         return (NativeBlockBase*)block;
     }
 
-    internal static unsafe void NoOpDetailJu(Core.detail.DetailTag* tag)
+    internal static unsafe void NoOpDetailTag(Core.detail.DetailTag* tag)
     {
     }
 
@@ -858,7 +858,7 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe PayloadBlockPtr* MoveIlPointer(PayloadBlockPtr* target, PayloadBlockPtr* source)
+    internal static unsafe PayloadBlockPtr* MovePayloadBlockPointer(PayloadBlockPtr* target, PayloadBlockPtr* source)
     {
         PayloadBlock* block = *(PayloadBlock**)source;
         *(PayloadBlock**)source = null;
@@ -869,7 +869,7 @@ internal partial class Module1
     /// <summary>
     /// The tag is unused. The block is stored without any reference-count change.
     /// </summary>
-    internal static unsafe LocatorPtr* AttachIlToHandle(LocatorPtr* target, attach_ref_t tag, PayloadBlock* block)
+    internal static unsafe LocatorPtr* AttachPayloadBlockToLocatorHandle(LocatorPtr* target, attach_ref_t tag, PayloadBlock* block)
     {
         *(PayloadBlock**)target = block;
         return target;
@@ -975,29 +975,29 @@ internal partial class Module1
         return refs;
     }
 
-    internal static unsafe void ClearKbPointer(KeyBlock* block)
+    internal static unsafe void ClearKeyBlockPointer(KeyBlock* block)
     {
         *(void**)block = null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNonNullKc(KeyCache* cache)
+    internal static unsafe bool IsNonNullKeyCache(KeyCache* cache)
     {
         return *(void**)cache != null;
     }
 
-    internal static unsafe void ClearKfPointer(KeyFrame* frame)
+    internal static unsafe void ClearKeyFramePointer(KeyFrame* frame)
     {
         *(void**)frame = null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsNonNullKg(KeyGate* gate)
+    internal static unsafe bool IsNonNullKeyGate(KeyGate* gate)
     {
         return *(void**)gate != null;
     }
 
-    internal static unsafe void DestroyKhNode(FirstSharedState* state)
+    internal static unsafe void DestroyFirstSharedState(FirstSharedState* state)
     {
         DestroySharedState((SharedStateBase*)state);
     }
@@ -1007,7 +1007,7 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe uint* GetUintPointerJy(UintCursor* cursor)
+    internal static unsafe uint* GetUintPointerFromCursor(UintCursor* cursor)
     {
         return *(uint**)cursor;
     }
@@ -1022,18 +1022,18 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe Core.IServiceRegistry** CastJmToRegistryPointer(ServiceRegistryPtr* registry)
+    internal static unsafe Core.IServiceRegistry** CastToServiceRegistryPointer(ServiceRegistryPtr* registry)
     {
         return (Core.IServiceRegistry**)registry;
     }
 
-    internal static unsafe ServiceRegistryPtr* ResetJmHandle(ServiceRegistryPtr* registry)
+    internal static unsafe ServiceRegistryPtr* ResetServiceRegistryHandle(ServiceRegistryPtr* registry)
     {
         *(Core.IServiceRegistry**)registry = null;
         return registry;
     }
 
-    internal static unsafe void DestroyKkNode(SecondSharedState* state)
+    internal static unsafe void DestroySecondSharedState(SecondSharedState* state)
     {
         DestroySharedState((SharedStateBase*)state);
     }
@@ -1053,7 +1053,7 @@ internal partial class Module1
         return 461168601842738790ul;
     }
 
-    internal static unsafe NodeAllocator* CastToIpValue(NodeDeque* deque)
+    internal static unsafe NodeAllocator* CastDequeToNodeAllocator(NodeDeque* deque)
     {
         return (NodeAllocator*)deque;
     }
@@ -1063,7 +1063,7 @@ internal partial class Module1
         return 461168601842738790ul;
     }
 
-    internal static unsafe NodeAllocator* CastToIpValueAlt(AllocatorHolder* holder)
+    internal static unsafe NodeAllocator* CastHolderToNodeAllocatorAlt(AllocatorHolder* holder)
     {
         return (NodeAllocator*)holder;
     }
@@ -1099,13 +1099,13 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe PayloadBlockPtr* AttachIlToGpHandle(PayloadBlockPtr* target, attach_ref_t tag, PayloadBlock* block)
+    internal static unsafe PayloadBlockPtr* AttachPayloadBlockToHandle(PayloadBlockPtr* target, attach_ref_t tag, PayloadBlock* block)
     {
         *(PayloadBlock**)target = block;
         return target;
     }
 
-    internal static unsafe Enterprise.AI.Interop.ServiceLocator* CastIlToLocatorPointer(PayloadBlock* block)
+    internal static unsafe Enterprise.AI.Interop.ServiceLocator* CastPayloadBlockToLocatorPointer(PayloadBlock* block)
     {
         return (Enterprise.AI.Interop.ServiceLocator*)block;
     }
@@ -1176,7 +1176,7 @@ internal partial class Module1
         return 0u;
     }
 
-    internal static unsafe int ReturnZeroHq(NullHelper* helper)
+    internal static unsafe int ReturnZeroNullHelper(NullHelper* helper)
     {
         return 0;
     }
@@ -1266,12 +1266,12 @@ internal partial class Module1
         return (uint*)box;
     }
 
-    internal static unsafe PayloadBlock* PassThroughIl(PayloadBlock* block)
+    internal static unsafe PayloadBlock* PassThroughPayloadBlock(PayloadBlock* block)
     {
         return block;
     }
 
-    internal static unsafe Enterprise.AI.Interop.ServiceLocator* CastIlToLocatorTagged(IntegralTag tag, PayloadBlock* block, Core.mpl_v2.LocatorTag kind)
+    internal static unsafe Enterprise.AI.Interop.ServiceLocator* CastPayloadBlockToLocatorTagged(IntegralTag tag, PayloadBlock* block, Core.mpl_v2.LocatorTag kind)
     {
         return (Enterprise.AI.Interop.ServiceLocator*)block;
     }
@@ -1325,7 +1325,7 @@ internal partial class Module1
         return (FileInfo*)((byte*)*(void**)block + count * 216ul);
     }
 
-    internal static unsafe void NoOpDetailJuAlt(Core.detail.DetailTag* tag)
+    internal static unsafe void NoOpDetailTagAlt(Core.detail.DetailTag* tag)
     {
     }
 
@@ -1344,7 +1344,7 @@ internal partial class Module1
         return (uint*)box;
     }
 
-    internal static unsafe PayloadBlock* PassThroughIlTagged(IntegralTag tag, PayloadBlock* block, Core.mpl_v2.PayloadTag kind)
+    internal static unsafe PayloadBlock* PassThroughPayloadBlockTagged(IntegralTag tag, PayloadBlock* block, Core.mpl_v2.PayloadTag kind)
     {
         return block;
     }
@@ -1384,7 +1384,7 @@ internal partial class Module1
     /// refer to the same locator afterwards.
     /// </summary>
     [SpecialName]
-    internal static unsafe ServiceLocatorRef* MoveServiceLocatorHolder(ServiceLocatorRef* target, ServiceLocatorRef* source)
+    internal static unsafe ServiceLocatorRef* CopyServiceLocatorHolder(ServiceLocatorRef* target, ServiceLocatorRef* source)
     {
         Core.IServiceLocator* locator = *(Core.IServiceLocator**)source;
         AttachServiceLocator(target, attachReference, locator);

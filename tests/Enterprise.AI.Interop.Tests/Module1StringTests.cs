@@ -18,8 +18,8 @@ public class Module1StringTests
         var source = default(CharBuffer);
         var copy = default(CharBuffer);
         Module1.AssignFromManagedString("héllo", &source);
-        Module1.AssignFbThenReturn(&copy, &source);
-        Module1.AssignFbThenReturn(&copy, &copy);
+        Module1.AssignCharBufferThenReturn(&copy, &source);
+        Module1.AssignCharBufferThenReturn(&copy, &copy);
         fixed (char* tail = " world")
         {
             Module1.WriteChars(&copy, tail, tail + 6);
@@ -138,8 +138,8 @@ public class Module1StringTests
         var wideSource = default(CharBuffer);
         Module1.AssignFromManagedString("old", &wideTarget);
         Module1.AssignFromManagedString("new", &wideSource);
-        Module1.MoveFb(&wideTarget, &wideSource);
-        Module1.MoveFb(&wideTarget, &wideTarget);
+        Module1.MoveAssignCharBuffer(&wideTarget, &wideSource);
+        Module1.MoveAssignCharBuffer(&wideTarget, &wideTarget);
         Assert.Equal("new", Module1.ToManagedString(&wideTarget));
         Assert.Equal((0ul, 0ul, 0ul), (Field(&wideSource, 0), Field(&wideSource, 1), Field(&wideSource, 2)));
 
