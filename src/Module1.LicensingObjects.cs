@@ -138,7 +138,7 @@ internal unsafe partial class Module1
     }
 
 
-    internal static unsafe Core.types.NativeBlock30* CopyAssignAip (Core.types.NativeBlock30* a, Core.types.NativeBlock30* other)
+    internal static unsafe Core.types.NativeBlock30* CopyAssignArray48 (Core.types.NativeBlock30* a, Core.types.NativeBlock30* other)
     {
         AssignArray48((Core.types.Array48Data*)a, (Core.types.Array48Data*)other);
         return a;
@@ -170,7 +170,7 @@ internal unsafe partial class Module1
         return (uint)(*(int*)a);
     }
 
-    internal static unsafe Core.types.NativeBlock41* CopyAssignAir (Core.types.NativeBlock41* a, Core.types.NativeBlock41* other)
+    internal static unsafe Core.types.NativeBlock41* CopyAssignRange (Core.types.NativeBlock41* a, Core.types.NativeBlock41* other)
     {
         AssignRangeData((Core.types.RangeData*)a, (Core.types.RangeData*)other);
         return a;
@@ -194,7 +194,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void ResetAgqPlaceholder (Core.ProcessInfo* a)
+    internal static unsafe void NoOpProcessInfo (Core.ProcessInfo* a)
     {
     }
 
@@ -210,7 +210,7 @@ internal unsafe partial class Module1
         return *(global::licensing.facade.product.ILicensingFactoryWithStorage**)slot;
     }
 
-    internal static unsafe void ResetAfpPlaceholder (Core.QueueEntry* a)
+    internal static unsafe void NoOpQueueEntry (Core.QueueEntry* a)
     {
     }
 
@@ -257,7 +257,7 @@ internal unsafe partial class Module1
         return *(global::licensing.facade.product.ILicensing**)slot;
     }
 
-    internal static unsafe void ResetAgyPlaceholder (Core.ThreadContext* a)
+    internal static unsafe void NoOpThreadContext (Core.ThreadContext* a)
     {
     }
 
@@ -376,37 +376,37 @@ internal unsafe partial class Module1
     }
 
 
-    internal static unsafe Core.types.NativeBlock07* CastToAieRef (Core.types.NativeBlock46* a)
+    internal static unsafe Core.types.NativeBlock07* CastToNativeBlock07Ref (Core.types.NativeBlock46* a)
     {
         return (Core.types.NativeBlock07*)a;
     }
 
-    internal static unsafe Core.types.NativeBlock28View* CastToAigRef (Core.types.NativeBlock28* a)
+    internal static unsafe Core.types.NativeBlock28View* CastToNativeBlock28ViewRef (Core.types.NativeBlock28* a)
     {
         return (Core.types.NativeBlock28View*)a;
     }
 
-    internal static unsafe Core.types.NativeBlock04* CastToAiiRef (Core.types.NativeBlock43* a)
+    internal static unsafe Core.types.NativeBlock04* CastToNativeBlock04Ref (Core.types.NativeBlock43* a)
     {
         return (Core.types.NativeBlock04*)a;
     }
 
-    internal static unsafe Core.types.NativeBlock08* CastToAikRef (Core.types.NativeBlock47* a)
+    internal static unsafe Core.types.NativeBlock08* CastToNativeBlock08Ref (Core.types.NativeBlock47* a)
     {
         return (Core.types.NativeBlock08*)a;
     }
 
-    internal static unsafe Core.types.NativeBlock24View* CastToAimRef (Core.types.NativeBlock24* a)
+    internal static unsafe Core.types.NativeBlock24View* CastToNativeBlock24ViewRef (Core.types.NativeBlock24* a)
     {
         return (Core.types.NativeBlock24View*)a;
     }
 
-    internal static unsafe Core.types.NativeBlock15View* CastToAioRef (Core.types.NativeBlock15* a)
+    internal static unsafe Core.types.NativeBlock15View* CastToNativeBlock15ViewRef (Core.types.NativeBlock15* a)
     {
         return (Core.types.NativeBlock15View*)a;
     }
 
-    internal static unsafe Core.types.NativeBlock30View* CastToAiqRef (Core.types.NativeBlock30* a)
+    internal static unsafe Core.types.NativeBlock30View* CastToNativeBlock30ViewRef (Core.types.NativeBlock30* a)
     {
         return (Core.types.NativeBlock30View*)a;
     }
@@ -448,12 +448,12 @@ internal unsafe partial class Module1
         ReleaseHelperReference((pelnelix_helpers.HelperBlock02*)callback);
     }
 
-    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock02* ReturnAiuPointer (pelnelix_helpers.detail.HelperDetailBlock02* pointer)
+    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock02* ReturnHelperDetailBlock02Pointer (pelnelix_helpers.detail.HelperDetailBlock02* pointer)
     {
         return pointer;
     }
 
-    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock04* ReturnAivPointer (pelnelix_helpers.detail.HelperDetailBlock04* pointer)
+    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock04* ReturnHelperDetailBlock04Pointer (pelnelix_helpers.detail.HelperDetailBlock04* pointer)
     {
         return pointer;
     }
@@ -463,12 +463,12 @@ internal unsafe partial class Module1
         return pointer;
     }
 
-    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock01* ReturnAiwPointer (pelnelix_helpers.detail.HelperDetailBlock01* pointer)
+    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock01* ReturnHelperDetailBlock01Pointer (pelnelix_helpers.detail.HelperDetailBlock01* pointer)
     {
         return pointer;
     }
 
-    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock03* ReturnAixPointer (pelnelix_helpers.detail.HelperDetailBlock03* pointer)
+    internal static unsafe pelnelix_helpers.detail.HelperDetailBlock03* ReturnHelperDetailBlock03Pointer (pelnelix_helpers.detail.HelperDetailBlock03* pointer)
     {
         return pointer;
     }
@@ -490,7 +490,7 @@ internal unsafe partial class Module1
         *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)other = held;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* GetLicenseInfoEventsSubscriptionRef (Core.LicenseInfoRequesterSlot* slot)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription* ReadLicenseInfoEventsSubscription (Core.LicenseInfoRequesterSlot* slot)
     {
         return *(global::licensing.facade.product.ILicenseInfoRequesterEventsSubscription**)slot;
     }
@@ -557,7 +557,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Largest element count for 16-byte elements: ulong.MaxValue / 16 = 1152921504606846975.
     /// </summary>
-    internal static unsafe ulong GetMaxCountAid (Core.types.Allocator16* allocator)
+    internal static unsafe ulong GetMaxCountAllocator16 (Core.types.Allocator16* allocator)
     {
         return 1152921504606846975;
     }
@@ -565,7 +565,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// For 4-byte elements: ulong.MaxValue / 4 = 4611686018427387903.
     /// </summary>
-    internal static unsafe ulong GetMaxCountAif (Core.types.Allocator4* allocator)
+    internal static unsafe ulong GetMaxCountAllocator4 (Core.types.Allocator4* allocator)
     {
         return 4611686018427387903;
     }
@@ -573,22 +573,22 @@ internal unsafe partial class Module1
     /// <summary>
     /// For 8-byte elements: ulong.MaxValue / 8 = 2305843009213693951.
     /// </summary>
-    internal static unsafe ulong GetMaxCountAih (Core.types.Allocator8A* allocator)
+    internal static unsafe ulong GetMaxCountAllocator8A (Core.types.Allocator8A* allocator)
     {
         return 2305843009213693951;
     }
 
-    internal static unsafe ulong GetMaxCountAij (Core.types.Allocator8B* allocator)
+    internal static unsafe ulong GetMaxCountAllocator8B (Core.types.Allocator8B* allocator)
     {
         return 2305843009213693951;
     }
 
-    internal static unsafe ulong GetMaxCountAil (Core.types.Allocator8C* allocator)
+    internal static unsafe ulong GetMaxCountAllocator8C (Core.types.Allocator8C* allocator)
     {
         return 2305843009213693951;
     }
 
-    internal static unsafe ulong GetMaxCountAin (Core.types.Allocator8D* allocator)
+    internal static unsafe ulong GetMaxCountAllocator8D (Core.types.Allocator8D* allocator)
     {
         return 2305843009213693951;
     }
@@ -596,7 +596,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// For 48-byte elements: ulong.MaxValue / 48 = 384307168202282325, rounded down.
     /// </summary>
-    internal static unsafe ulong GetMaxCountAip (Core.types.Array48Data* a)
+    internal static unsafe ulong GetMaxCountArray48 (Core.types.Array48Data* a)
     {
         return 384307168202282325;
     }
@@ -760,22 +760,22 @@ internal unsafe partial class Module1
         return larger;
     }
 
-    internal static unsafe std2.StdValue* ReturnStdAhf (std2.StdValue* _Val)
+    internal static unsafe std2.StdValue* ReturnStdValue (std2.StdValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe Core.types.VectorData* ReturnTypesXx (Core.types.VectorData* _Arg)
+    internal static unsafe Core.types.VectorData* ReturnVectorData (Core.types.VectorData* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe Core.types.BufferData* ReturnTypesAic (Core.types.BufferData* _Arg)
+    internal static unsafe Core.types.BufferData* ReturnBufferData (Core.types.BufferData* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe Core.types.Array48Data* ReturnTypesAip (Core.types.Array48Data* _Arg)
+    internal static unsafe Core.types.Array48Data* ReturnArray48Data (Core.types.Array48Data* _Arg)
     {
         return _Arg;
     }
@@ -785,7 +785,7 @@ internal unsafe partial class Module1
         return CopyContainerRange(begin, end, @out);
     }
 
-    internal static unsafe Core.types.RangeData* ReturnTypesAir (Core.types.RangeData* _Arg)
+    internal static unsafe Core.types.RangeData* ReturnRangeData (Core.types.RangeData* _Arg)
     {
         return _Arg;
     }
@@ -809,7 +809,7 @@ internal unsafe partial class Module1
         *_Right = held;
     }
 
-    internal static unsafe void SwapSePointers (Core.types.Container** _Left, Core.types.Container** _Right)
+    internal static unsafe void SwapContainerPointers (Core.types.Container** _Left, Core.types.Container** _Right)
     {
         Core.types.Container* held = *_Left;
         *(long*)_Left = *(long*)_Right;
@@ -971,7 +971,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same limit as the 4-byte allocator, 4611686018427387903.
     /// </summary>
-    internal static unsafe ulong GetMaxCountVv (Core.types.NativeBlock54* a)
+    internal static unsafe ulong GetMaxCountVector (Core.types.NativeBlock54* a)
     {
         return 4611686018427387903;
     }
@@ -1032,7 +1032,7 @@ internal unsafe partial class Module1
         return slot;
     }
 
-    internal static unsafe Core.TicketManagerHandle* ReturnAgxPointer (Core.TicketManagerHandle* _Arg)
+    internal static unsafe Core.TicketManagerHandle* ReturnTicketManagerHandlePointer (Core.TicketManagerHandle* _Arg)
     {
         return _Arg;
     }
@@ -1094,11 +1094,11 @@ internal unsafe partial class Module1
         *_Right = held;
     }
 
-    internal static unsafe void ResetAjeToNull (Core.JobEntry* entry)
+    internal static unsafe void ResetJobEntryToNull (Core.JobEntry* entry)
     {
         *(long*)entry = 0;
     }
-    internal static unsafe void ResetAjePlaceholder (Core.JobEntry* entry)
+    internal static unsafe void NoOpJobEntry (Core.JobEntry* entry)
     {
     }
 
@@ -1162,7 +1162,7 @@ internal unsafe partial class Module1
 
 
 
-    internal static unsafe sbyte* GetSeDataPointer (Core.types.Container* container)
+    internal static unsafe sbyte* GetContainerDataPointer (Core.types.Container* container)
     {
         return *(sbyte**)container;
     }
@@ -1229,7 +1229,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static unsafe Core.vector_detail.VectorBlock06* SetIteratorPointerAjh (Core.vector_detail.VectorBlock06* iterator, uint* iter)
+    internal static unsafe Core.vector_detail.VectorBlock06* SetIteratorPointer (Core.vector_detail.VectorBlock06* iterator, uint* iter)
     {
         *(uint**)iterator = iter;
         return iterator;
@@ -1240,7 +1240,7 @@ internal unsafe partial class Module1
         return @object;
     }
 
-    internal static unsafe sbyte* GetSeDataPointerB (Core.types.Container* container)
+    internal static unsafe sbyte* GetContainerDataPointerB (Core.types.Container* container)
     {
         return *(sbyte**)container;
     }
