@@ -429,7 +429,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe Core.types.akh* CastToAkhHandle(NativeBlock33* _This)
+	internal static unsafe Core.types.akh* CastToHandleAlt(NativeBlock33* _This)
 	{
 		return (Core.types.akh*)_This;
 	}
@@ -484,7 +484,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe NativeBlock08* CastToAikHandle(NativeBlock47* _This)
+	internal static unsafe NativeBlock08* CastLicensedObjectVectorToHandle(NativeBlock47* _This)
 	{
 		return (NativeBlock08*)_This;
 	}
@@ -511,7 +511,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe NativeBlock04* CastToAiiHandle(NativeBlock43* _This)
+	internal static unsafe NativeBlock04* CastComponentFunctionalityVectorToHandle(NativeBlock43* _This)
 	{
 		return (NativeBlock04*)_This;
 	}
@@ -612,7 +612,7 @@ internal partial class Module1
 		return *(long*)_Myfirstiter != 0L;
 	}
 
-	internal static unsafe Core.alr* ResetToZeroAlr(Core.alr* _This)
+	internal static unsafe Core.alr* ResetToZeroIntAlt(Core.alr* _This)
 	{
 		*(int*)_This = 0;
 		return _This;
@@ -809,12 +809,12 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe NativeBlock02* CastToAlzHandle(NativeBlock41* _This)
+	internal static unsafe NativeBlock02* CastApplicationInfoVectorToHandle(NativeBlock41* _This)
 	{
 		return (NativeBlock02*)_This;
 	}
 
-	internal static unsafe NativeBlock02* CastToAlzHandleAlt(NativeBlock41* _This)
+	internal static unsafe NativeBlock02* CastApplicationInfoVectorToHandleAlt(NativeBlock41* _This)
 	{
 		return (NativeBlock02*)_This;
 	}
@@ -1000,7 +1000,7 @@ internal partial class Module1
 		*_Right = num;
 	}
 
-	internal static unsafe void ResetToZeroAmd(MappingSlot* _This)
+	internal static unsafe void ResetMappingSlot(MappingSlot* _This)
 	{
 		*(long*)_This = 0L;
 	}
@@ -1125,13 +1125,13 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe Core.anh* SetFbData(Core.anh* _This, CharBuffer* data)
+	internal static unsafe Core.anh* SetCharBufferData(Core.anh* _This, CharBuffer* data)
 	{
 		*(CharBuffer**)_This = data;
 		return _This;
 	}
 
-	internal static unsafe Core.ani* SetFbDataAlt(Core.ani* _This, CharBuffer* _Ptr_container)
+	internal static unsafe Core.ani* SetCharBufferDataAlt(Core.ani* _This, CharBuffer* _Ptr_container)
 	{
 		*(CharBuffer**)_This = _Ptr_container;
 		return _This;
