@@ -108,17 +108,17 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static Core.@object.ObjectSlot16* ReturnObjectFx(Core.@object.ObjectSlot16* self)
+	internal unsafe static Core.@object.ObjectSlot16* ReturnObjectSlot16(Core.@object.ObjectSlot16* self)
 	{
 		return self;
 	}
 
-	internal unsafe static Core.detail.FormatSlot16B* ReturnDetailFy(Core.detail.FormatSlot16B* self)
+	internal unsafe static Core.detail.FormatSlot16B* ReturnFormatSlot16B(Core.detail.FormatSlot16B* self)
 	{
 		return self;
 	}
 
-	internal unsafe static Core.detail.FormatSlot16* ReturnDetailFz(Core.detail.FormatSlot16* self)
+	internal unsafe static Core.detail.FormatSlot16* ReturnFormatSlot16(Core.detail.FormatSlot16* self)
 	{
 		return self;
 	}
@@ -147,7 +147,7 @@ internal partial class Module1
 	/// A zero value means the slot is empty and ReleaseCountedContainer is skipped. The slot keeps its value
 	/// afterwards.
 	/// </summary>
-	internal unsafe static void ReleaseGdHandle(Core.detail.FormatSlot8B* self)
+	internal unsafe static void ReleaseFormatSlot8B(Core.detail.FormatSlot8B* self)
 	{
 		ulong handle = *(ulong*)(nint)self;
 		if (handle != 0)
@@ -170,13 +170,13 @@ internal partial class Module1
 	/// <summary>
 	/// The slot is set to null without releasing what it held.
 	/// </summary>
-	internal unsafe static Core.gv* ClearGvPointer(Core.gv* self)
+	internal unsafe static Core.gv* ClearCursorSetHolder(Core.gv* self)
 	{
 		*(long*)(nint)self = 0L;
 		return self;
 	}
 
-	internal unsafe static Core.ga.referenced_container* GetHjContainer(Core.hj* self)
+	internal unsafe static Core.ga.referenced_container* GetReferencedContainerB(Core.hj* self)
 	{
 		return (Core.ga.referenced_container*)(*(long*)(nint)self);
 	}
@@ -184,7 +184,7 @@ internal partial class Module1
 	/// <summary>
 	/// Zero is skipped, so ReleaseCountedContainer only ever sees a nonzero value.
 	/// </summary>
-	internal unsafe static void ReleaseHj(Core.hj* self)
+	internal unsafe static void ReleaseContainerRefB(Core.hj* self)
 	{
 		ulong handle = *(ulong*)(nint)self;
 		if (handle != 0)
@@ -193,7 +193,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ReleaseHk(Core.hk* self)
+	internal unsafe static void ReleaseContainerRef(Core.hk* self)
 	{
 		ulong handle = *(ulong*)(nint)self;
 		if (handle != 0)
@@ -202,54 +202,54 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static Core.hl* GetHmHandle(Core.types.NativeBlock29* self)
+	internal unsafe static Core.hl* GetNativeBlock29Data(Core.types.NativeBlock29* self)
 	{
 		return (Core.hl*)(*(long*)(nint)self);
 	}
 
-	internal unsafe static uint* GetFvValuePointer(Core.types.fv* self)
+	internal unsafe static uint* ReadUIntPointer(Core.types.fv* self)
 	{
 		return (uint*)(*(long*)(nint)self);
 	}
 
 	/// <summary>
-	/// The first field must still hold the pointer stored by SetHnLock. If it was never set or was
+	/// The first field must still hold the pointer stored by EnterLockGuard. If it was never set or was
 	/// zeroed, there is no valid critical section to leave.
 	/// </summary>
-	internal unsafe static void LeaveHnLock(Core.ColorMap* self)
+	internal unsafe static void LeaveLockGuard(Core.ColorMap* self)
 	{
 		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)(*(long*)(nint)self));
 	}
 
 	/// <summary>
 	/// The lock pointer is stored in the first field before the lock is entered, because
-	/// LeaveHnLock later reads it back from that field. Each SetHnLock must be paired with one
-	/// LeaveHnLock on the same object, on the thread that entered.
+	/// LeaveLockGuard later reads it back from that field. Each EnterLockGuard must be paired with one
+	/// LeaveLockGuard on the same object, on the thread that entered.
 	/// </summary>
-	internal unsafe static Core.ColorMap* SetHnLock(Core.ColorMap* self, Core.CriticalSection* mxLock)
+	internal unsafe static Core.ColorMap* EnterLockGuard(Core.ColorMap* self, Core.CriticalSection* mxLock)
 	{
 		*(long*)(nint)self = (long)mxLock;
 		EnterCriticalSection((_RTL_CRITICAL_SECTION*)(nint)mxLock);
 		return self;
 	}
 
-	internal unsafe static Core.ServiceRegistry.Service* GetHoService(Core.types.NativeBlock25* self)
+	internal unsafe static Core.ServiceRegistry.Service* GetNativeBlock25Data(Core.types.NativeBlock25* self)
 	{
 		return (Core.ServiceRegistry.Service*)(*(long*)(nint)self);
 	}
 
-	internal unsafe static Core.IObject* GetFwObject(Core.TargetSlot* self)
+	internal unsafe static Core.IObject* GetIObject(Core.TargetSlot* self)
 	{
 		return (Core.IObject*)(*(long*)(nint)self);
 	}
 
-	internal unsafe static Core.TargetSlot* ClearFw(Core.TargetSlot* self, void* unused)
+	internal unsafe static Core.TargetSlot* ClearIObjectHolder(Core.TargetSlot* self, void* unused)
 	{
 		*(long*)(nint)self = 0L;
 		return self;
 	}
 
-	internal unsafe static Core.hl* ClearHl(Core.hl* self)
+	internal unsafe static Core.hl* ClearServiceLocatorHolder(Core.hl* self)
 	{
 		*(long*)(nint)self = 0L;
 		return self;
@@ -259,7 +259,7 @@ internal partial class Module1
 	/// A nonzero first field counts as having a value.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool HasIgValue(Core.IoGate* self)
+	internal unsafe static bool HasIoGateValue(Core.IoGate* self)
 	{
 		return *(long*)(nint)self != 0;
 	}
@@ -270,29 +270,29 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void NoOpJs(Core.MessageEnvelope* self)
+	internal unsafe static void NoOpMessageEnvelope(Core.MessageEnvelope* self)
 	{
 	}
 
-	internal unsafe static void NoOpGx(Core.FileHandle* self)
+	internal unsafe static void NoOpFileHandle(Core.FileHandle* self)
 	{
 	}
 
-	internal unsafe static void NoOpJt(Core.MemoryBlock* self)
+	internal unsafe static void NoOpCoreMemoryBlock(Core.MemoryBlock* self)
 	{
 	}
 
-	internal unsafe static uint GetIuCount(Core.iu* p)
+	internal unsafe static uint GetCountedContainerCount(Core.iu* p)
 	{
 		return ReadCountVolatile((uint*)(nint)p);
 	}
 
-	internal unsafe static Core.ga.referenced_container* GetHjContainerAlt(Core.hj* self)
+	internal unsafe static Core.ga.referenced_container* GetReferencedContainerBAlt(Core.hj* self)
 	{
 		return (Core.ga.referenced_container*)(*(long*)(nint)self);
 	}
 
-	internal unsafe static Core.detail.FormatSlot8B* ClearGd(Core.detail.FormatSlot8B* self)
+	internal unsafe static Core.detail.FormatSlot8B* ClearFormatSlot8B(Core.detail.FormatSlot8B* self)
 	{
 		*(long*)(nint)self = 0L;
 		return self;
@@ -302,19 +302,19 @@ internal partial class Module1
 	/// The swap is done in three steps through a temporary. It takes no lock and is not atomic, so
 	/// concurrent use of either slot needs outside locking.
 	/// </summary>
-	internal unsafe static void SwapHk(Core.hk* self, Core.hk* other)
+	internal unsafe static void SwapContainerRefs(Core.hk* self, Core.hk* other)
 	{
 		Core.ga.referenced_container* previous = (Core.ga.referenced_container*)(*(long*)(nint)self);
 		*(long*)(nint)self = *(long*)(nint)other;
 		*(long*)(nint)other = (long)previous;
 	}
 
-	internal unsafe static Core.ga.referenced_container* GetHkContainer(Core.hk* self)
+	internal unsafe static Core.ga.referenced_container* GetReferencedContainer(Core.hk* self)
 	{
 		return (Core.ga.referenced_container*)(*(long*)(nint)self);
 	}
 
-	internal unsafe static Core.ga.referenced_container* PeekHkContainer(Core.hk* self)
+	internal unsafe static Core.ga.referenced_container* PeekReferencedContainer(Core.hk* self)
 	{
 		return (Core.ga.referenced_container*)(*(long*)(nint)self);
 	}
@@ -324,7 +324,7 @@ internal partial class Module1
 		return (Core.abi_v1_allocator*)self;
 	}
 
-	internal unsafe static Core.hl* GetHmLink(Core.types.NativeBlock29* self)
+	internal unsafe static Core.hl* GetNativeBlock29DataAlt(Core.types.NativeBlock29* self)
 	{
 		return (Core.hl*)(*(long*)(nint)self);
 	}
@@ -337,12 +337,12 @@ internal partial class Module1
 	/// <summary>
 	/// The constant is 2^60 - 1, which is ulong.MaxValue / 16. It is returned whatever self holds.
 	/// </summary>
-	internal unsafe static ulong GetHoMaxSize(Core.types.NativeBlock25* self)
+	internal unsafe static ulong GetNativeBlock25MaxSize(Core.types.NativeBlock25* self)
 	{
 		return 1152921504606846975uL;
 	}
 
-	internal unsafe static void NoOpHo(Core.types.NativeBlock25* self)
+	internal unsafe static void NoOpNativeBlock25(Core.types.NativeBlock25* self)
 	{
 	}
 
@@ -362,7 +362,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool HasIyValue(Core.IoRequest* self)
+	internal unsafe static bool HasIoRequestValue(Core.IoRequest* self)
 	{
 		return *(long*)(nint)self != 0;
 	}
@@ -379,7 +379,7 @@ internal partial class Module1
 	/// <summary>
 	/// A null self is skipped. Otherwise GetReferencedItem gets self with 1u.
 	/// </summary>
-	internal unsafe static void ReleaseIu(Core.iu* self)
+	internal unsafe static void DeleteCountedContainer(Core.iu* self)
 	{
 		if (self != null)
 		{
@@ -387,12 +387,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static Core.abi_v1_allocator* AsGbAllocator(Core.gb* self)
+	internal unsafe static Core.abi_v1_allocator* AsAbiAllocatorB(Core.gb* self)
 	{
 		return (Core.abi_v1_allocator*)self;
 	}
 
-	internal unsafe static Core.hk* ClearHk(Core.hk* self)
+	internal unsafe static Core.hk* ClearContainerRef(Core.hk* self)
 	{
 		*(long*)(nint)self = 0L;
 		return self;
@@ -401,7 +401,7 @@ internal partial class Module1
 	/// <summary>
 	/// The constant is 2^61 - 1, which is ulong.MaxValue / 8. It is returned whatever self holds.
 	/// </summary>
-	internal unsafe static ulong GetHmMaxSize(Core.types.NativeBlock29* self)
+	internal unsafe static ulong GetNativeBlock29MaxSize(Core.types.NativeBlock29* self)
 	{
 		return 2305843009213693951uL;
 	}
@@ -422,7 +422,7 @@ internal partial class Module1
 		return (Core.types.iw*)self;
 	}
 
-	internal unsafe static void NoOpHm(Core.types.NativeBlock29* self)
+	internal unsafe static void NoOpNativeBlock29(Core.types.NativeBlock29* self)
 	{
 	}
 
@@ -443,11 +443,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// This goes through AttachFw with the hwm tag, so p is stored with no count change.
+	/// This goes through AttachIObject with the hwm tag, so p is stored with no count change.
 	/// </summary>
-	internal unsafe static Core.TargetSlot* SetFwObject(Core.TargetSlot* self, Core.IObject* p)
+	internal unsafe static Core.TargetSlot* SetIObjectHolder(Core.TargetSlot* self, Core.IObject* p)
 	{
-		AttachFw(self, hwm, p);
+		AttachIObject(self, hwm, p);
 		return self;
 	}
 
@@ -456,7 +456,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static std2.ev* InitEvFromHo(std2.ev* self, Core.types.NativeBlock25* _Cont)
+	internal unsafe static std2.ev* InitEvFromNativeBlock25(std2.ev* self, Core.types.NativeBlock25* _Cont)
 	{
 		*(long*)(nint)self = (long)_Cont;
 		return self;
@@ -467,7 +467,7 @@ internal partial class Module1
 	/// slot onto itself keeps its value. Nothing stored in the destination before the move is
 	/// released.
 	/// </summary>
-	internal unsafe static Core.hk* MoveHk(Core.hk* self, Core.hk* p)
+	internal unsafe static Core.hk* MoveContainerRef(Core.hk* self, Core.hk* p)
 	{
 		Core.ga.referenced_container* value = (Core.ga.referenced_container*)(*(long*)(nint)p);
 		*(long*)(nint)p = 0L;
@@ -478,7 +478,7 @@ internal partial class Module1
 	/// <summary>
 	/// The count passes through unchanged. No reference counting happens here.
 	/// </summary>
-	internal unsafe static uint ServiceRegistryAddRef(Core.ServiceRegistry* obj, uint refs, void* unused)
+	internal unsafe static uint ReturnRefCountServiceRegistry(Core.ServiceRegistry* obj, uint refs, void* unused)
 	{
 		return refs;
 	}
@@ -486,7 +486,7 @@ internal partial class Module1
 	/// <summary>
 	/// A null self is skipped before DestroyCursorSetWithFlags is called with 1u.
 	/// </summary>
-	internal unsafe static void ReleaseGu(Core.CursorSet* self)
+	internal unsafe static void DeleteCursorSet(Core.CursorSet* self)
 	{
 		if (self != null)
 		{
@@ -494,12 +494,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static Core.hl* GetHlAt(Core.hl** _It)
+	internal unsafe static Core.hl* GetServiceLocatorHolderAt(Core.hl** _It)
 	{
 		return (Core.hl*)(*(long*)(nint)_It);
 	}
 
-	internal unsafe static Core.hl* GetHlIterTarget(Core.hl** _It)
+	internal unsafe static Core.hl* GetServiceLocatorHolderIt(Core.hl** _It)
 	{
 		return (Core.hl*)(*(long*)(nint)_It);
 	}
@@ -516,7 +516,7 @@ internal partial class Module1
 		return CopyServiceElements(begin, end, @out);
 	}
 
-	internal unsafe static uint ServiceLocatorRegistryAddRef(Core.ServiceLocatorRegistry* obj, uint refs, void* unused)
+	internal unsafe static uint ReturnRefCountServiceLocatorRegistry(Core.ServiceLocatorRegistry* obj, uint refs, void* unused)
 	{
 		return refs;
 	}
@@ -524,7 +524,7 @@ internal partial class Module1
 	/// <summary>
 	/// A null self is skipped before DestroyKeyMaterialWithFlags is called with 1u.
 	/// </summary>
-	internal unsafe static void ReleaseApx(Core.KeyMaterial* self)
+	internal unsafe static void DeleteServiceLocatorImpl(Core.KeyMaterial* self)
 	{
 		if (self != null)
 		{
@@ -543,49 +543,49 @@ internal partial class Module1
 	/// p is stored exactly as given, with no count change. The attach_ref_t argument only selects
 	/// this overload, and any value already in the slot is overwritten without being released.
 	/// </summary>
-	internal unsafe static Core.hk* AttachHk(Core.hk* self, Core.attach_ref_t unused, Core.ga.referenced_container* p)
+	internal unsafe static Core.hk* AttachReferencedContainer(Core.hk* self, Core.attach_ref_t unused, Core.ga.referenced_container* p)
 	{
 		*(long*)(nint)self = (long)p;
 		return self;
 	}
 
-	internal unsafe static void SwapHlPointers(Core.hl** _Left, Core.hl** _Right)
+	internal unsafe static void SwapServiceLocatorHolderPointers(Core.hl** _Left, Core.hl** _Right)
 	{
 		Core.hl* previous = (Core.hl*)(*(long*)(nint)_Left);
 		*(long*)(nint)_Left = *(long*)(nint)_Right;
 		*(long*)(nint)_Right = (long)previous;
 	}
 
-	internal unsafe static Core.hl* CopyHlRange(Core.hl* begin, Core.hl* end, Core.hl* @out)
+	internal unsafe static Core.hl* CopyServiceLocatorHolderRange(Core.hl* begin, Core.hl* end, Core.hl* @out)
 	{
 		return CopyLocatorHolders(begin, end, @out);
 	}
 
-	internal unsafe static Core.vector_detail.VectorBlock01* SetVectorJlElement(Core.vector_detail.VectorBlock01* self, Core.hl* element)
+	internal unsafe static Core.vector_detail.VectorBlock01* SetVectorBlock01Element(Core.vector_detail.VectorBlock01* self, Core.hl* element)
 	{
 		*(long*)(nint)self = (long)element;
 		return self;
 	}
 
-	internal unsafe static Core.KeyMaterial** AsApxPointerPointer(Core.apw* self)
+	internal unsafe static Core.KeyMaterial** ServiceLocatorImplSlot(Core.apw* self)
 	{
 		return (Core.KeyMaterial**)self;
 	}
 
-	internal unsafe static Core.apw* ClearApw(Core.apw* self)
+	internal unsafe static Core.apw* ClearServiceLocatorImplHolder(Core.apw* self)
 	{
 		*(long*)(nint)self = 0L;
 		return self;
 	}
 
-	internal unsafe static void SwapGv(Core.gv* self, Core.gv* other)
+	internal unsafe static void SwapCursorSetHolders(Core.gv* self, Core.gv* other)
 	{
 		Core.CursorSet* previous = (Core.CursorSet*)(*(long*)(nint)self);
 		*(long*)(nint)self = *(long*)(nint)other;
 		*(long*)(nint)other = (long)previous;
 	}
 
-	internal unsafe static Core.CursorSet** AsGuPointerPointer(Core.gv* self)
+	internal unsafe static Core.CursorSet** CursorSetSlot(Core.gv* self)
 	{
 		return (Core.CursorSet**)self;
 	}
@@ -594,7 +594,7 @@ internal partial class Module1
 	/// This returns the stored pointer and leaves the slot zero. The caller now holds the pointer,
 	/// and nothing is released here.
 	/// </summary>
-	internal unsafe static Core.ga.referenced_container* ReleaseHkValue(Core.hk* self)
+	internal unsafe static Core.ga.referenced_container* DetachReferencedContainer(Core.hk* self)
 	{
 		long value = *(long*)(nint)self;
 		*(long*)(nint)self = 0L;
@@ -612,7 +612,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void SwapHl(Core.hl* self, Core.hl* other)
+	internal unsafe static void SwapServiceLocatorHolders(Core.hl* self, Core.hl* other)
 	{
 		Core.IServiceLocator* previous = (Core.IServiceLocator*)(*(long*)(nint)self);
 		*(long*)(nint)self = *(long*)(nint)other;
@@ -639,9 +639,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// This follows the same order as MoveHk: read, zero the source, then write.
+	/// This follows the same order as MoveContainerRef: read, zero the source, then write.
 	/// </summary>
-	internal unsafe static Core.gv* MoveGv(Core.gv* self, Core.gv* p)
+	internal unsafe static Core.gv* MoveCursorSet(Core.gv* self, Core.gv* p)
 	{
 		Core.CursorSet* value = (Core.CursorSet*)(*(long*)(nint)p);
 		*(long*)(nint)p = 0L;
@@ -653,7 +653,7 @@ internal partial class Module1
 	/// The source KeyMaterial slot is read, zeroed, and then written into the hl slot. A self-move
 	/// is not possible because the types differ.
 	/// </summary>
-	internal unsafe static Core.hl* MoveHlFromApw(Core.hl* self, Core.apw* p)
+	internal unsafe static Core.hl* MoveServiceLocatorFromImplHolder(Core.hl* self, Core.apw* p)
 	{
 		Core.KeyMaterial* value = (Core.KeyMaterial*)(*(long*)(nint)p);
 		*(long*)(nint)p = 0L;
@@ -673,20 +673,20 @@ internal partial class Module1
 		*(long*)(nint)_It = *(long*)(nint)_UIt;
 	}
 
-	internal unsafe static Core.hk* ReturnHk(Core.hk* _Arg)
+	internal unsafe static Core.hk* ReturnContainerRef(Core.hk* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static Core.gv* ReturnGv(Core.gv* _Arg)
+	internal unsafe static Core.gv* ReturnCursorSetHolder(Core.gv* _Arg)
 	{
 		return _Arg;
 	}
 
 	/// <summary>
-	/// This follows the same order as MoveHk: read, zero the source, then write.
+	/// This follows the same order as MoveContainerRef: read, zero the source, then write.
 	/// </summary>
-	internal unsafe static Core.apw* MoveApw(Core.apw* self, Core.apw* p)
+	internal unsafe static Core.apw* MoveServiceLocatorImpl(Core.apw* self, Core.apw* p)
 	{
 		Core.KeyMaterial* value = (Core.KeyMaterial*)(*(long*)(nint)p);
 		*(long*)(nint)p = 0L;
@@ -694,16 +694,16 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static Core.apw* ReturnApw(Core.apw* _Arg)
+	internal unsafe static Core.apw* ReturnServiceLocatorImplHolder(Core.apw* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static void NoOpHlRange(Core.hl** _First, Core.hl** _Last)
+	internal unsafe static void NoOpServiceLocatorHolderRange(Core.hl** _First, Core.hl** _Last)
 	{
 	}
 
-	internal unsafe static void AssignHlIt(Core.hl** _It, Core.hl** _UIt)
+	internal unsafe static void AssignServiceLocatorHolderIt(Core.hl** _It, Core.hl** _UIt)
 	{
 		*(long*)(nint)_It = *(long*)(nint)_UIt;
 	}
@@ -716,7 +716,7 @@ internal partial class Module1
 	/// <summary>
 	/// When n is 0, AssignServices is not called.
 	/// </summary>
-	internal unsafe static void FreeVectorBuffer(Core.vector_detail.VectorBlock07* self, Core.ServiceRegistry.Service* ptr, ulong n)
+	internal unsafe static void CopyVectorBlock07First(Core.vector_detail.VectorBlock07* self, Core.ServiceRegistry.Service* ptr, ulong n)
 	{
 		if (n != 0)
 		{
@@ -749,7 +749,7 @@ internal partial class Module1
 		return @object;
 	}
 
-	internal unsafe static Core.hl** ReturnHlIt(Core.hl** _Arg)
+	internal unsafe static Core.hl** ReturnServiceLocatorHolderIt(Core.hl** _Arg)
 	{
 		return _Arg;
 	}
@@ -759,19 +759,19 @@ internal partial class Module1
 		*(long*)(nint)_Obj = *(long*)(nint)source;
 	}
 
-	internal unsafe static Core.hl* CopyHlRangeAlt(Core.hl* begin, Core.hl* end, Core.hl* @out)
+	internal unsafe static Core.hl* CopyServiceLocatorHolderRangeAlt(Core.hl* begin, Core.hl* end, Core.hl* @out)
 	{
 		return CopyLocatorHolders(begin, end, @out);
 	}
 
-	internal unsafe static void SwapGuPointers(Core.CursorSet** _Left, Core.CursorSet** _Right)
+	internal unsafe static void SwapCursorSetPointers(Core.CursorSet** _Left, Core.CursorSet** _Right)
 	{
 		Core.CursorSet* previous = (Core.CursorSet*)(*(long*)(nint)_Left);
 		*(long*)(nint)_Left = *(long*)(nint)_Right;
 		*(long*)(nint)_Right = (long)previous;
 	}
 
-	internal unsafe static Core.types.NativeBlock25* ReturnHo(Core.types.NativeBlock25* _Val)
+	internal unsafe static Core.types.NativeBlock25* ReturnNativeBlock25(Core.types.NativeBlock25* _Val)
 	{
 		return _Val;
 	}
@@ -783,25 +783,25 @@ internal partial class Module1
 		*(long*)(nint)_Right = (long)previous;
 	}
 
-	internal unsafe static void ClearKd(Core.KeyDigest16* self)
+	internal unsafe static void ClearKeyDigest16(Core.KeyDigest16* self)
 	{
 		*(long*)(nint)self = 0L;
 	}
 
-	internal unsafe static Core.vector_detail.VectorBlock05* SetVectorKeIter(Core.vector_detail.VectorBlock05* self, Core.hl* iter)
+	internal unsafe static Core.vector_detail.VectorBlock05* SetVectorBlock05Iter(Core.vector_detail.VectorBlock05* self, Core.hl* iter)
 	{
 		*(long*)(nint)self = (long)iter;
 		return self;
 	}
 
-	internal unsafe static Core.KeyMaterial* ReleaseApwValue(Core.apw* self)
+	internal unsafe static Core.KeyMaterial* ReleaseServiceLocatorImpl(Core.apw* self)
 	{
 		long value = *(long*)(nint)self;
 		*(long*)(nint)self = 0L;
 		return (Core.KeyMaterial*)value;
 	}
 
-	internal unsafe static Core.CursorSet* ReleaseGvValue(Core.gv* self)
+	internal unsafe static Core.CursorSet* ReleaseCursorSet(Core.gv* self)
 	{
 		long value = *(long*)(nint)self;
 		*(long*)(nint)self = 0L;
@@ -813,33 +813,33 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static Core.KeyMaterial* ExchangeApx(Core.KeyMaterial** val, Core.KeyMaterial* newVal)
+	internal unsafe static Core.KeyMaterial* ExchangeServiceLocatorImpl(Core.KeyMaterial** val, Core.KeyMaterial* newVal)
 	{
 		long previous = *(long*)(nint)val;
 		*(long*)(nint)val = (long)newVal;
 		return (Core.KeyMaterial*)previous;
 	}
 
-	internal unsafe static Core.CursorSet* ExchangeGu(Core.CursorSet** val, Core.CursorSet* newVal)
+	internal unsafe static Core.CursorSet* ExchangeCursorSet(Core.CursorSet** val, Core.CursorSet* newVal)
 	{
 		long previous = *(long*)(nint)val;
 		*(long*)(nint)val = (long)newVal;
 		return (Core.CursorSet*)previous;
 	}
 
-	internal unsafe static Core.gv* AttachGv(Core.gv* self, Core.attach_ref_t unused, Core.CursorSet* p)
+	internal unsafe static Core.gv* AttachCursorSet(Core.gv* self, Core.attach_ref_t unused, Core.CursorSet* p)
 	{
 		*(long*)(nint)self = (long)p;
 		return self;
 	}
 
-	internal unsafe static Core.hl* AttachHl(Core.hl* self, Core.attach_ref_t unused, Core.KeyMaterial* p)
+	internal unsafe static Core.hl* AttachServiceLocatorImplAsLocator(Core.hl* self, Core.attach_ref_t unused, Core.KeyMaterial* p)
 	{
 		*(long*)(nint)self = (long)p;
 		return self;
 	}
 
-	internal unsafe static Core.apw* AttachApw(Core.apw* self, Core.attach_ref_t unused, Core.KeyMaterial* p)
+	internal unsafe static Core.apw* AttachServiceLocatorImpl(Core.apw* self, Core.attach_ref_t unused, Core.KeyMaterial* p)
 	{
 		*(long*)(nint)self = (long)p;
 		return self;
@@ -865,7 +865,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static Core.CursorSet** ReturnGuIt(Core.CursorSet** _Arg)
+	internal unsafe static Core.CursorSet** ReturnCursorSetIt(Core.CursorSet** _Arg)
 	{
 		return _Arg;
 	}
@@ -875,17 +875,17 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ClearKq(Core.KeyQuad* self)
+	internal unsafe static void ClearKeyQuad(Core.KeyQuad* self)
 	{
 		*(long*)(nint)self = 0L;
 	}
 
-	internal unsafe static Core.CursorSet* ReturnGu(Core.CursorSet* @object)
+	internal unsafe static Core.CursorSet* ReturnCursorSet(Core.CursorSet* @object)
 	{
 		return @object;
 	}
 
-	internal unsafe static Core.IServiceLocator* CastApxToServiceLocator(Core.KeyMaterial* @object)
+	internal unsafe static Core.IServiceLocator* CastServiceLocatorImplToLocator(Core.KeyMaterial* @object)
 	{
 		return (Core.IServiceLocator*)@object;
 	}
@@ -899,7 +899,7 @@ internal partial class Module1
 		*(long*)(nint)_Where = *(long*)(nint)_Where + _Off * 16;
 	}
 
-	internal unsafe static Core.KeyMaterial* ReturnApx(Core.KeyMaterial* @object)
+	internal unsafe static Core.KeyMaterial* ReturnServiceLocatorImpl(Core.KeyMaterial* @object)
 	{
 		return @object;
 	}
@@ -908,7 +908,7 @@ internal partial class Module1
 	/// The end pointer is first + n * 8. For example, n = 4 gives first + 32. When n is 0, CopyLocatorHoldersUnchecked is
 	/// not called at all.
 	/// </summary>
-	internal unsafe static void FreeVectorKeBuffer(Core.vector_detail.VectorBlock05* self, Core.hl* ptr, ulong n)
+	internal unsafe static void CopyVectorBlock05Range(Core.vector_detail.VectorBlock05* self, Core.hl* ptr, ulong n)
 	{
 		if (n != 0)
 		{
@@ -917,7 +917,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void MoveHlRange(Core.hl* begin, Core.hl* end, Core.hl* @in)
+	internal unsafe static void FillServiceLocatorHolderRange(Core.hl* begin, Core.hl* end, Core.hl* @in)
 	{
 		FillLocatorHolders(begin, end, @in);
 	}
@@ -942,7 +942,7 @@ internal partial class Module1
 		return @object;
 	}
 
-	internal unsafe static void ResetHl(Core.hl* p)
+	internal unsafe static void ResetServiceLocatorHolder(Core.hl* p)
 	{
 		DestroyLocatorHolderWithFlags(p, 0u);
 	}
@@ -950,21 +950,21 @@ internal partial class Module1
 	/// <summary>
 	/// self is read as a Service for MergeServices.
 	/// </summary>
-	internal unsafe static void CopyKwToService(Core.detail.RefSlot16E* self, Core.ServiceRegistry.Service* dst)
+	internal unsafe static void CopyRefSlot16EToService(Core.detail.RefSlot16E* self, Core.ServiceRegistry.Service* dst)
 	{
 		MergeServices(dst, (Core.ServiceRegistry.Service*)self);
 	}
 
-	internal unsafe static void CopyServiceRangeWithKw(Core.detail.RefSlot16E* self, Core.ServiceRegistry.Service* dst, Core.ServiceRegistry.Service* src)
+	internal unsafe static void CopyServiceWithRefSlot16E(Core.detail.RefSlot16E* self, Core.ServiceRegistry.Service* dst, Core.ServiceRegistry.Service* src)
 	{
 		MergeServices(dst, src);
 	}
 
-	internal unsafe static void NoOpKw(Core.detail.RefSlot16E* self, Core.ServiceRegistry.Service* unused)
+	internal unsafe static void NoOpRefSlot16E(Core.detail.RefSlot16E* self, Core.ServiceRegistry.Service* unused)
 	{
 	}
 
-	internal unsafe static Core.detail.RefSlot16E* AssignKwFromService(Core.detail.RefSlot16E* self, Core.ServiceRegistry.Service* src)
+	internal unsafe static Core.detail.RefSlot16E* AssignRefSlot16EFromService(Core.detail.RefSlot16E* self, Core.ServiceRegistry.Service* src)
 	{
 		AssignServices((Core.ServiceRegistry.Service*)self, src);
 		return self;
@@ -978,17 +978,17 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static Core.CursorSet* ReturnGuWithAlloc(std2.cn unused, Core.CursorSet* @object, Core.mpl_v2.apu tag)
+	internal unsafe static Core.CursorSet* ReturnCursorSetWithAlloc(std2.cn unused, Core.CursorSet* @object, Core.mpl_v2.apu tag)
 	{
 		return @object;
 	}
 
-	internal unsafe static Core.IServiceLocator* CastApxToLocator(std2.cn unused, Core.KeyMaterial* @object, Core.mpl_v2.eh tag)
+	internal unsafe static Core.IServiceLocator* CastServiceLocatorImplToLocatorWithAlloc(std2.cn unused, Core.KeyMaterial* @object, Core.mpl_v2.eh tag)
 	{
 		return (Core.IServiceLocator*)@object;
 	}
 
-	internal unsafe static Core.KeyMaterial* ReturnApxWithAlloc(std2.cn unused, Core.KeyMaterial* @object, Core.mpl_v2.apv tag)
+	internal unsafe static Core.KeyMaterial* ReturnServiceLocatorImplWithAlloc(std2.cn unused, Core.KeyMaterial* @object, Core.mpl_v2.apv tag)
 	{
 		return @object;
 	}
@@ -997,17 +997,17 @@ internal partial class Module1
 	/// The step is 8 bytes per element. For example, _Off = 4 moves 32 bytes forward and _Off = -2
 	/// moves 16 back. There is no bounds check.
 	/// </summary>
-	internal unsafe static void AdvanceHlIt(Core.hl** _Where, long _Off)
+	internal unsafe static void AdvanceServiceLocatorHolderIt(Core.hl** _Where, long _Off)
 	{
 		*(long*)(nint)_Where = *(long*)(nint)_Where + _Off * 8;
 	}
 
-	internal unsafe static Core.hl* CopyHlRangeOut(Core.hl* begin, Core.hl* end, Core.hl* @out)
+	internal unsafe static Core.hl* CopyServiceLocatorHolderRangeOut(Core.hl* begin, Core.hl* end, Core.hl* @out)
 	{
 		return CopyLocatorHoldersUnchecked(begin, end, @out);
 	}
 
-	internal unsafe static void CopyHlRangeIn(Core.hl* begin, Core.hl* end, Core.hl* @in)
+	internal unsafe static void FillServiceLocatorHolderRangeAlt(Core.hl* begin, Core.hl* end, Core.hl* @in)
 	{
 		FillLocatorHolders(begin, end, @in);
 	}
@@ -1017,16 +1017,16 @@ internal partial class Module1
 		AssignServices(@out, @in);
 	}
 
-	internal unsafe static Core.hl* CopyHlRangeOutAlt(Core.hl* begin, Core.hl* end, Core.hl* @out)
+	internal unsafe static Core.hl* CopyServiceLocatorHolderRangeOutAlt(Core.hl* begin, Core.hl* end, Core.hl* @out)
 	{
 		return CopyLocatorHoldersUnchecked(begin, end, @out);
 	}
 
-	internal unsafe static void NoOpKz(Core.detail.RefSlot8D* self, Core.hl* unused)
+	internal unsafe static void NoOpRefSlot8D(Core.detail.RefSlot8D* self, Core.hl* unused)
 	{
 	}
 
-	internal unsafe static Core.hl* CastLaToHl(Core.la* self)
+	internal unsafe static Core.hl* CastToServiceLocatorHolder(Core.la* self)
 	{
 		return (Core.hl*)self;
 	}
@@ -1040,19 +1040,19 @@ internal partial class Module1
 	/// Both slots end up pointing at the same object, and the count is unchanged, because the value
 	/// is attached rather than copied with a count step.
 	/// </summary>
-	internal unsafe static void AssignHlFromIObject(Core.hl* @out, Core.hl* @in)
+	internal unsafe static void AssignServiceLocatorHolder(Core.hl* @out, Core.hl* @in)
 	{
 		long iSvcPtr = *(long*)(nint)@in;
 		AttachServiceLocator(@out, hwm, (Core.IServiceLocator*)iSvcPtr);
 	}
 
-	internal unsafe static void AssignHlFromIObjectAlt(Core.hl* @out, Core.hl* @in)
+	internal unsafe static void AssignServiceLocatorHolderAlt(Core.hl* @out, Core.hl* @in)
 	{
 		long iSvcPtr = *(long*)(nint)@in;
 		AttachServiceLocator(@out, hwm, (Core.IServiceLocator*)iSvcPtr);
 	}
 
-	internal unsafe static Core.hl* ReturnHl(Core.hl* _Arg)
+	internal unsafe static Core.hl* ReturnServiceLocatorHolder(Core.hl* _Arg)
 	{
 		return _Arg;
 	}
@@ -1069,7 +1069,7 @@ internal partial class Module1
 		*(long*)(nint)_Right = (long)previous;
 	}
 
-	internal unsafe static void SwapFw(Core.TargetSlot* self, Core.TargetSlot* other)
+	internal unsafe static void SwapIObjectHolders(Core.TargetSlot* self, Core.TargetSlot* other)
 	{
 		Core.IObject* previous = (Core.IObject*)(*(long*)(nint)self);
 		*(long*)(nint)self = *(long*)(nint)other;
@@ -1089,12 +1089,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static Core.IObject* GetFwValue(Core.TargetSlot* self)
+	internal unsafe static Core.IObject* ReadIObject(Core.TargetSlot* self)
 	{
 		return (Core.IObject*)(*(long*)(nint)self);
 	}
 
-	internal unsafe static Core.TargetSlot* ReturnFw(Core.TargetSlot* _Arg)
+	internal unsafe static Core.TargetSlot* ReturnIObjectHolder(Core.TargetSlot* _Arg)
 	{
 		return _Arg;
 	}
@@ -1109,7 +1109,7 @@ internal partial class Module1
 		return @object;
 	}
 
-	internal unsafe static Core.TargetSlot* AttachFw(Core.TargetSlot* self, Core.attach_ref_t unused, Core.IObject* p)
+	internal unsafe static Core.TargetSlot* AttachIObject(Core.TargetSlot* self, Core.attach_ref_t unused, Core.IObject* p)
 	{
 		*(long*)(nint)self = (long)p;
 		return self;
@@ -1122,7 +1122,7 @@ internal partial class Module1
 		return (Core.IObject*)previous;
 	}
 
-	internal unsafe static Core.IObject* ReleaseFwValue(Core.TargetSlot* self)
+	internal unsafe static Core.IObject* ReleaseIObject(Core.TargetSlot* self)
 	{
 		long value = *(long*)(nint)self;
 		*(long*)(nint)self = 0L;
@@ -1130,9 +1130,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// This follows the same order as MoveHk: read, zero the source, then write.
+	/// This follows the same order as MoveContainerRef: read, zero the source, then write.
 	/// </summary>
-	internal unsafe static Core.TargetSlot* MoveFw(Core.TargetSlot* self, Core.TargetSlot* p)
+	internal unsafe static Core.TargetSlot* MoveIObject(Core.TargetSlot* self, Core.TargetSlot* p)
 	{
 		Core.IObject* value = (Core.IObject*)(*(long*)(nint)p);
 		*(long*)(nint)p = 0L;
@@ -1187,7 +1187,7 @@ internal partial class Module1
 		DestroyException((Core.Exception*)exception);
 	}
 
-	internal unsafe static void DisposeArd(Core.HandshakeState* exception)
+	internal unsafe static void DisposeHandshakeState(Core.HandshakeState* exception)
 	{
 		DestroyException((Core.Exception*)exception);
 	}
@@ -1197,7 +1197,7 @@ internal partial class Module1
 		DestroyException((Core.Exception*)exception);
 	}
 
-	internal unsafe static void DisposeAre(Core.ErrorTrace* exception)
+	internal unsafe static void DisposeErrorTrace(Core.ErrorTrace* exception)
 	{
 		DestroyException((Core.Exception*)exception);
 	}
@@ -1207,7 +1207,7 @@ internal partial class Module1
 		DestroyException((Core.Exception*)exception);
 	}
 
-	internal unsafe static void DisposeArf(Core.DiagnosticLog* exception)
+	internal unsafe static void DisposeDiagnosticLog(Core.DiagnosticLog* exception)
 	{
 		DestroyException((Core.Exception*)exception);
 	}
@@ -1217,7 +1217,7 @@ internal partial class Module1
 		DestroyException((Core.Exception*)exception);
 	}
 
-	internal unsafe static void DisposeArh(Core.SessionCache* exception)
+	internal unsafe static void DisposeSessionCache(Core.SessionCache* exception)
 	{
 		DestroyException((Core.Exception*)exception);
 	}
@@ -1262,7 +1262,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static Core.CountFlag4* AssignArk(Core.CountFlag4* self, Core.CountFlag4* other)
+	internal unsafe static Core.CountFlag4* AssignCountFlag4(Core.CountFlag4* self, Core.CountFlag4* other)
 	{
 		*(int*)(nint)self = *(int*)(nint)other;
 		return self;
@@ -1295,14 +1295,14 @@ internal partial class Module1
 	/// passed to InitNativeBlock38 before CopyNativeBlock38 receives both blocks.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool CopyAuvValue(Core.MediaSink* self, void* from, void* to)
+	internal unsafe static bool CopyNativeBlock38Value(Core.MediaSink* self, void* from, void* to)
 	{
 		InitNativeBlock38((Core.types.NativeBlock38*)to);
 		CopyNativeBlock38((Core.types.NativeBlock38*)to, (Core.types.NativeBlock38*)from);
 		return true;
 	}
 
-	internal unsafe static void DestroyAuv(Core.MediaSink* self, void* obj)
+	internal unsafe static void DestroyNativeBlock38Value(Core.MediaSink* self, void* obj)
 	{
 		DestroyNativeBlock38((Core.types.NativeBlock38*)obj);
 	}
@@ -1310,7 +1310,7 @@ internal partial class Module1
 	/// <summary>
 	/// A null other selects the one-argument ConstructNativeBlock38 overload on obj alone.
 	/// </summary>
-	internal unsafe static void AssignAuv(Core.MediaSink* self, void* obj, void* other)
+	internal unsafe static void AssignNativeBlock38Value(Core.MediaSink* self, void* obj, void* other)
 	{
 		if (other != null)
 		{
