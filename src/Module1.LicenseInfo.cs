@@ -23,7 +23,7 @@ internal partial class Module1
 	/// The result is the raw difference of the stored addresses in bytes. That equals the element
 	/// difference only because these iterators step one byte at a time (see IncrementIterator).
 	/// </summary>
-	internal static unsafe long IteratorDifference(std2.cz* _Left, std2.cz* _Right)
+	internal static unsafe long IteratorDifference(std2.StringIterator* _Left, std2.StringIterator* _Right)
 	{
 		return *(long*)_Left - *(long*)_Right;
 	}
@@ -206,22 +206,22 @@ internal partial class Module1
 		return (Core.types.akh*)handle;
 	}
 
-	internal static unsafe sbyte* IteratorData(std2.cz* _This)
+	internal static unsafe sbyte* IteratorData(std2.StringIterator* _This)
 	{
 		return *(sbyte**)_This;
 	}
 
-	internal static unsafe sbyte* ConstIteratorData(std2.afx* _This)
+	internal static unsafe sbyte* ConstIteratorData(std2.StringConstIterator* _This)
 	{
 		return *(sbyte**)_This;
 	}
 
-	internal static unsafe void NoOpIteratorPair(std2.cz* _This, std2.cz* _Right)
+	internal static unsafe void NoOpIteratorPair(std2.StringIterator* _This, std2.StringIterator* _Right)
 	{
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorEquals(std2.cz* _This, std2.cz* _Right)
+	internal static unsafe bool IteratorEquals(std2.StringIterator* _This, std2.StringIterator* _Right)
 	{
 		// Iterators compare equal only when they hold the same address. The container argument is
 		// never consulted.
@@ -229,7 +229,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorNotEquals(std2.cz* _This, std2.cz* _Right)
+	internal static unsafe bool IteratorNotEquals(std2.StringIterator* _This, std2.StringIterator* _Right)
 	{
 		return *(long*)_This != *(long*)_Right;
 	}
@@ -237,13 +237,13 @@ internal partial class Module1
 	/// <summary>
 	/// Advances the stored address by one, which is one byte for this char iterator.
 	/// </summary>
-	internal static unsafe std2.cz* IncrementIterator(std2.cz* _This)
+	internal static unsafe std2.StringIterator* IncrementIterator(std2.StringIterator* _This)
 	{
 		(*(long*)_This)++;
 		return _This;
 	}
 
-	internal static unsafe std2.afx* IncrementConstIterator(std2.afx* _This)
+	internal static unsafe std2.StringConstIterator* IncrementConstIterator(std2.StringConstIterator* _This)
 	{
 		(*(long*)_This)++;
 		return _This;
@@ -274,17 +274,17 @@ internal partial class Module1
 		return *(sbyte**)_This;
 	}
 
-	internal static unsafe byte* ByteData(Core.types.cl* _This)
+	internal static unsafe byte* ByteData(Core.types.ByteDataView* _This)
 	{
 		return *(byte**)_This;
 	}
 
-	internal static unsafe std2.qh* ReturnIteratorHandle(std2.qh* _Val)
+	internal static unsafe std2.CharAllocator* ReturnIteratorHandle(std2.CharAllocator* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe std2.qh* ReturnFirstHandle(std2.qh* _Left, std2.qh* _Right)
+	internal static unsafe std2.CharAllocator* ReturnFirstHandle(std2.CharAllocator* _Left, std2.CharAllocator* _Right)
 	{
 		return _Left;
 	}
@@ -299,22 +299,22 @@ internal partial class Module1
 		return -2147483647;
 	}
 
-	internal static unsafe std2.qh* ReturnIteratorHandleAlt(std2.qh* _Val)
+	internal static unsafe std2.CharAllocator* ReturnIteratorHandleAlt(std2.CharAllocator* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe std2.qh* ReturnIteratorHandleAlt2(std2.qh* _Val)
+	internal static unsafe std2.CharAllocator* ReturnIteratorHandleAlt2(std2.CharAllocator* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe std2.qi* ReturnValueRef(std2.qi* _Val)
+	internal static unsafe std2.StringStorage* ReturnValueRef(std2.StringStorage* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe ulong MaxSizeHandleAlt(Core.types.xx* handle)
+	internal static unsafe ulong MaxSizeHandleAlt(Core.types.Allocator4B* handle)
 	{
 		return 4611686018427387903uL;
 	}
@@ -371,13 +371,13 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe Core.ahl* SetProtectionLevel(Core.ahl* _This, licensing.facade.product.protection_level.Enum value)
+	internal static unsafe Core.ProtectionLevelValue* SetProtectionLevel(Core.ProtectionLevelValue* _This, licensing.facade.product.protection_level.Enum value)
 	{
 		*(int*)_This = (int)value;
 		return _This;
 	}
 
-	internal static unsafe Core.ahk* SetUpdaterLevel(Core.ahk* _This, licensing.facade.product.updater_level.Enum value)
+	internal static unsafe Core.UpdaterLevelValueB* SetUpdaterLevel(Core.UpdaterLevelValueB* _This, licensing.facade.product.updater_level.Enum value)
 	{
 		*(int*)_This = (int)value;
 		return _This;
@@ -452,7 +452,7 @@ internal partial class Module1
 		return *(long*)_Myfirstiter != 0L;
 	}
 
-	internal static unsafe Core.all* SetDevicePlatform(Core.all* _This, licensing.facade.product.device_platform.Enum value)
+	internal static unsafe Core.DevicePlatformValue* SetDevicePlatform(Core.DevicePlatformValue* _This, licensing.facade.product.device_platform.Enum value)
 	{
 		*(int*)_This = (int)value;
 		return _This;
@@ -462,13 +462,13 @@ internal partial class Module1
 	/// 0 is the reset state here. Which device_platform member, if any, it equals is set by that
 	/// enum.
 	/// </summary>
-	internal static unsafe Core.all* ResetDevicePlatform(Core.all* _This)
+	internal static unsafe Core.DevicePlatformValue* ResetDevicePlatform(Core.DevicePlatformValue* _This)
 	{
 		*(int*)_This = 0;
 		return _This;
 	}
 
-	internal static unsafe Core.aht* SetLicenseFormat(Core.aht* _This, licensing.facade.product.license_format.Enum value)
+	internal static unsafe Core.LicenseFormatValueB* SetLicenseFormat(Core.LicenseFormatValueB* _This, licensing.facade.product.license_format.Enum value)
 	{
 		*(int*)_This = (int)value;
 		return _This;
@@ -552,7 +552,7 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe Core.alo* SetKeyAdditionalInfoScheme(Core.alo* _This, licensing.facade.product.key_additional_info_scheme.Enum value)
+	internal static unsafe Core.KeyAdditionalInfoSchemeValue* SetKeyAdditionalInfoScheme(Core.KeyAdditionalInfoSchemeValue* _This, licensing.facade.product.key_additional_info_scheme.Enum value)
 	{
 		*(int*)_This = (int)value;
 		return _This;
@@ -672,7 +672,7 @@ internal partial class Module1
 		return *(long*)_Myfirstiter != 0L;
 	}
 
-	internal static unsafe Core.alu* SetSaasTier(Core.alu* _This, licensing.facade.product.saas_tier.Enum value)
+	internal static unsafe Core.SaasTierValue* SetSaasTier(Core.SaasTierValue* _This, licensing.facade.product.saas_tier.Enum value)
 	{
 		*(int*)_This = (int)value;
 		return _This;
@@ -699,7 +699,7 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe Core.ahi* SetProtocolVersion2(Core.ahi* _This, licensing.facade.product.activation.ProtocolVersion.Enum value)
+	internal static unsafe Core.ProtocolVersionValueB* SetProtocolVersion2(Core.ProtocolVersionValueB* _This, licensing.facade.product.activation.ProtocolVersion.Enum value)
 	{
 		*(int*)_This = (int)value;
 		return _This;
@@ -714,19 +714,19 @@ internal partial class Module1
 	/// Only the character pointer is stored; the owning string pointer is ignored, so no container
 	/// checks are made.
 	/// </summary>
-	internal static unsafe std2.cz* InitIteratorFromString(std2.cz* _This, sbyte* _Parg, std2._Container_base0* _Pstring)
+	internal static unsafe std2.StringIterator* InitIteratorFromString(std2.StringIterator* _This, sbyte* _Parg, std2._Container_base0* _Pstring)
 	{
 		*(sbyte**)_This = _Parg;
 		return _This;
 	}
 
-	internal static unsafe std2.afx* InitConstIteratorFromString(std2.afx* _This, sbyte* _Message, std2._Container_base0* _Zu)
+	internal static unsafe std2.StringConstIterator* InitConstIteratorFromString(std2.StringConstIterator* _This, sbyte* _Message, std2._Container_base0* _Zu)
 	{
 		*(sbyte**)_This = _Message;
 		return _This;
 	}
 
-	internal static unsafe std2.qi* ReturnValueRefAlt(std2.qi* _Val)
+	internal static unsafe std2.StringStorage* ReturnValueRefAlt(std2.StringStorage* _Val)
 	{
 		return _Val;
 	}
@@ -865,18 +865,18 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe ulong MaxSizeHandleB(Core.types.amf* handle)
+	internal static unsafe ulong MaxSizeHandleB(Core.types.Allocator8E* handle)
 	{
 		// 2^61 - 1, which is ulong.MaxValue / 8 for 8-byte elements.
 		return 2305843009213693951uL;
 	}
 
-	internal static unsafe ulong MaxSizeHandleC(Core.types.ami* handle)
+	internal static unsafe ulong MaxSizeHandleC(Core.types.Allocator8F* handle)
 	{
 		return 2305843009213693951uL;
 	}
 
-	internal static unsafe ulong MaxSizeHandleD(Core.types.aml* handle)
+	internal static unsafe ulong MaxSizeHandleD(Core.types.Allocator112* handle)
 	{
 		return 164703072086692425uL;
 	}
@@ -901,7 +901,7 @@ internal partial class Module1
 		return CopyProductInfoRecords(_First, _Last, _Dest);
 	}
 
-	internal static unsafe ulong MaxSizeHandleE(Core.types.amo* handle)
+	internal static unsafe ulong MaxSizeHandleE(Core.types.Allocator296* handle)
 	{
 		return 62320081330099836uL;
 	}
@@ -926,7 +926,7 @@ internal partial class Module1
 		return CopyPublicKeyInfoRecords(_First, _Last, _Dest);
 	}
 
-	internal static unsafe ulong MaxSizeHandleF(Core.types.amr* handle)
+	internal static unsafe ulong MaxSizeHandleF(Core.types.Allocator56* handle)
 	{
 		return 329406144173384850uL;
 	}

@@ -54,7 +54,7 @@ internal partial class Module1
     /// <summary>
     /// Each output holder gets the same locator as its input holder.
     /// </summary>
-    internal static unsafe Core.hl* CopyLocatorHolders(Core.hl* first, Core.hl* last, Core.hl* @out)
+    internal static unsafe Core.ServiceLocatorRef* CopyLocatorHolders(Core.ServiceLocatorRef* first, Core.ServiceLocatorRef* last, Core.ServiceLocatorRef* @out)
     {
         for (; first < last; first++, @out++)
         {
@@ -63,7 +63,7 @@ internal partial class Module1
         return @out;
     }
 
-    internal static unsafe Core.hl* CopyLocatorHoldersUnchecked(Core.hl* first, Core.hl* last, Core.hl* @out)
+    internal static unsafe Core.ServiceLocatorRef* CopyLocatorHoldersUnchecked(Core.ServiceLocatorRef* first, Core.ServiceLocatorRef* last, Core.ServiceLocatorRef* @out)
     {
         return CopyLocatorHolders(first, last, @out);
     }
@@ -71,7 +71,7 @@ internal partial class Module1
     /// <summary>
     /// Every holder in [first, last) gets in's locator.
     /// </summary>
-    internal static unsafe void FillLocatorHolders(Core.hl* first, Core.hl* last, Core.hl* @in)
+    internal static unsafe void FillLocatorHolders(Core.ServiceLocatorRef* first, Core.ServiceLocatorRef* last, Core.ServiceLocatorRef* @in)
     {
         Core.IServiceLocator* locator = GetServiceLocator(@in);
         for (; first < last; first++)
@@ -83,7 +83,7 @@ internal partial class Module1
     /// <summary>
     /// The holder lets go of its locator and is left null; bit 0 of flags frees its 8 bytes.
     /// </summary>
-    internal static unsafe void* DestroyLocatorHolderWithFlags(Core.hl* holder, uint flags)
+    internal static unsafe void* DestroyLocatorHolderWithFlags(Core.ServiceLocatorRef* holder, uint flags)
     {
         ReleaseServiceLocator(holder);
         return DeleteIfFlagged(holder, flags);
@@ -310,7 +310,7 @@ internal partial class Module1
     /// <summary>
     /// Writes the interface id (the format_iid's first uint) as 0x and eight hex digits.
     /// </summary>
-    internal static unsafe Core.stream.qd* WriteInterfaceId(Core.stream.qd* stream, Core.format_iid* value)
+    internal static unsafe Core.stream.OutputStream* WriteInterfaceId(Core.stream.OutputStream* stream, Core.format_iid* value)
     {
         byte[] digits = Encoding.ASCII.GetBytes("0x" + (*(uint*)value).ToString("X8"));
         fixed (byte* text = digits)

@@ -170,13 +170,13 @@ internal partial class Module1
 	/// <summary>
 	/// The slot is set to null without releasing what it held.
 	/// </summary>
-	internal unsafe static Core.gv* ClearCursorSetHolder(Core.gv* self)
+	internal unsafe static Core.CursorSetPtr* ClearCursorSetHolder(Core.CursorSetPtr* self)
 	{
 		*(long*)(nint)self = 0L;
 		return self;
 	}
 
-	internal unsafe static Core.ga.referenced_container* GetReferencedContainerB(Core.hj* self)
+	internal unsafe static Core.ga.referenced_container* GetReferencedContainerB(Core.ReferencedContainerPtrB* self)
 	{
 		return (Core.ga.referenced_container*)(*(long*)(nint)self);
 	}
@@ -184,7 +184,7 @@ internal partial class Module1
 	/// <summary>
 	/// Zero is skipped, so ReleaseCountedContainer only ever sees a nonzero value.
 	/// </summary>
-	internal unsafe static void ReleaseContainerRefB(Core.hj* self)
+	internal unsafe static void ReleaseContainerRefB(Core.ReferencedContainerPtrB* self)
 	{
 		ulong handle = *(ulong*)(nint)self;
 		if (handle != 0)
@@ -193,7 +193,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ReleaseContainerRef(Core.hk* self)
+	internal unsafe static void ReleaseContainerRef(Core.ReferencedContainerPtr* self)
 	{
 		ulong handle = *(ulong*)(nint)self;
 		if (handle != 0)
@@ -202,9 +202,9 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static Core.hl* GetNativeBlock29Data(Core.types.NativeBlock29* self)
+	internal unsafe static Core.ServiceLocatorRef* GetNativeBlock29Data(Core.types.NativeBlock29* self)
 	{
-		return (Core.hl*)(*(long*)(nint)self);
+		return (Core.ServiceLocatorRef*)(*(long*)(nint)self);
 	}
 
 	internal unsafe static uint* ReadUIntPointer(Core.types.fv* self)
@@ -249,7 +249,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static Core.hl* ClearServiceLocatorHolder(Core.hl* self)
+	internal unsafe static Core.ServiceLocatorRef* ClearServiceLocatorHolder(Core.ServiceLocatorRef* self)
 	{
 		*(long*)(nint)self = 0L;
 		return self;
@@ -287,7 +287,7 @@ internal partial class Module1
 		return ReadCountVolatile((uint*)(nint)p);
 	}
 
-	internal unsafe static Core.ga.referenced_container* GetReferencedContainerBAlt(Core.hj* self)
+	internal unsafe static Core.ga.referenced_container* GetReferencedContainerBAlt(Core.ReferencedContainerPtrB* self)
 	{
 		return (Core.ga.referenced_container*)(*(long*)(nint)self);
 	}
@@ -302,19 +302,19 @@ internal partial class Module1
 	/// The swap is done in three steps through a temporary. It takes no lock and is not atomic, so
 	/// concurrent use of either slot needs outside locking.
 	/// </summary>
-	internal unsafe static void SwapContainerRefs(Core.hk* self, Core.hk* other)
+	internal unsafe static void SwapContainerRefs(Core.ReferencedContainerPtr* self, Core.ReferencedContainerPtr* other)
 	{
 		Core.ga.referenced_container* previous = (Core.ga.referenced_container*)(*(long*)(nint)self);
 		*(long*)(nint)self = *(long*)(nint)other;
 		*(long*)(nint)other = (long)previous;
 	}
 
-	internal unsafe static Core.ga.referenced_container* GetReferencedContainer(Core.hk* self)
+	internal unsafe static Core.ga.referenced_container* GetReferencedContainer(Core.ReferencedContainerPtr* self)
 	{
 		return (Core.ga.referenced_container*)(*(long*)(nint)self);
 	}
 
-	internal unsafe static Core.ga.referenced_container* PeekReferencedContainer(Core.hk* self)
+	internal unsafe static Core.ga.referenced_container* PeekReferencedContainer(Core.ReferencedContainerPtr* self)
 	{
 		return (Core.ga.referenced_container*)(*(long*)(nint)self);
 	}
@@ -324,9 +324,9 @@ internal partial class Module1
 		return (Core.abi_v1_allocator*)self;
 	}
 
-	internal unsafe static Core.hl* GetNativeBlock29DataAlt(Core.types.NativeBlock29* self)
+	internal unsafe static Core.ServiceLocatorRef* GetNativeBlock29DataAlt(Core.types.NativeBlock29* self)
 	{
-		return (Core.hl*)(*(long*)(nint)self);
+		return (Core.ServiceLocatorRef*)(*(long*)(nint)self);
 	}
 
 	internal unsafe static Core.types.iv* AsHmIv(Core.types.NativeBlock29* self)
@@ -392,7 +392,7 @@ internal partial class Module1
 		return (Core.abi_v1_allocator*)self;
 	}
 
-	internal unsafe static Core.hk* ClearContainerRef(Core.hk* self)
+	internal unsafe static Core.ReferencedContainerPtr* ClearContainerRef(Core.ReferencedContainerPtr* self)
 	{
 		*(long*)(nint)self = 0L;
 		return self;
@@ -467,7 +467,7 @@ internal partial class Module1
 	/// slot onto itself keeps its value. Nothing stored in the destination before the move is
 	/// released.
 	/// </summary>
-	internal unsafe static Core.hk* MoveContainerRef(Core.hk* self, Core.hk* p)
+	internal unsafe static Core.ReferencedContainerPtr* MoveContainerRef(Core.ReferencedContainerPtr* self, Core.ReferencedContainerPtr* p)
 	{
 		Core.ga.referenced_container* value = (Core.ga.referenced_container*)(*(long*)(nint)p);
 		*(long*)(nint)p = 0L;
@@ -494,14 +494,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static Core.hl* GetServiceLocatorHolderAt(Core.hl** _It)
+	internal unsafe static Core.ServiceLocatorRef* GetServiceLocatorHolderAt(Core.ServiceLocatorRef** _It)
 	{
-		return (Core.hl*)(*(long*)(nint)_It);
+		return (Core.ServiceLocatorRef*)(*(long*)(nint)_It);
 	}
 
-	internal unsafe static Core.hl* GetServiceLocatorHolderIt(Core.hl** _It)
+	internal unsafe static Core.ServiceLocatorRef* GetServiceLocatorHolderIt(Core.ServiceLocatorRef** _It)
 	{
-		return (Core.hl*)(*(long*)(nint)_It);
+		return (Core.ServiceLocatorRef*)(*(long*)(nint)_It);
 	}
 
 	internal unsafe static void SwapServices(Core.ServiceRegistry.Service** _Left, Core.ServiceRegistry.Service** _Right)
@@ -543,49 +543,49 @@ internal partial class Module1
 	/// p is stored exactly as given, with no count change. The attach_ref_t argument only selects
 	/// this overload, and any value already in the slot is overwritten without being released.
 	/// </summary>
-	internal unsafe static Core.hk* AttachReferencedContainer(Core.hk* self, Core.attach_ref_t unused, Core.ga.referenced_container* p)
+	internal unsafe static Core.ReferencedContainerPtr* AttachReferencedContainer(Core.ReferencedContainerPtr* self, Core.attach_ref_t unused, Core.ga.referenced_container* p)
 	{
 		*(long*)(nint)self = (long)p;
 		return self;
 	}
 
-	internal unsafe static void SwapServiceLocatorHolderPointers(Core.hl** _Left, Core.hl** _Right)
+	internal unsafe static void SwapServiceLocatorHolderPointers(Core.ServiceLocatorRef** _Left, Core.ServiceLocatorRef** _Right)
 	{
-		Core.hl* previous = (Core.hl*)(*(long*)(nint)_Left);
+		Core.ServiceLocatorRef* previous = (Core.ServiceLocatorRef*)(*(long*)(nint)_Left);
 		*(long*)(nint)_Left = *(long*)(nint)_Right;
 		*(long*)(nint)_Right = (long)previous;
 	}
 
-	internal unsafe static Core.hl* CopyServiceLocatorHolderRange(Core.hl* begin, Core.hl* end, Core.hl* @out)
+	internal unsafe static Core.ServiceLocatorRef* CopyServiceLocatorHolderRange(Core.ServiceLocatorRef* begin, Core.ServiceLocatorRef* end, Core.ServiceLocatorRef* @out)
 	{
 		return CopyLocatorHolders(begin, end, @out);
 	}
 
-	internal unsafe static Core.vector_detail.VectorBlock01* SetVectorBlock01Element(Core.vector_detail.VectorBlock01* self, Core.hl* element)
+	internal unsafe static Core.vector_detail.VectorBlock01* SetVectorBlock01Element(Core.vector_detail.VectorBlock01* self, Core.ServiceLocatorRef* element)
 	{
 		*(long*)(nint)self = (long)element;
 		return self;
 	}
 
-	internal unsafe static Core.KeyMaterial** ServiceLocatorImplSlot(Core.apw* self)
+	internal unsafe static Core.KeyMaterial** ServiceLocatorImplSlot(Core.KeyMaterialPtr* self)
 	{
 		return (Core.KeyMaterial**)self;
 	}
 
-	internal unsafe static Core.apw* ClearServiceLocatorImplHolder(Core.apw* self)
+	internal unsafe static Core.KeyMaterialPtr* ClearServiceLocatorImplHolder(Core.KeyMaterialPtr* self)
 	{
 		*(long*)(nint)self = 0L;
 		return self;
 	}
 
-	internal unsafe static void SwapCursorSetHolders(Core.gv* self, Core.gv* other)
+	internal unsafe static void SwapCursorSetHolders(Core.CursorSetPtr* self, Core.CursorSetPtr* other)
 	{
 		Core.CursorSet* previous = (Core.CursorSet*)(*(long*)(nint)self);
 		*(long*)(nint)self = *(long*)(nint)other;
 		*(long*)(nint)other = (long)previous;
 	}
 
-	internal unsafe static Core.CursorSet** CursorSetSlot(Core.gv* self)
+	internal unsafe static Core.CursorSet** CursorSetSlot(Core.CursorSetPtr* self)
 	{
 		return (Core.CursorSet**)self;
 	}
@@ -594,7 +594,7 @@ internal partial class Module1
 	/// This returns the stored pointer and leaves the slot zero. The caller now holds the pointer,
 	/// and nothing is released here.
 	/// </summary>
-	internal unsafe static Core.ga.referenced_container* DetachReferencedContainer(Core.hk* self)
+	internal unsafe static Core.ga.referenced_container* DetachReferencedContainer(Core.ReferencedContainerPtr* self)
 	{
 		long value = *(long*)(nint)self;
 		*(long*)(nint)self = 0L;
@@ -612,7 +612,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void SwapServiceLocatorHolders(Core.hl* self, Core.hl* other)
+	internal unsafe static void SwapServiceLocatorHolders(Core.ServiceLocatorRef* self, Core.ServiceLocatorRef* other)
 	{
 		Core.IServiceLocator* previous = (Core.IServiceLocator*)(*(long*)(nint)self);
 		*(long*)(nint)self = *(long*)(nint)other;
@@ -641,7 +641,7 @@ internal partial class Module1
 	/// <summary>
 	/// This follows the same order as MoveContainerRef: read, zero the source, then write.
 	/// </summary>
-	internal unsafe static Core.gv* MoveCursorSet(Core.gv* self, Core.gv* p)
+	internal unsafe static Core.CursorSetPtr* MoveCursorSet(Core.CursorSetPtr* self, Core.CursorSetPtr* p)
 	{
 		Core.CursorSet* value = (Core.CursorSet*)(*(long*)(nint)p);
 		*(long*)(nint)p = 0L;
@@ -653,7 +653,7 @@ internal partial class Module1
 	/// The source KeyMaterial slot is read, zeroed, and then written into the hl slot. A self-move
 	/// is not possible because the types differ.
 	/// </summary>
-	internal unsafe static Core.hl* MoveServiceLocatorFromImplHolder(Core.hl* self, Core.apw* p)
+	internal unsafe static Core.ServiceLocatorRef* MoveServiceLocatorFromImplHolder(Core.ServiceLocatorRef* self, Core.KeyMaterialPtr* p)
 	{
 		Core.KeyMaterial* value = (Core.KeyMaterial*)(*(long*)(nint)p);
 		*(long*)(nint)p = 0L;
@@ -673,12 +673,12 @@ internal partial class Module1
 		*(long*)(nint)_It = *(long*)(nint)_UIt;
 	}
 
-	internal unsafe static Core.hk* ReturnContainerRef(Core.hk* _Arg)
+	internal unsafe static Core.ReferencedContainerPtr* ReturnContainerRef(Core.ReferencedContainerPtr* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static Core.gv* ReturnCursorSetHolder(Core.gv* _Arg)
+	internal unsafe static Core.CursorSetPtr* ReturnCursorSetHolder(Core.CursorSetPtr* _Arg)
 	{
 		return _Arg;
 	}
@@ -686,7 +686,7 @@ internal partial class Module1
 	/// <summary>
 	/// This follows the same order as MoveContainerRef: read, zero the source, then write.
 	/// </summary>
-	internal unsafe static Core.apw* MoveServiceLocatorImpl(Core.apw* self, Core.apw* p)
+	internal unsafe static Core.KeyMaterialPtr* MoveServiceLocatorImpl(Core.KeyMaterialPtr* self, Core.KeyMaterialPtr* p)
 	{
 		Core.KeyMaterial* value = (Core.KeyMaterial*)(*(long*)(nint)p);
 		*(long*)(nint)p = 0L;
@@ -694,16 +694,16 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static Core.apw* ReturnServiceLocatorImplHolder(Core.apw* _Arg)
+	internal unsafe static Core.KeyMaterialPtr* ReturnServiceLocatorImplHolder(Core.KeyMaterialPtr* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static void NoOpServiceLocatorHolderRange(Core.hl** _First, Core.hl** _Last)
+	internal unsafe static void NoOpServiceLocatorHolderRange(Core.ServiceLocatorRef** _First, Core.ServiceLocatorRef** _Last)
 	{
 	}
 
-	internal unsafe static void AssignServiceLocatorHolderIt(Core.hl** _It, Core.hl** _UIt)
+	internal unsafe static void AssignServiceLocatorHolderIt(Core.ServiceLocatorRef** _It, Core.ServiceLocatorRef** _UIt)
 	{
 		*(long*)(nint)_It = *(long*)(nint)_UIt;
 	}
@@ -749,7 +749,7 @@ internal partial class Module1
 		return @object;
 	}
 
-	internal unsafe static Core.hl** ReturnServiceLocatorHolderIt(Core.hl** _Arg)
+	internal unsafe static Core.ServiceLocatorRef** ReturnServiceLocatorHolderIt(Core.ServiceLocatorRef** _Arg)
 	{
 		return _Arg;
 	}
@@ -759,7 +759,7 @@ internal partial class Module1
 		*(long*)(nint)_Obj = *(long*)(nint)source;
 	}
 
-	internal unsafe static Core.hl* CopyServiceLocatorHolderRangeAlt(Core.hl* begin, Core.hl* end, Core.hl* @out)
+	internal unsafe static Core.ServiceLocatorRef* CopyServiceLocatorHolderRangeAlt(Core.ServiceLocatorRef* begin, Core.ServiceLocatorRef* end, Core.ServiceLocatorRef* @out)
 	{
 		return CopyLocatorHolders(begin, end, @out);
 	}
@@ -788,20 +788,20 @@ internal partial class Module1
 		*(long*)(nint)self = 0L;
 	}
 
-	internal unsafe static Core.vector_detail.VectorBlock05* SetVectorBlock05Iter(Core.vector_detail.VectorBlock05* self, Core.hl* iter)
+	internal unsafe static Core.vector_detail.VectorBlock05* SetVectorBlock05Iter(Core.vector_detail.VectorBlock05* self, Core.ServiceLocatorRef* iter)
 	{
 		*(long*)(nint)self = (long)iter;
 		return self;
 	}
 
-	internal unsafe static Core.KeyMaterial* ReleaseServiceLocatorImpl(Core.apw* self)
+	internal unsafe static Core.KeyMaterial* ReleaseServiceLocatorImpl(Core.KeyMaterialPtr* self)
 	{
 		long value = *(long*)(nint)self;
 		*(long*)(nint)self = 0L;
 		return (Core.KeyMaterial*)value;
 	}
 
-	internal unsafe static Core.CursorSet* ReleaseCursorSet(Core.gv* self)
+	internal unsafe static Core.CursorSet* ReleaseCursorSet(Core.CursorSetPtr* self)
 	{
 		long value = *(long*)(nint)self;
 		*(long*)(nint)self = 0L;
@@ -827,19 +827,19 @@ internal partial class Module1
 		return (Core.CursorSet*)previous;
 	}
 
-	internal unsafe static Core.gv* AttachCursorSet(Core.gv* self, Core.attach_ref_t unused, Core.CursorSet* p)
+	internal unsafe static Core.CursorSetPtr* AttachCursorSet(Core.CursorSetPtr* self, Core.attach_ref_t unused, Core.CursorSet* p)
 	{
 		*(long*)(nint)self = (long)p;
 		return self;
 	}
 
-	internal unsafe static Core.hl* AttachServiceLocatorImplAsLocator(Core.hl* self, Core.attach_ref_t unused, Core.KeyMaterial* p)
+	internal unsafe static Core.ServiceLocatorRef* AttachServiceLocatorImplAsLocator(Core.ServiceLocatorRef* self, Core.attach_ref_t unused, Core.KeyMaterial* p)
 	{
 		*(long*)(nint)self = (long)p;
 		return self;
 	}
 
-	internal unsafe static Core.apw* AttachServiceLocatorImpl(Core.apw* self, Core.attach_ref_t unused, Core.KeyMaterial* p)
+	internal unsafe static Core.KeyMaterialPtr* AttachServiceLocatorImpl(Core.KeyMaterialPtr* self, Core.attach_ref_t unused, Core.KeyMaterial* p)
 	{
 		*(long*)(nint)self = (long)p;
 		return self;
@@ -908,16 +908,16 @@ internal partial class Module1
 	/// The end pointer is first + n * 8. For example, n = 4 gives first + 32. When n is 0, CopyLocatorHoldersUnchecked is
 	/// not called at all.
 	/// </summary>
-	internal unsafe static void CopyVectorBlock05Range(Core.vector_detail.VectorBlock05* self, Core.hl* ptr, ulong n)
+	internal unsafe static void CopyVectorBlock05Range(Core.vector_detail.VectorBlock05* self, Core.ServiceLocatorRef* ptr, ulong n)
 	{
 		if (n != 0)
 		{
 			long first = *(long*)(nint)self;
-			CopyLocatorHoldersUnchecked((Core.hl*)first, (Core.hl*)(first + (long)(n * 8)), ptr);
+			CopyLocatorHoldersUnchecked((Core.ServiceLocatorRef*)first, (Core.ServiceLocatorRef*)(first + (long)(n * 8)), ptr);
 		}
 	}
 
-	internal unsafe static void FillServiceLocatorHolderRange(Core.hl* begin, Core.hl* end, Core.hl* @in)
+	internal unsafe static void FillServiceLocatorHolderRange(Core.ServiceLocatorRef* begin, Core.ServiceLocatorRef* end, Core.ServiceLocatorRef* @in)
 	{
 		FillLocatorHolders(begin, end, @in);
 	}
@@ -942,7 +942,7 @@ internal partial class Module1
 		return @object;
 	}
 
-	internal unsafe static void ResetServiceLocatorHolder(Core.hl* p)
+	internal unsafe static void ResetServiceLocatorHolder(Core.ServiceLocatorRef* p)
 	{
 		DestroyLocatorHolderWithFlags(p, 0u);
 	}
@@ -997,17 +997,17 @@ internal partial class Module1
 	/// The step is 8 bytes per element. For example, _Off = 4 moves 32 bytes forward and _Off = -2
 	/// moves 16 back. There is no bounds check.
 	/// </summary>
-	internal unsafe static void AdvanceServiceLocatorHolderIt(Core.hl** _Where, long _Off)
+	internal unsafe static void AdvanceServiceLocatorHolderIt(Core.ServiceLocatorRef** _Where, long _Off)
 	{
 		*(long*)(nint)_Where = *(long*)(nint)_Where + _Off * 8;
 	}
 
-	internal unsafe static Core.hl* CopyServiceLocatorHolderRangeOut(Core.hl* begin, Core.hl* end, Core.hl* @out)
+	internal unsafe static Core.ServiceLocatorRef* CopyServiceLocatorHolderRangeOut(Core.ServiceLocatorRef* begin, Core.ServiceLocatorRef* end, Core.ServiceLocatorRef* @out)
 	{
 		return CopyLocatorHoldersUnchecked(begin, end, @out);
 	}
 
-	internal unsafe static void FillServiceLocatorHolderRangeAlt(Core.hl* begin, Core.hl* end, Core.hl* @in)
+	internal unsafe static void FillServiceLocatorHolderRangeAlt(Core.ServiceLocatorRef* begin, Core.ServiceLocatorRef* end, Core.ServiceLocatorRef* @in)
 	{
 		FillLocatorHolders(begin, end, @in);
 	}
@@ -1017,18 +1017,18 @@ internal partial class Module1
 		AssignServices(@out, @in);
 	}
 
-	internal unsafe static Core.hl* CopyServiceLocatorHolderRangeOutAlt(Core.hl* begin, Core.hl* end, Core.hl* @out)
+	internal unsafe static Core.ServiceLocatorRef* CopyServiceLocatorHolderRangeOutAlt(Core.ServiceLocatorRef* begin, Core.ServiceLocatorRef* end, Core.ServiceLocatorRef* @out)
 	{
 		return CopyLocatorHoldersUnchecked(begin, end, @out);
 	}
 
-	internal unsafe static void NoOpRefSlot8D(Core.detail.RefSlot8D* self, Core.hl* unused)
+	internal unsafe static void NoOpRefSlot8D(Core.detail.RefSlot8D* self, Core.ServiceLocatorRef* unused)
 	{
 	}
 
-	internal unsafe static Core.hl* CastToServiceLocatorHolder(Core.la* self)
+	internal unsafe static Core.ServiceLocatorRef* CastToServiceLocatorHolder(Core.la* self)
 	{
-		return (Core.hl*)self;
+		return (Core.ServiceLocatorRef*)self;
 	}
 
 	internal unsafe static void* CastLaToVoid(Core.la* self)
@@ -1040,19 +1040,19 @@ internal partial class Module1
 	/// Both slots end up pointing at the same object, and the count is unchanged, because the value
 	/// is attached rather than copied with a count step.
 	/// </summary>
-	internal unsafe static void AssignServiceLocatorHolder(Core.hl* @out, Core.hl* @in)
+	internal unsafe static void AssignServiceLocatorHolder(Core.ServiceLocatorRef* @out, Core.ServiceLocatorRef* @in)
 	{
 		long iSvcPtr = *(long*)(nint)@in;
 		AttachServiceLocator(@out, hwm, (Core.IServiceLocator*)iSvcPtr);
 	}
 
-	internal unsafe static void AssignServiceLocatorHolderAlt(Core.hl* @out, Core.hl* @in)
+	internal unsafe static void AssignServiceLocatorHolderAlt(Core.ServiceLocatorRef* @out, Core.ServiceLocatorRef* @in)
 	{
 		long iSvcPtr = *(long*)(nint)@in;
 		AttachServiceLocator(@out, hwm, (Core.IServiceLocator*)iSvcPtr);
 	}
 
-	internal unsafe static Core.hl* ReturnServiceLocatorHolder(Core.hl* _Arg)
+	internal unsafe static Core.ServiceLocatorRef* ReturnServiceLocatorHolder(Core.ServiceLocatorRef* _Arg)
 	{
 		return _Arg;
 	}

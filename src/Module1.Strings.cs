@@ -102,7 +102,7 @@ internal partial class Module1
         DestroyContainer(container);
     }
 
-    internal static unsafe void CopyWideString(rr* target, rr* source)
+    internal static unsafe void CopyWideString(CharBufferView* target, CharBufferView* source)
     {
         AssignChars((CharBuffer*)target, *(char**)source, ((ulong*)source)[1]);
     }

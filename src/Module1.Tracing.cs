@@ -36,17 +36,17 @@ internal partial class Module1
 
     internal static unsafe void AssignCharBuffer(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
     {
-        CopyWideString(((Core.types.rr*)@out), ((Core.types.rr*)@in));
+        CopyWideString(((Core.types.CharBufferView*)@out), ((Core.types.CharBufferView*)@in));
     }
 
     internal static unsafe void AssignCharBufferSecond(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
     {
-        CopyWideString(((Core.types.rr*)@out), ((Core.types.rr*)@in));
+        CopyWideString(((Core.types.CharBufferView*)@out), ((Core.types.CharBufferView*)@in));
     }
 
     internal static unsafe void AssignCharBufferThird(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
     {
-        CopyWideString(((Core.types.rr*)@out), ((Core.types.rr*)@in));
+        CopyWideString(((Core.types.CharBufferView*)@out), ((Core.types.CharBufferView*)@in));
     }
 
     internal static unsafe void NoOpRefCount(std2._Ref_count_base* refCount)
@@ -66,8 +66,8 @@ internal partial class Module1
         return @object;
     }
 
-    internal static unsafe Core.jk* AttachTracer(
-        Core.jk* holder,
+    internal static unsafe Core.TracerPtr* AttachTracer(
+        Core.TracerPtr* holder,
         Core.attach_ref_t tag,
         Core.ITracer* p)
     {
@@ -89,7 +89,7 @@ internal partial class Module1
         return oldVal;
     }
 
-    internal static unsafe Core.ITracer* ReleaseTracer(Core.jk* holder)
+    internal static unsafe Core.ITracer* ReleaseTracer(Core.TracerPtr* holder)
     {
         // Ownership passes to the caller and the holder is left null, so nothing in the holder
         // releases the tracer again.
@@ -100,9 +100,9 @@ internal partial class Module1
         return rv;
     }
 
-    internal static unsafe Core.jk* MoveTracer(
-        Core.jk* holder,
-        Core.jk* p)
+    internal static unsafe Core.TracerPtr* MoveTracer(
+        Core.TracerPtr* holder,
+        Core.TracerPtr* p)
     {
         // The source is cleared before the destination is written, so moving a holder onto itself
         // leaves it null.
@@ -115,12 +115,12 @@ internal partial class Module1
         return holder;
     }
 
-    internal static unsafe Core.ITracer** TracerSlot(Core.jk* holder)
+    internal static unsafe Core.ITracer** TracerSlot(Core.TracerPtr* holder)
     {
         return (Core.ITracer**)holder;
     }
 
-    internal static unsafe Core.jk* ClearTracerSlot(Core.jk* holder)
+    internal static unsafe Core.TracerPtr* ClearTracerSlot(Core.TracerPtr* holder)
     {
         *((Core.ITracer**)holder) = null;
 
@@ -149,21 +149,21 @@ internal partial class Module1
         return detail;
     }
 
-    internal static unsafe Core.types.CharBuffer* ReadStreamPointer(Core.stream.qd* stream)
+    internal static unsafe Core.types.CharBuffer* ReadStreamPointer(Core.stream.OutputStream* stream)
     {
         return *((Core.types.CharBuffer**)stream);
     }
 
-    internal static unsafe Core.stream.qd* CastToBufferStream(Core.stream.detail.qe* stream)
+    internal static unsafe Core.stream.OutputStream* CastToBufferStream(Core.stream.detail.qe* stream)
     {
-        return (Core.stream.qd*)stream;
+        return (Core.stream.OutputStream*)stream;
     }
 
-    internal static unsafe Core.stream.qd* InsertFormatId(
+    internal static unsafe Core.stream.OutputStream* InsertFormatId(
         Core.stream.detail.qe* os,
         Core.format_iid* value)
     {
-        return WriteInterfaceId(((Core.stream.qd*)os), value);
+        return WriteInterfaceId(((Core.stream.OutputStream*)os), value);
     }
 
     internal static unsafe Core.format_iid* SetFormatId(
@@ -188,21 +188,21 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std2.qh* IdentityByteAllocator(std2.qh* helper)
+    internal static unsafe std2.CharAllocator* IdentityByteAllocator(std2.CharAllocator* helper)
     {
         return helper;
     }
 
-    internal static unsafe std2.qi._Bxty* IdentityBxty(std2.qi._Bxty* buffer)
+    internal static unsafe std2.StringStorage._Bxty* IdentityBxty(std2.StringStorage._Bxty* buffer)
     {
         return buffer;
     }
 
-    internal static unsafe void DestroyBxty(std2.qi._Bxty* buffer)
+    internal static unsafe void DestroyBxty(std2.StringStorage._Bxty* buffer)
     {
     }
 
-    internal static unsafe void DestroyStringStorage(std2.qi* policy)
+    internal static unsafe void DestroyStringStorage(std2.StringStorage* policy)
     {
     }
 
@@ -221,19 +221,19 @@ internal partial class Module1
         return _First1;
     }
 
-    internal static unsafe ulong MaxSizeByteAllocator(std2.qh* allocator)
+    internal static unsafe ulong MaxSizeByteAllocator(std2.CharAllocator* allocator)
     {
         return ulong.MaxValue;
     }
 
-    internal static unsafe std2.qh* CastQjToQh(std2.qj* tag)
+    internal static unsafe std2.CharAllocator* CastQjToQh(std2.qj* tag)
     {
-        return (std2.qh*)tag;
+        return (std2.CharAllocator*)tag;
     }
 
-    internal static unsafe std2.qh* CastGeToQh(std2.ge* check)
+    internal static unsafe std2.CharAllocator* CastGeToQh(std2.ge* check)
     {
-        return (std2.qh*)check;
+        return (std2.CharAllocator*)check;
     }
 
     internal static unsafe ulong MaxSizeGe(std2.ge* check)
@@ -243,14 +243,14 @@ internal partial class Module1
         return 9223372036854775807UL;
     }
 
-    internal static unsafe std2.qh* CastQjToQhView(std2.qj* tag)
+    internal static unsafe std2.CharAllocator* CastQjToQhView(std2.qj* tag)
     {
-        return (std2.qh*)tag;
+        return (std2.CharAllocator*)tag;
     }
 
-    internal static unsafe std2.qh* CastGeToQhView(std2.ge* check)
+    internal static unsafe std2.CharAllocator* CastGeToQhView(std2.ge* check)
     {
-        return (std2.qh*)check;
+        return (std2.CharAllocator*)check;
     }
 
     internal static ulong IdentityCount(ulong _Count)
@@ -259,7 +259,7 @@ internal partial class Module1
     }
 
     internal static unsafe sbyte* AllocateBytes(
-        std2.qh* allocator,
+        std2.CharAllocator* allocator,
         ulong _Count)
     {
         void* memory = default;
@@ -367,8 +367,8 @@ internal partial class Module1
         return holder;
     }
 
-    internal static unsafe Core.hl* AttachServiceLocator(
-        Core.hl* holder,
+    internal static unsafe Core.ServiceLocatorRef* AttachServiceLocator(
+        Core.ServiceLocatorRef* holder,
         Core.attach_ref_t tag,
         Core.IServiceLocator* p)
     {
@@ -388,7 +388,7 @@ internal partial class Module1
         return oldVal;
     }
 
-    internal static unsafe Core.IServiceLocator* ReleaseServiceLocator(Core.hl* holder)
+    internal static unsafe Core.IServiceLocator* ReleaseServiceLocator(Core.ServiceLocatorRef* holder)
     {
         // Ownership passes to the caller and the holder is left null.
         var rv = *((Core.IServiceLocator**)holder);
@@ -398,9 +398,9 @@ internal partial class Module1
         return rv;
     }
 
-    internal static unsafe Core.hl* MoveServiceLocator(
-        Core.hl* holder,
-        Core.hl* p)
+    internal static unsafe Core.ServiceLocatorRef* MoveServiceLocator(
+        Core.ServiceLocatorRef* holder,
+        Core.ServiceLocatorRef* p)
     {
         // Same order as MoveTracer: a self-move leaves the holder null.
         var pointer = *((Core.IServiceLocator**)p);
@@ -412,7 +412,7 @@ internal partial class Module1
         return holder;
     }
 
-    internal static unsafe Core.hl* IdentityServiceLocatorHolder(Core.hl* _Arg)
+    internal static unsafe Core.ServiceLocatorRef* IdentityServiceLocatorHolder(Core.ServiceLocatorRef* _Arg)
     {
         return _Arg;
     }
@@ -592,7 +592,7 @@ internal partial class Module1
         DestroyException(((Core.Exception*)exception));
     }
 
-    internal static unsafe Core.IServiceLocator* GetServiceLocator(Core.hl* holder)
+    internal static unsafe Core.IServiceLocator* GetServiceLocator(Core.ServiceLocatorRef* holder)
     {
         return *((Core.IServiceLocator**)holder);
     }
@@ -645,17 +645,17 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe char* ReadCharPointer(Core.types.sf* view)
+    internal static unsafe char* ReadCharPointer(Core.types.WideCharView* view)
     {
         return *((char**)view);
     }
 
-    internal static unsafe char* ReadCharPointerC(Core.types.sf* c)
+    internal static unsafe char* ReadCharPointerC(Core.types.WideCharView* c)
     {
         return *((char**)c);
     }
 
-    internal static unsafe char* ReadCharPointerR(Core.types.sf* r)
+    internal static unsafe char* ReadCharPointerR(Core.types.WideCharView* r)
     {
         return *((char**)r);
     }
@@ -714,17 +714,17 @@ internal partial class Module1
         return *it;
     }
 
-    internal static unsafe sbyte* ReadNarrowViewBytes(Core.types.sm* view)
+    internal static unsafe sbyte* ReadNarrowViewBytes(Core.types.NarrowCharView* view)
     {
         return *((sbyte**)view);
     }
 
-    internal static unsafe sbyte* ReadNarrowViewBytesC(Core.types.sm* c)
+    internal static unsafe sbyte* ReadNarrowViewBytesC(Core.types.NarrowCharView* c)
     {
         return *((sbyte**)c);
     }
 
-    internal static unsafe sbyte* ReadNarrowViewBytesR(Core.types.sm* r)
+    internal static unsafe sbyte* ReadNarrowViewBytesR(Core.types.NarrowCharView* r)
     {
         return *((sbyte**)r);
     }
@@ -808,7 +808,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe Core.types.rr* IdentityRr(Core.types.rr* _Arg)
+    internal static unsafe Core.types.CharBufferView* IdentityRr(Core.types.CharBufferView* _Arg)
     {
         return _Arg;
     }
@@ -817,7 +817,7 @@ internal partial class Module1
         Core.types.CharBuffer* buffer,
         Core.types.CharBuffer* other)
     {
-        CopyWideString(((Core.types.rr*)buffer), ((Core.types.rr*)other));
+        CopyWideString(((Core.types.CharBufferView*)buffer), ((Core.types.CharBufferView*)other));
 
         return buffer;
     }
@@ -967,7 +967,7 @@ internal partial class Module1
         return finalizer;
     }
 
-    internal static unsafe Core.ITracer* ReadTracer(Core.jk* holder)
+    internal static unsafe Core.ITracer* ReadTracer(Core.TracerPtr* holder)
     {
         return *((Core.ITracer**)holder);
     }
@@ -977,7 +977,7 @@ internal partial class Module1
         return *((Core.ITracer**)provider);
     }
 
-    internal static unsafe Core.IServiceLocator* ReadServiceLocator(Core.hl* holder)
+    internal static unsafe Core.IServiceLocator* ReadServiceLocator(Core.ServiceLocatorRef* holder)
     {
         return *((Core.IServiceLocator**)holder);
     }
@@ -1192,8 +1192,8 @@ internal partial class Module1
         return @object;
     }
 
-    internal static unsafe Core.hl* AttachServiceLocatorDefault(
-        Core.hl* holder,
+    internal static unsafe Core.ServiceLocatorRef* AttachServiceLocatorDefault(
+        Core.ServiceLocatorRef* holder,
         Core.IServiceLocator* p)
     {
         AttachServiceLocator(holder, bwe, p);
@@ -1388,7 +1388,7 @@ internal partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe Enterprise.AI.Interfaces.ICytazoStateChangeHandler GetStateChangeHandler(msclr.tl* holder)
+    internal static unsafe Enterprise.AI.Interfaces.ICytazoStateChangeHandler GetStateChangeHandler(msclr.StateChangeHandlerRoot* holder)
     {
         // The holder stores a GCHandle as a raw 64-bit value; it must have been set by
         // AllocateStateChangeHandle and not yet freed, or the GCHandle conversion throws.
@@ -1403,8 +1403,8 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe msclr.tl* SetStateChangeHandler(
-        msclr.tl* holder,
+    internal static unsafe msclr.StateChangeHandlerRoot* SetStateChangeHandler(
+        msclr.StateChangeHandlerRoot* holder,
         Enterprise.AI.Interfaces.ICytazoStateChangeHandler t)
     {
         var handle = new System.IntPtr(*(long*)holder);
@@ -1420,7 +1420,7 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeStateChangeHandle(msclr.tl* holder)
+    internal static unsafe void FreeStateChangeHandle(msclr.StateChangeHandlerRoot* holder)
     {
         var handle = new System.IntPtr(*(long*)holder);
 
@@ -1435,7 +1435,7 @@ internal partial class Module1
 
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe msclr.tl* AllocateStateChangeHandle(msclr.tl* holder)
+    internal static unsafe msclr.StateChangeHandlerRoot* AllocateStateChangeHandle(msclr.StateChangeHandlerRoot* holder)
     {
         // The handle is allocated with a null target so the holder is valid before any handler
         // exists; it keeps the handler reachable for the GC until FreeStateChangeHandle runs.
@@ -1450,22 +1450,22 @@ internal partial class Module1
         Core.WriteBuffer* buffer,
         Core.IServiceLocator* sl)
     {
-        AttachServiceLocator(((Core.hl*)buffer), djy, sl);
+        AttachServiceLocator(((Core.ServiceLocatorRef*)buffer), djy, sl);
 
         return buffer;
     }
 
-    internal static unsafe cytazo.SegmentInfo* CastTnToSegmentInfo(Core.tn* value)
+    internal static unsafe cytazo.SegmentInfo* CastTnToSegmentInfo(Core.SegmentInfoView* value)
     {
         return (cytazo.SegmentInfo*)value;
     }
 
-    internal static unsafe cytazo.SegmentInfo* CastTpToSegmentInfo(Core.tp* value)
+    internal static unsafe cytazo.SegmentInfo* CastTpToSegmentInfo(Core.SegmentInfoViewB* value)
     {
         return (cytazo.SegmentInfo*)value;
     }
 
-    internal static unsafe void* CastTpToVoid(Core.tp* value)
+    internal static unsafe void* CastTpToVoid(Core.SegmentInfoViewB* value)
     {
         return (void*)(value);
     }
@@ -1486,7 +1486,7 @@ internal partial class Module1
         Core.DirectServiceStrategy* strategy,
         Core.IServiceLocator* pLocator)
     {
-        AttachServiceLocator(((Core.hl*)strategy), djy, pLocator);
+        AttachServiceLocator(((Core.ServiceLocatorRef*)strategy), djy, pLocator);
 
         return strategy;
     }
@@ -1536,49 +1536,49 @@ internal partial class Module1
         DestroyByteSequence(((Core.types.NativeBlock52*)ciphertext));
     }
 
-    internal static unsafe cytazo.ICytazoComponentsValidator* ReadValidator(Core.vd* holder)
+    internal static unsafe cytazo.ICytazoComponentsValidator* ReadValidator(Core.ComponentsValidatorHandle* holder)
     {
         return *((cytazo.ICytazoComponentsValidator**)holder);
     }
 
-    internal static unsafe crypto.openssl_verifier.IValidator* ReadOpenSslValidator(Core.ve* holder)
+    internal static unsafe crypto.openssl_verifier.IValidator* ReadOpenSslValidator(Core.OpenSslValidatorHandle* holder)
     {
         return *((crypto.openssl_verifier.IValidator**)holder);
     }
 
-    internal static unsafe app_core.facade.IServiceManager* ReadServiceManager(Core.vf* holder)
+    internal static unsafe app_core.facade.IServiceManager* ReadServiceManager(Core.ServiceManagerHandle* holder)
     {
         return *((app_core.facade.IServiceManager**)holder);
     }
 
-    internal static unsafe cytazo.IDiscoveryEventSubscription* ReadDiscoverySubscription(Core.vg* holder)
+    internal static unsafe cytazo.IDiscoveryEventSubscription* ReadDiscoverySubscription(Core.DiscoverySubscriptionHandle* holder)
     {
         return *((cytazo.IDiscoveryEventSubscription**)holder);
     }
 
-    internal static unsafe cytazo.IDiscoveryEventSubscription** SlotDiscoverySubscription(Core.vg* holder)
+    internal static unsafe cytazo.IDiscoveryEventSubscription** SlotDiscoverySubscription(Core.DiscoverySubscriptionHandle* holder)
     {
         return (cytazo.IDiscoveryEventSubscription**)holder;
     }
 
-    internal static unsafe Core.vg* ClearDiscoverySubscription(Core.vg* holder)
+    internal static unsafe Core.DiscoverySubscriptionHandle* ClearDiscoverySubscription(Core.DiscoverySubscriptionHandle* holder)
     {
         *((cytazo.IDiscoveryEventSubscription**)holder) = null;
 
         return holder;
     }
 
-    internal static unsafe cytazo.ICytazoStatusProvider* ReadStatusProvider(Core.vh* holder)
+    internal static unsafe cytazo.ICytazoStatusProvider* ReadStatusProvider(Core.StatusProviderHandle* holder)
     {
         return *((cytazo.ICytazoStatusProvider**)holder);
     }
 
-    internal static unsafe cytazo.ICytazoStatusProvider** SlotStatusProvider(Core.vh* holder)
+    internal static unsafe cytazo.ICytazoStatusProvider** SlotStatusProvider(Core.StatusProviderHandle* holder)
     {
         return (cytazo.ICytazoStatusProvider**)holder;
     }
 
-    internal static unsafe Core.vh* ClearStatusProvider(Core.vh* holder)
+    internal static unsafe Core.StatusProviderHandle* ClearStatusProvider(Core.StatusProviderHandle* holder)
     {
         *((cytazo.ICytazoStatusProvider**)holder) = null;
 

@@ -11,8 +11,6 @@ using Core.types;
 using std2;
 using updater;
 using CriticalSection = Core.CriticalSection;
-using ServiceLocatorRef = Core.hl;
-using TracerPtr = Core.jk;
 
 internal partial class Module1
 {

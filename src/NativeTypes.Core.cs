@@ -54,28 +54,28 @@ namespace Core
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ahi
+    internal struct ProtocolVersionValueB
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ahk
+    internal struct UpdaterLevelValueB
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ahl
+    internal struct ProtectionLevelValue
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct aht
+    internal struct LicenseFormatValueB
     {
         private long m_data;
     }
@@ -96,7 +96,7 @@ namespace Core
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct all
+    internal struct DevicePlatformValue
     {
         private long m_data;
     }
@@ -117,7 +117,7 @@ namespace Core
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct alo
+    internal struct KeyAdditionalInfoSchemeValue
     {
         private long m_data;
     }
@@ -131,7 +131,7 @@ namespace Core
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct alu
+    internal struct SaasTierValue
     {
         private long m_data;
     }
@@ -208,7 +208,7 @@ namespace Core
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct apw
+    internal struct KeyMaterialPtr
     {
         private long m_data;
     }
@@ -460,7 +460,7 @@ namespace Core
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct gv
+    internal struct CursorSetPtr
     {
         private long m_data;
     }
@@ -481,21 +481,21 @@ namespace Core
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct hj
+    internal struct ReferencedContainerPtrB
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct hk
+    internal struct ReferencedContainerPtr
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct hl
+    internal struct ServiceLocatorRef
     {
         private long m_data;
     }
@@ -632,7 +632,7 @@ namespace Core
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct jk
+    internal struct TracerPtr
     {
         private long m_data;
     }
@@ -1073,14 +1073,14 @@ namespace Core
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct tn
+    internal struct SegmentInfoView
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct tp
+    internal struct SegmentInfoViewB
     {
         private long m_data;
     }
@@ -1108,35 +1108,35 @@ namespace Core
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct vd
+    internal struct ComponentsValidatorHandle
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ve
+    internal struct OpenSslValidatorHandle
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct vf
+    internal struct ServiceManagerHandle
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct vg
+    internal struct DiscoverySubscriptionHandle
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct vh
+    internal struct StatusProviderHandle
     {
         private long m_data;
     }
@@ -1432,7 +1432,7 @@ namespace Core.stream
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct qd
+    internal struct OutputStream
     {
         private long m_data;
     }
@@ -1634,35 +1634,35 @@ namespace Core.types
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct amf
+    internal struct Allocator8E
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ami
+    internal struct Allocator8F
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct aml
+    internal struct Allocator112
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct amo
+    internal struct Allocator296
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct amr
+    internal struct Allocator56
     {
         private long m_data;
     }
@@ -1697,7 +1697,7 @@ namespace Core.types
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct cl
+    internal struct ByteDataView
     {
         private long m_data;
     }
@@ -1921,7 +1921,7 @@ namespace Core.types
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct rr
+    internal struct CharBufferView
     {
         private long m_data;
     }
@@ -1942,14 +1942,14 @@ namespace Core.types
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct sf
+    internal struct WideCharView
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct sm
+    internal struct NarrowCharView
     {
         private long m_data;
     }
@@ -2002,7 +2002,7 @@ namespace Core.types
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct xx
+    internal struct Allocator4B
     {
         private long m_data;
     }

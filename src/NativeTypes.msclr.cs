@@ -54,7 +54,7 @@ namespace msclr
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct tl
+    internal struct StateChangeHandlerRoot
     {
         private long m_data;
     }

@@ -61,7 +61,7 @@ namespace std2
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct afx
+    internal struct StringConstIterator
     {
         private long m_data;
     }
@@ -110,7 +110,7 @@ namespace std2
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct cz
+    internal struct StringIterator
     {
         private long m_data;
     }
@@ -197,14 +197,14 @@ namespace std2
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct qh
+    internal struct CharAllocator
     {
         private long m_data;
     }
 
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct qi
+    internal struct StringStorage
     {
         private long m_data;
 

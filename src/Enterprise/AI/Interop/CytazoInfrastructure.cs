@@ -9,14 +9,14 @@ namespace Enterprise.AI.Interop
     /// </summary>
     public class CytazoInfrastructure : InfrastructureFacade
     {
-        private unsafe msclr.tl* m_stateChangeHandler;
+        private unsafe msclr.StateChangeHandlerRoot* m_stateChangeHandler;
 
         private readonly ICytazoStatisticsPermissionChecker m_permissionChecker;
 
         public unsafe CytazoInfrastructure(IPelnelixTracer tracer, InfrastructureConfig config, IPelnelixEnvironment environment, ICytazoStateChangeHandler cytazoStateChangeHandler, ICytazoStatisticsPermissionChecker cytazoStatisticsPermissionChecker)
             : base(tracer, config, environment)
         {
-            m_stateChangeHandler = Module1.SetStateChangeHandler(Module1.AllocateStateChangeHandle((msclr.tl*)Module1.AllocateMemory(8ul)), cytazoStateChangeHandler);
+            m_stateChangeHandler = Module1.SetStateChangeHandler(Module1.AllocateStateChangeHandle((msclr.StateChangeHandlerRoot*)Module1.AllocateMemory(8ul)), cytazoStateChangeHandler);
             m_permissionChecker = cytazoStatisticsPermissionChecker;
         }
 
