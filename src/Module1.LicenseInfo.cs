@@ -23,7 +23,7 @@ internal partial class Module1
 	/// The result is the raw difference of the stored addresses in bytes. That equals the element
 	/// difference only because these iterators step one byte at a time (see IncrementIterator).
 	/// </summary>
-	internal static unsafe long IteratorDifference(std2.StringIterator* _Left, std2.StringIterator* _Right)
+	internal static unsafe long IteratorDifference(std.StringIterator* _Left, std.StringIterator* _Right)
 	{
 		return *(long*)_Left - *(long*)_Right;
 	}
@@ -40,7 +40,7 @@ internal partial class Module1
 		return 4611686018427387903uL;
 	}
 
-	internal static unsafe licensing.facade.product.ITicketManager* ReturnTicketManager(std2.cn unused, licensing.facade.product.ITicketManager* _Ptr, Core.mpl_v2.agi unusedTag)
+	internal static unsafe licensing.facade.product.ITicketManager* ReturnTicketManager(std.cn unused, licensing.facade.product.ITicketManager* _Ptr, Core.mpl_v2.agi unusedTag)
 	{
 		return _Ptr;
 	}
@@ -89,7 +89,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe licensing.functional_tests.ICurrentTimeProvider* ReturnTimeProviderAlt(std2.cn unused, licensing.functional_tests.ICurrentTimeProvider* _Ptr, Core.mpl_v2.agj unusedTag)
+	internal static unsafe licensing.functional_tests.ICurrentTimeProvider* ReturnTimeProviderAlt(std.cn unused, licensing.functional_tests.ICurrentTimeProvider* _Ptr, Core.mpl_v2.agj unusedTag)
 	{
 		return _Ptr;
 	}
@@ -206,22 +206,22 @@ internal partial class Module1
 		return (Core.types.akh*)handle;
 	}
 
-	internal static unsafe sbyte* IteratorData(std2.StringIterator* _This)
+	internal static unsafe sbyte* IteratorData(std.StringIterator* _This)
 	{
 		return *(sbyte**)_This;
 	}
 
-	internal static unsafe sbyte* ConstIteratorData(std2.StringConstIterator* _This)
+	internal static unsafe sbyte* ConstIteratorData(std.StringConstIterator* _This)
 	{
 		return *(sbyte**)_This;
 	}
 
-	internal static unsafe void NoOpIteratorPair(std2.StringIterator* _This, std2.StringIterator* _Right)
+	internal static unsafe void NoOpIteratorPair(std.StringIterator* _This, std.StringIterator* _Right)
 	{
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorEquals(std2.StringIterator* _This, std2.StringIterator* _Right)
+	internal static unsafe bool IteratorEquals(std.StringIterator* _This, std.StringIterator* _Right)
 	{
 		// Iterators compare equal only when they hold the same address. The container argument is
 		// never consulted.
@@ -229,7 +229,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorNotEquals(std2.StringIterator* _This, std2.StringIterator* _Right)
+	internal static unsafe bool IteratorNotEquals(std.StringIterator* _This, std.StringIterator* _Right)
 	{
 		return *(long*)_This != *(long*)_Right;
 	}
@@ -237,13 +237,13 @@ internal partial class Module1
 	/// <summary>
 	/// Advances the stored address by one, which is one byte for this char iterator.
 	/// </summary>
-	internal static unsafe std2.StringIterator* IncrementIterator(std2.StringIterator* _This)
+	internal static unsafe std.StringIterator* IncrementIterator(std.StringIterator* _This)
 	{
 		(*(long*)_This)++;
 		return _This;
 	}
 
-	internal static unsafe std2.StringConstIterator* IncrementConstIterator(std2.StringConstIterator* _This)
+	internal static unsafe std.StringConstIterator* IncrementConstIterator(std.StringConstIterator* _This)
 	{
 		(*(long*)_This)++;
 		return _This;
@@ -279,12 +279,12 @@ internal partial class Module1
 		return *(byte**)_This;
 	}
 
-	internal static unsafe std2.CharAllocator* ReturnIteratorHandle(std2.CharAllocator* _Val)
+	internal static unsafe std.CharAllocator* ReturnIteratorHandle(std.CharAllocator* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe std2.CharAllocator* ReturnFirstHandle(std2.CharAllocator* _Left, std2.CharAllocator* _Right)
+	internal static unsafe std.CharAllocator* ReturnFirstHandle(std.CharAllocator* _Left, std.CharAllocator* _Right)
 	{
 		return _Left;
 	}
@@ -299,17 +299,17 @@ internal partial class Module1
 		return -2147483647;
 	}
 
-	internal static unsafe std2.CharAllocator* ReturnIteratorHandleAlt(std2.CharAllocator* _Val)
+	internal static unsafe std.CharAllocator* ReturnIteratorHandleAlt(std.CharAllocator* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe std2.CharAllocator* ReturnIteratorHandleAlt2(std2.CharAllocator* _Val)
+	internal static unsafe std.CharAllocator* ReturnIteratorHandleAlt2(std.CharAllocator* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe std2.StringStorage* ReturnValueRef(std2.StringStorage* _Val)
+	internal static unsafe std.StringStorage* ReturnValueRef(std.StringStorage* _Val)
 	{
 		return _Val;
 	}
@@ -714,19 +714,19 @@ internal partial class Module1
 	/// Only the character pointer is stored; the owning string pointer is ignored, so no container
 	/// checks are made.
 	/// </summary>
-	internal static unsafe std2.StringIterator* InitIteratorFromString(std2.StringIterator* _This, sbyte* _Parg, std2._Container_base0* _Pstring)
+	internal static unsafe std.StringIterator* InitIteratorFromString(std.StringIterator* _This, sbyte* _Parg, std._Container_base0* _Pstring)
 	{
 		*(sbyte**)_This = _Parg;
 		return _This;
 	}
 
-	internal static unsafe std2.StringConstIterator* InitConstIteratorFromString(std2.StringConstIterator* _This, sbyte* _Message, std2._Container_base0* _Zu)
+	internal static unsafe std.StringConstIterator* InitConstIteratorFromString(std.StringConstIterator* _This, sbyte* _Message, std._Container_base0* _Zu)
 	{
 		*(sbyte**)_This = _Message;
 		return _This;
 	}
 
-	internal static unsafe std2.StringStorage* ReturnValueRefAlt(std2.StringStorage* _Val)
+	internal static unsafe std.StringStorage* ReturnValueRefAlt(std.StringStorage* _Val)
 	{
 		return _Val;
 	}

@@ -677,7 +677,7 @@ internal unsafe partial class Module1
         return larger;
     }
 
-    internal static unsafe std2.CharSlot* SetCharValue (std2.CharSlot* slot, sbyte _Ch)
+    internal static unsafe std.CharSlot* SetCharValue (std.CharSlot* slot, sbyte _Ch)
     {
         *(sbyte*)slot = _Ch;
         return slot;
@@ -760,7 +760,7 @@ internal unsafe partial class Module1
         return larger;
     }
 
-    internal static unsafe std2.StdValue* ReturnStdValue (std2.StdValue* _Val)
+    internal static unsafe std.StdValue* ReturnStdValue (std.StdValue* _Val)
     {
         return _Val;
     }
@@ -934,7 +934,7 @@ internal unsafe partial class Module1
         return slot;
     }
 
-    internal static unsafe std2.CharSlot* SetCharValueB (std2.CharSlot* slot, sbyte _Ch)
+    internal static unsafe std.CharSlot* SetCharValueB (std.CharSlot* slot, sbyte _Ch)
     {
         *(sbyte*)slot = _Ch;
         return slot;
@@ -1009,9 +1009,9 @@ internal unsafe partial class Module1
         Marshal.FreeHGlobal((IntPtr)newString);
     }
 
-    internal static unsafe Core.types.Container* ConstructFromRangeTag (Core.types.Container* container, std2.ConstIterator first, std2.ConstIterator last)
+    internal static unsafe Core.types.Container* ConstructFromRangeTag (Core.types.Container* container, std.ConstIterator first, std.ConstIterator last)
     {
-        std2.forward_iterator_tag forward_iterator_tag = default(std2.forward_iterator_tag);
+        std.forward_iterator_tag forward_iterator_tag = default(std.forward_iterator_tag);
         AssignRangeFromIterators(container, first, last, forward_iterator_tag);
         return container;
     }
@@ -1173,7 +1173,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe Core.types.Container* AssignRangeFromPointers (Core.types.Container* container, sbyte* first, sbyte* last)
     {
-        std2.forward_iterator_tag forward_iterator_tag = default(std2.forward_iterator_tag);
+        std.forward_iterator_tag forward_iterator_tag = default(std.forward_iterator_tag);
         AssignCharRange(container, first, last, forward_iterator_tag);
         return container;
     }
@@ -1209,7 +1209,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicensing* ReturnLicensingPointerWithTags (std2.DispatchTag __unnamed000, global::licensing.facade.product.ILicensing* @object, Core.mpl_v2.LicensingTag __unnamed002)
+    internal static unsafe global::licensing.facade.product.ILicensing* ReturnLicensingPointerWithTags (std.DispatchTag __unnamed000, global::licensing.facade.product.ILicensing* @object, Core.mpl_v2.LicensingTag __unnamed002)
     {
         return @object;
     }
@@ -1247,23 +1247,23 @@ internal unsafe partial class Module1
 
 
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester* ReturnLicenseInfoRequesterPointerWithTags (std2.DispatchTag __unnamed000, global::licensing.facade.product.ILicenseInfoRequester* @object, Core.mpl_v2.LicenseInfoRequesterTag __unnamed002)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequester* ReturnLicenseInfoRequesterPointerWithTags (std.DispatchTag __unnamed000, global::licensing.facade.product.ILicenseInfoRequester* @object, Core.mpl_v2.LicenseInfoRequesterTag __unnamed002)
     {
         return @object;
     }
 
-    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* ReturnLicenseInfoRequesterConstructPointerWithTags (std2.DispatchTag __unnamed000, global::licensing.facade.product.ILicenseInfoRequesterConstruct* @object, Core.mpl_v2.LicenseInfoRequesterConstructTag __unnamed002)
+    internal static unsafe global::licensing.facade.product.ILicenseInfoRequesterConstruct* ReturnLicenseInfoRequesterConstructPointerWithTags (std.DispatchTag __unnamed000, global::licensing.facade.product.ILicenseInfoRequesterConstruct* @object, Core.mpl_v2.LicenseInfoRequesterConstructTag __unnamed002)
     {
         return @object;
     }
 
-    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory* ReturnOnlineActivationFactoryPointerWithTags (std2.DispatchTag __unnamed000, global::licensing.facade.product.activation.IOnlineActivationFactory* @object, Core.mpl_v2.OnlineActivationFactoryTag __unnamed002)
+    internal static unsafe global::licensing.facade.product.activation.IOnlineActivationFactory* ReturnOnlineActivationFactoryPointerWithTags (std.DispatchTag __unnamed000, global::licensing.facade.product.activation.IOnlineActivationFactory* @object, Core.mpl_v2.OnlineActivationFactoryTag __unnamed002)
     {
         return @object;
     }
 
 
-    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage* ReturnLicensingFactoryPointerWithTags (std2.DispatchTag __unnamed000, global::licensing.facade.product.ILicensingFactoryWithStorage* @object, Core.mpl_v2.LicensingFactoryTag __unnamed002)
+    internal static unsafe global::licensing.facade.product.ILicensingFactoryWithStorage* ReturnLicensingFactoryPointerWithTags (std.DispatchTag __unnamed000, global::licensing.facade.product.ILicensingFactoryWithStorage* @object, Core.mpl_v2.LicensingFactoryTag __unnamed002)
     {
         return @object;
     }

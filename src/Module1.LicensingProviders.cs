@@ -665,7 +665,7 @@ internal partial class Module1 {
 		*(long*) a = (long) temp.ToPointer();
 		return a;
 	}
-	internal static unsafe _app_info_t* CastAppInfo(std2.AppInfoHandle* a) {
+	internal static unsafe _app_info_t* CastAppInfo(std.AppInfoHandle* a) {
 		return (_app_info_t*) a;
 	}
 }

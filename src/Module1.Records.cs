@@ -366,7 +366,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void* pch(std2.ip* p)
+    internal static unsafe void* pch(std.ip* p)
     {
         return *(void**)p;
     }

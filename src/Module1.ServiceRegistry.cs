@@ -371,9 +371,9 @@ internal partial class Module1
 	/// The same memory is read as an ip for pch, and the result is then written into its first
 	/// field. pch runs before the write.
 	/// </summary>
-	internal unsafe static void SetHdFromIp(std2.hd* self)
+	internal unsafe static void SetHdFromIp(std.hd* self)
 	{
-		*(long*)(nint)self = (long)pch((std2.ip*)self);
+		*(long*)(nint)self = (long)pch((std.ip*)self);
 	}
 
 	/// <summary>
@@ -456,7 +456,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static std2.ev* InitEvFromNativeBlock25(std2.ev* self, Core.types.NativeBlock25* _Cont)
+	internal unsafe static std.ev* InitEvFromNativeBlock25(std.ev* self, Core.types.NativeBlock25* _Cont)
 	{
 		*(long*)(nint)self = (long)_Cont;
 		return self;
@@ -601,12 +601,12 @@ internal partial class Module1
 		return (Core.ga.referenced_container*)value;
 	}
 
-	internal unsafe static std2.ev* ReturnEv(std2.ev* self)
+	internal unsafe static std.ev* ReturnEv(std.ev* self)
 	{
 		return self;
 	}
 
-	internal unsafe static std2.ev* SetEvContainer(std2.ev* self, Core.types.NativeBlock25* _Cont)
+	internal unsafe static std.ev* SetEvContainer(std.ev* self, Core.types.NativeBlock25* _Cont)
 	{
 		*(long*)(nint)self = (long)_Cont;
 		return self;
@@ -729,12 +729,12 @@ internal partial class Module1
 		return CopyServiceElements(begin, end, @out);
 	}
 
-	internal unsafe static std2.iq* ReturnIq(std2.iq* _Arg)
+	internal unsafe static std.iq* ReturnIq(std.iq* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static std2._Zero_then_variadic_args_t* ReturnZeroThenVariadic(std2._Zero_then_variadic_args_t* _Arg)
+	internal unsafe static std._Zero_then_variadic_args_t* ReturnZeroThenVariadic(std._Zero_then_variadic_args_t* _Arg)
 	{
 		return _Arg;
 	}
@@ -754,7 +754,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void AssignHuIt(std2.hu** _Obj, std2.hu** source)
+	internal unsafe static void AssignHuIt(std.hu** _Obj, std.hu** source)
 	{
 		*(long*)(nint)_Obj = *(long*)(nint)source;
 	}
@@ -808,7 +808,7 @@ internal partial class Module1
 		return (Core.CursorSet*)value;
 	}
 
-	internal unsafe static std2.ip* ReturnIp(std2.ip* self)
+	internal unsafe static std.ip* ReturnIp(std.ip* self)
 	{
 		return self;
 	}
@@ -855,12 +855,12 @@ internal partial class Module1
 		return @object;
 	}
 
-	internal unsafe static Core.ga.referenced_container* ReturnContainerWithAlloc(std2.cn unused, Core.ga.referenced_container* @object, Core.mpl_v2.fo tag)
+	internal unsafe static Core.ga.referenced_container* ReturnContainerWithAlloc(std.cn unused, Core.ga.referenced_container* @object, Core.mpl_v2.fo tag)
 	{
 		return @object;
 	}
 
-	internal unsafe static std2.hu** ReturnHuIt(std2.hu** _Arg)
+	internal unsafe static std.hu** ReturnHuIt(std.hu** _Arg)
 	{
 		return _Arg;
 	}
@@ -937,7 +937,7 @@ internal partial class Module1
 		AssignServices(@out, @in);
 	}
 
-	internal unsafe static Core.ga.referenced_container* ReturnContainerWithAllocFr(std2.cn unused, Core.ga.referenced_container* @object, Core.mpl_v2.fr tag)
+	internal unsafe static Core.ga.referenced_container* ReturnContainerWithAllocFr(std.cn unused, Core.ga.referenced_container* @object, Core.mpl_v2.fr tag)
 	{
 		return @object;
 	}
@@ -978,17 +978,17 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static Core.CursorSet* ReturnCursorSetWithAlloc(std2.cn unused, Core.CursorSet* @object, Core.mpl_v2.apu tag)
+	internal unsafe static Core.CursorSet* ReturnCursorSetWithAlloc(std.cn unused, Core.CursorSet* @object, Core.mpl_v2.apu tag)
 	{
 		return @object;
 	}
 
-	internal unsafe static Core.IServiceLocator* CastServiceLocatorImplToLocatorWithAlloc(std2.cn unused, Core.KeyMaterial* @object, Core.mpl_v2.eh tag)
+	internal unsafe static Core.IServiceLocator* CastServiceLocatorImplToLocatorWithAlloc(std.cn unused, Core.KeyMaterial* @object, Core.mpl_v2.eh tag)
 	{
 		return (Core.IServiceLocator*)@object;
 	}
 
-	internal unsafe static Core.KeyMaterial* ReturnServiceLocatorImplWithAlloc(std2.cn unused, Core.KeyMaterial* @object, Core.mpl_v2.apv tag)
+	internal unsafe static Core.KeyMaterial* ReturnServiceLocatorImplWithAlloc(std.cn unused, Core.KeyMaterial* @object, Core.mpl_v2.apv tag)
 	{
 		return @object;
 	}
@@ -1081,9 +1081,9 @@ internal partial class Module1
 	/// barrier. Interlocked.CompareExchange acts as a full fence in .NET, and swapping 0 for 0
 	/// leaves hwd unchanged whatever it holds.
 	/// </summary>
-	internal static void atomic_thread_fence(std2.memory_order _Order)
+	internal static void atomic_thread_fence(std.memory_order _Order)
 	{
-		if (_Order != 0 && _Order == std2.memory_order.memory_order_seq_cst)
+		if (_Order != 0 && _Order == std.memory_order.memory_order_seq_cst)
 		{
 			Interlocked.CompareExchange(ref hwd, 0, 0);
 		}
@@ -1099,7 +1099,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static Core.IObject* ReturnIObjectWithAlloc(std2.cn unused, Core.IObject* @object, Core.mpl_v2.es tag)
+	internal unsafe static Core.IObject* ReturnIObjectWithAlloc(std.cn unused, Core.IObject* @object, Core.mpl_v2.es tag)
 	{
 		return @object;
 	}
@@ -1140,13 +1140,13 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void DestroyExceptionPtr(std2.exception_ptr* self)
+	internal unsafe static void DestroyExceptionPtr(std.exception_ptr* self)
 	{
 		__ExceptionPtrDestroy(self);
 	}
 
 	[SpecialName]
-	internal unsafe static std2.exception_ptr* CopyExceptionPtr(std2.exception_ptr* self, std2.exception_ptr* _Rhs)
+	internal unsafe static std.exception_ptr* CopyExceptionPtr(std.exception_ptr* self, std.exception_ptr* _Rhs)
 	{
 		// The copy goes into self, and self is returned so assignments can be chained.
 		__ExceptionPtrCopy(self, _Rhs);
@@ -1157,7 +1157,7 @@ internal partial class Module1
 	/// A null parent leaves the iterator holding zero in its first field. Otherwise the iterator
 	/// copies the parent's first pointer-sized field.
 	/// </summary>
-	internal unsafe static void InitIteratorBase(std2._Iterator_base12* self, std2._Container_base12* _Parent)
+	internal unsafe static void InitIteratorBase(std._Iterator_base12* self, std._Container_base12* _Parent)
 	{
 		if (_Parent != null)
 		{
@@ -1173,7 +1173,7 @@ internal partial class Module1
 	/// Nothing is copied. self is returned unchanged.
 	/// </summary>
 	[SpecialName]
-	internal unsafe static std2.ara* AssignAra(std2.ara* self, std2.ara* unused)
+	internal unsafe static std.ara* AssignAra(std.ara* self, std.ara* unused)
 	{
 		return self;
 	}

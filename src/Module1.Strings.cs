@@ -57,16 +57,16 @@ internal partial class Module1
         Container* container,
         sbyte* first,
         sbyte* last,
-        std2.forward_iterator_tag tag)
+        std.forward_iterator_tag tag)
     {
         AssignChars(container, first, (ulong)(last - first));
     }
 
     internal static unsafe void AssignRangeFromIterators(
         Container* container,
-        std2.ConstIterator first,
-        std2.ConstIterator last,
-        std2.forward_iterator_tag tag)
+        std.ConstIterator first,
+        std.ConstIterator last,
+        std.forward_iterator_tag tag)
     {
         AssignCharRange(container, *(sbyte**)&first, *(sbyte**)&last, tag);
     }
@@ -215,7 +215,7 @@ internal partial class Module1
         CharBuffer* buffer,
         char* first,
         char* last,
-        std2.forward_iterator_tag tag)
+        std.forward_iterator_tag tag)
     {
         AppendItems((ulong*)buffer, first, (ulong)(last - first));
     }

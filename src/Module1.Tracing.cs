@@ -49,12 +49,12 @@ internal partial class Module1
         CopyWideString(((Core.types.CharBufferView*)@out), ((Core.types.CharBufferView*)@in));
     }
 
-    internal static unsafe void NoOpRefCount(std2._Ref_count_base* refCount)
+    internal static unsafe void NoOpRefCount(std._Ref_count_base* refCount)
     {
     }
 
     internal static unsafe Core.ITracer* ReturnTracer(
-        std2.cn tag,
+        std.cn tag,
         Core.ITracer* @object,
         Core.mpl_v2.em policy)
     {
@@ -188,25 +188,25 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std2.CharAllocator* IdentityByteAllocator(std2.CharAllocator* helper)
+    internal static unsafe std.CharAllocator* IdentityByteAllocator(std.CharAllocator* helper)
     {
         return helper;
     }
 
-    internal static unsafe std2.StringStorage._Bxty* IdentityBxty(std2.StringStorage._Bxty* buffer)
+    internal static unsafe std.StringStorage._Bxty* IdentityBxty(std.StringStorage._Bxty* buffer)
     {
         return buffer;
     }
 
-    internal static unsafe void DestroyBxty(std2.StringStorage._Bxty* buffer)
+    internal static unsafe void DestroyBxty(std.StringStorage._Bxty* buffer)
     {
     }
 
-    internal static unsafe void DestroyStringStorage(std2.StringStorage* policy)
+    internal static unsafe void DestroyStringStorage(std.StringStorage* policy)
     {
     }
 
-    internal static unsafe void DestroyQj(std2.qj* tag)
+    internal static unsafe void DestroyQj(std.qj* tag)
     {
     }
 
@@ -221,36 +221,36 @@ internal partial class Module1
         return _First1;
     }
 
-    internal static unsafe ulong MaxSizeByteAllocator(std2.CharAllocator* allocator)
+    internal static unsafe ulong MaxSizeByteAllocator(std.CharAllocator* allocator)
     {
         return ulong.MaxValue;
     }
 
-    internal static unsafe std2.CharAllocator* CastQjToQh(std2.qj* tag)
+    internal static unsafe std.CharAllocator* CastQjToQh(std.qj* tag)
     {
-        return (std2.CharAllocator*)tag;
+        return (std.CharAllocator*)tag;
     }
 
-    internal static unsafe std2.CharAllocator* CastGeToQh(std2.ge* check)
+    internal static unsafe std.CharAllocator* CastGeToQh(std.ge* check)
     {
-        return (std2.CharAllocator*)check;
+        return (std.CharAllocator*)check;
     }
 
-    internal static unsafe ulong MaxSizeGe(std2.ge* check)
+    internal static unsafe ulong MaxSizeGe(std.ge* check)
     {
         // This limit is long.MaxValue, so a size that fits here also fits in a signed 64-bit
         // value.
         return 9223372036854775807UL;
     }
 
-    internal static unsafe std2.CharAllocator* CastQjToQhView(std2.qj* tag)
+    internal static unsafe std.CharAllocator* CastQjToQhView(std.qj* tag)
     {
-        return (std2.CharAllocator*)tag;
+        return (std.CharAllocator*)tag;
     }
 
-    internal static unsafe std2.CharAllocator* CastGeToQhView(std2.ge* check)
+    internal static unsafe std.CharAllocator* CastGeToQhView(std.ge* check)
     {
-        return (std2.CharAllocator*)check;
+        return (std.CharAllocator*)check;
     }
 
     internal static ulong IdentityCount(ulong _Count)
@@ -259,7 +259,7 @@ internal partial class Module1
     }
 
     internal static unsafe sbyte* AllocateBytes(
-        std2.CharAllocator* allocator,
+        std.CharAllocator* allocator,
         ulong _Count)
     {
         void* memory = default;
@@ -430,20 +430,20 @@ internal partial class Module1
         *_Right = oldValue;
     }
 
-    internal static unsafe void DisposeFakeProxy(std2._Fake_proxy_ptr_impl* proxy)
+    internal static unsafe void DisposeFakeProxy(std._Fake_proxy_ptr_impl* proxy)
     {
     }
 
-    internal static unsafe std2._Fake_proxy_ptr_impl* InitFakeProxy(
-        std2._Fake_proxy_ptr_impl* proxy,
-        std2._Fake_allocator* allocator,
-        std2._Container_base0* container)
+    internal static unsafe std._Fake_proxy_ptr_impl* InitFakeProxy(
+        std._Fake_proxy_ptr_impl* proxy,
+        std._Fake_allocator* allocator,
+        std._Container_base0* container)
     {
         return proxy;
     }
 
     internal static unsafe void DisposeIteratorBase(
-        std2._Iterator_base0* iterator,
+        std._Iterator_base0* iterator,
         void* container)
     {
     }
@@ -500,7 +500,7 @@ internal partial class Module1
         char* first,
         char* last)
     {
-        var tag = default(std2.forward_iterator_tag);
+        var tag = default(std.forward_iterator_tag);
 
         AppendCharRange(buffer, first, last, tag);
 
@@ -1113,7 +1113,7 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe void DisposeContainerBase(std2._Container_base0* container)
+    internal static unsafe void DisposeContainerBase(std._Container_base0* container)
     {
     }
 
@@ -1180,7 +1180,7 @@ internal partial class Module1
     }
 
     internal static unsafe Core.IServiceLocator* ReturnServiceLocator(
-        std2.cn tag,
+        std.cn tag,
         Core.IServiceLocator* @object,
         Core.mpl_v2.eh policy)
     {
@@ -1226,19 +1226,19 @@ internal partial class Module1
 
     internal static unsafe void ProcessBadAlloc(
         Core.detail.VoidExceptionProcessor* processor,
-        std2.bad_alloc* exception)
+        std.bad_alloc* exception)
     {
     }
 
     internal static unsafe void ProcessLengthError(
         Core.detail.VoidExceptionProcessor* processor,
-        std2.length_error* exception)
+        std.length_error* exception)
     {
     }
 
     internal static unsafe void ProcessStdException(
         Core.detail.VoidExceptionProcessor* processor,
-        std2.exception* exception)
+        std.exception* exception)
     {
     }
 
@@ -1288,7 +1288,7 @@ internal partial class Module1
     }
 
     internal static unsafe Core.IAllocator* ReturnAllocator(
-        std2.cn tag,
+        std.cn tag,
         Core.IAllocator* @object,
         Core.mpl_v2.ei policy)
     {

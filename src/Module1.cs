@@ -8,7 +8,7 @@ using Enterprise.Common.Interop;
 using Enterprise.Pelnelix.Interfaces;
 using Core;
 using Core.types;
-using std2;
+using std;
 using updater;
 using CriticalSection = Core.CriticalSection;
 

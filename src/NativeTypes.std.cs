@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace std2
+namespace std
 {
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 8)]
