@@ -329,7 +329,7 @@ internal partial class Module1
 		return (Core.ServiceLocatorRef*)(*(long*)(nint)self);
 	}
 
-	internal unsafe static Core.types.iv* AsHmIv(Core.types.NativeBlock29* self)
+	internal unsafe static Core.types.iv* AsNativeBlock29Iv(Core.types.NativeBlock29* self)
 	{
 		return (Core.types.iv*)self;
 	}
@@ -346,7 +346,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static Core.types.iw* AsHoIw(Core.types.NativeBlock25* self)
+	internal unsafe static Core.types.iw* AsNativeBlock25Iw(Core.types.NativeBlock25* self)
 	{
 		return (Core.types.iw*)self;
 	}
@@ -406,7 +406,7 @@ internal partial class Module1
 		return 2305843009213693951uL;
 	}
 
-	internal unsafe static Core.types.iv* CastHmToIv(Core.types.NativeBlock29* self)
+	internal unsafe static Core.types.iv* CastNativeBlock29ToIv(Core.types.NativeBlock29* self)
 	{
 		return (Core.types.iv*)self;
 	}
@@ -417,7 +417,7 @@ internal partial class Module1
 		return *(long*)(nint)self != 0;
 	}
 
-	internal unsafe static Core.types.iw* CastHoToIw(Core.types.NativeBlock25* self)
+	internal unsafe static Core.types.iw* CastNativeBlock25ToIw(Core.types.NativeBlock25* self)
 	{
 		return (Core.types.iw*)self;
 	}

@@ -226,12 +226,12 @@ internal partial class Module1
         return ulong.MaxValue;
     }
 
-    internal static unsafe std.CharAllocator* CastQjToQh(std.qj* tag)
+    internal static unsafe std.CharAllocator* CastQjToCharAllocator(std.qj* tag)
     {
         return (std.CharAllocator*)tag;
     }
 
-    internal static unsafe std.CharAllocator* CastGeToQh(std.ge* check)
+    internal static unsafe std.CharAllocator* CastGeToCharAllocator(std.ge* check)
     {
         return (std.CharAllocator*)check;
     }
@@ -243,12 +243,12 @@ internal partial class Module1
         return 9223372036854775807UL;
     }
 
-    internal static unsafe std.CharAllocator* CastQjToQhView(std.qj* tag)
+    internal static unsafe std.CharAllocator* CastQjToCharAllocatorView(std.qj* tag)
     {
         return (std.CharAllocator*)tag;
     }
 
-    internal static unsafe std.CharAllocator* CastGeToQhView(std.ge* check)
+    internal static unsafe std.CharAllocator* CastGeToCharAllocatorView(std.ge* check)
     {
         return (std.CharAllocator*)check;
     }
@@ -677,7 +677,7 @@ internal partial class Module1
         AssignRepeatedByte(container, n, 0);
     }
 
-    internal static unsafe Core.types.sc* CastSeToSc(Core.types.Container* container)
+    internal static unsafe Core.types.sc* CastContainerToSc(Core.types.Container* container)
     {
         return (Core.types.sc*)container;
     }
@@ -808,7 +808,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe Core.types.CharBufferView* IdentityRr(Core.types.CharBufferView* _Arg)
+    internal static unsafe Core.types.CharBufferView* IdentityCharBufferView(Core.types.CharBufferView* _Arg)
     {
         return _Arg;
     }
@@ -822,7 +822,7 @@ internal partial class Module1
         return buffer;
     }
 
-    internal static unsafe Core.types.sc* CastSeToScView(Core.types.Container* container)
+    internal static unsafe Core.types.sc* CastContainerToScView(Core.types.Container* container)
     {
         return (Core.types.sc*)container;
     }
@@ -1161,7 +1161,7 @@ internal partial class Module1
         return s;
     }
 
-    internal static unsafe Core.types.td* CastFbToTd(Core.types.CharBuffer* buffer)
+    internal static unsafe Core.types.td* CastCharBufferToTd(Core.types.CharBuffer* buffer)
     {
         return (Core.types.td*)buffer;
     }
@@ -1352,7 +1352,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe Core.types.td* CastFbToTdView(Core.types.CharBuffer* buffer)
+    internal static unsafe Core.types.td* CastCharBufferToTdView(Core.types.CharBuffer* buffer)
     {
         return (Core.types.td*)buffer;
     }
@@ -1455,17 +1455,17 @@ internal partial class Module1
         return buffer;
     }
 
-    internal static unsafe cytazo.SegmentInfo* CastTnToSegmentInfo(Core.SegmentInfoView* value)
+    internal static unsafe cytazo.SegmentInfo* CastSegmentInfoViewToSegmentInfo(Core.SegmentInfoView* value)
     {
         return (cytazo.SegmentInfo*)value;
     }
 
-    internal static unsafe cytazo.SegmentInfo* CastTpToSegmentInfo(Core.SegmentInfoViewB* value)
+    internal static unsafe cytazo.SegmentInfo* CastSegmentInfoViewBToSegmentInfo(Core.SegmentInfoViewB* value)
     {
         return (cytazo.SegmentInfo*)value;
     }
 
-    internal static unsafe void* CastTpToVoid(Core.SegmentInfoViewB* value)
+    internal static unsafe void* CastSegmentInfoViewBToVoid(Core.SegmentInfoViewB* value)
     {
         return (void*)(value);
     }
