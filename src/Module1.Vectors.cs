@@ -7,14 +7,14 @@ using System.Runtime.InteropServices;
 /// </summary>
 internal partial class Module1
 {
-    internal static unsafe void AssignSequenceBase(Core.types.SequenceBase* a, Core.types.SequenceBase* other)
+    internal static unsafe void AssignSequenceBase(Core.types.SequenceBase* target, Core.types.SequenceBase* other)
     {
-        if (a == other)
+        if (target == other)
         {
             return;
         }
-        byte** data = (byte**)a;
-        ulong* fields = (ulong*)a;
+        byte** data = (byte**)target;
+        ulong* fields = (ulong*)target;
         byte* source = *(byte**)other;
         ulong length = source != null ? ((ulong*)other)[1] : 0ul;
         if (length > fields[2])
@@ -38,24 +38,24 @@ internal partial class Module1
         fields[1] = length;
     }
 
-    internal static unsafe void AssignByteSequence(Core.types.SequenceBase* a, Core.types.SequenceBase* other)
+    internal static unsafe void AssignByteSequence(Core.types.SequenceBase* target, Core.types.SequenceBase* other)
     {
-        AssignSequenceBase(a, other);
+        AssignSequenceBase(target, other);
     }
 
     /// <summary>
     /// Copy-assigns a narrow string: its contents become the other's chars.
     /// </summary>
-    internal static unsafe void AssignContainerBase(Core.types.ContainerBase* a, Core.types.ContainerBase* other)
+    internal static unsafe void AssignContainerBase(Core.types.ContainerBase* target, Core.types.ContainerBase* other)
     {
-        if (a == other)
+        if (target == other)
         {
             return;
         }
         sbyte empty = 0;
         sbyte* chars = *(sbyte**)other;
         ulong length = chars != null ? ((ulong*)other)[1] : 0ul;
-        AssignChars((Core.types.Container*)a, chars != null ? chars : &empty, length);
+        AssignChars((Core.types.Container*)target, chars != null ? chars : &empty, length);
     }
 
     internal static unsafe void DestroySequenceBuffer(Core.types.NativeBlock52* sequence)
@@ -89,42 +89,42 @@ internal partial class Module1
         DestroySequenceBuffer(sequence);
     }
 
-    internal static unsafe void AssignVectorData(Core.types.VectorData* a, Core.types.VectorData* other)
+    internal static unsafe void AssignVectorData(Core.types.VectorData* target, Core.types.VectorData* other)
     {
-        AssignPlainVector((byte**)a, (byte**)other);
+        AssignPlainVector((byte**)target, (byte**)other);
     }
 
-    internal static unsafe void AssignBufferData(Core.types.BufferData* a, Core.types.BufferData* other)
+    internal static unsafe void AssignBufferData(Core.types.BufferData* target, Core.types.BufferData* other)
     {
-        AssignPlainVector((byte**)a, (byte**)other);
+        AssignPlainVector((byte**)target, (byte**)other);
     }
 
-    internal static unsafe void AssignRangeData(Core.types.RangeData* a, Core.types.RangeData* other)
+    internal static unsafe void AssignRangeData(Core.types.RangeData* target, Core.types.RangeData* other)
     {
-        AssignPlainVector((byte**)a, (byte**)other);
+        AssignPlainVector((byte**)target, (byte**)other);
     }
 
     /// <summary>
     /// Copy-assigns a vector whose items own nothing, so their bytes are copied as they are.
     /// </summary>
-    private static unsafe void AssignPlainVector(byte** a, byte** other)
+    private static unsafe void AssignPlainVector(byte** target, byte** other)
     {
-        if (a == other)
+        if (target == other)
         {
             return;
         }
         ulong bytes = (ulong)(other[1] - other[0]);
-        if (bytes > (ulong)(a[2] - a[0]))
+        if (bytes > (ulong)(target[2] - target[0]))
         {
-            FreeVectorStorage(a);
-            a[0] = (byte*)AllocateOrHeap(bytes);
-            a[2] = a[0] + bytes;
+            FreeVectorStorage(target);
+            target[0] = (byte*)AllocateOrHeap(bytes);
+            target[2] = target[0] + bytes;
         }
         if (bytes != 0ul)
         {
-            memmove(a[0], other[0], bytes);
+            memmove(target[0], other[0], bytes);
         }
-        a[1] = a[0] + bytes;
+        target[1] = target[0] + bytes;
     }
 
     /// <summary>
@@ -148,13 +148,13 @@ internal partial class Module1
     /// Copy-assigns a vector of narrow strings: the old strings are destroyed and every string of
     /// the other is copied with its own data.
     /// </summary>
-    internal static unsafe void AssignArray48(Core.types.Array48Data* a, Core.types.Array48Data* other)
+    internal static unsafe void AssignArray48(Core.types.Array48Data* array, Core.types.Array48Data* other)
     {
-        if (a == other)
+        if (array == other)
         {
             return;
         }
-        Core.types.Container** target = (Core.types.Container**)a;
+        Core.types.Container** target = (Core.types.Container**)array;
         Core.types.Container** source = (Core.types.Container**)other;
         ulong count = (ulong)(source[1] - source[0]);
         if (target[0] != target[1])
@@ -164,7 +164,7 @@ internal partial class Module1
         target[1] = target[0];
         if (count > (ulong)(target[2] - target[0]))
         {
-            FreeVectorStorage((byte**)a);
+            FreeVectorStorage((byte**)target);
             target[0] = (Core.types.Container*)AllocateOrHeap(count * 48ul);
             target[1] = target[0];
             target[2] = target[0] + count;

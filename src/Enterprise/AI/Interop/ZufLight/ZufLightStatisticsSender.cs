@@ -15,19 +15,19 @@ namespace Enterprise.AI.Interop.ZufLight
         }
 
         /// <summary>
-        /// Stores the enum's low byte in the first byte at a and returns a unchanged. The unchecked
+        /// Stores the enum's low byte in the first byte at target and returns target unchanged. The unchecked
         /// cast drops values outside the sbyte range, so 200 is stored as -56.
         /// </summary>
-        private unsafe FlagByte* Convert(FlagByte* a, FailureKind failureKind)
+        private unsafe FlagByte* Convert(FlagByte* target, FailureKind failureKind)
         {
-            *(sbyte*)(void*)a = (sbyte)failureKind;
-            return a;
+            *(sbyte*)(void*)target = (sbyte)failureKind;
+            return target;
         }
 
-        private unsafe ComponentByte* Convert(ComponentByte* a, FailedComponentId componentId)
+        private unsafe ComponentByte* Convert(ComponentByte* target, FailedComponentId componentId)
         {
-            *(sbyte*)(void*)a = (sbyte)componentId;
-            return a;
+            *(sbyte*)(void*)target = (sbyte)componentId;
+            return target;
         }
     }
 }
