@@ -638,7 +638,7 @@ internal unsafe partial class Module1
 
     internal static unsafe sbyte* IntPtrToSbytePointer (nint intPtr)
     {
-        return (sbyte*)(void*)intPtr;
+        return (sbyte*)intPtr;
     }
 
     /// <summary>

@@ -95,7 +95,7 @@ internal partial class Module1
 		// This compares the first 32-bit field of each Service as unsigned. It is a strict
 		// less-than, so equal keys return false in both directions, which an ordering comparer
 		// needs.
-		return *(uint*)(nint)x < *(uint*)(nint)y;
+		return *(uint*)x < *(uint*)y;
 	}
 
 	/// <summary>
@@ -104,7 +104,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.ServiceRegistry.ServiceKeyEqual* SetServiceKey(Core.ServiceRegistry.ServiceKeyEqual* self, uint serviceKey_)
 	{
-		*(int*)(nint)self = (int)serviceKey_;
+		*(int*)self = (int)serviceKey_;
 		return self;
 	}
 
@@ -149,7 +149,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ReleaseFormatSlot8B(Core.detail.FormatSlot8B* self)
 	{
-		ulong handle = *(ulong*)(nint)self;
+		ulong handle = *(ulong*)self;
 		if (handle != 0)
 		{
 			ReleaseCountedContainer(handle);
@@ -172,13 +172,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.CursorSetPtr* ClearCursorSetHolder(Core.CursorSetPtr* self)
 	{
-		*(long*)(nint)self = 0L;
+		*(long*)self = 0L;
 		return self;
 	}
 
 	internal unsafe static Core.ga.referenced_container* GetReferencedContainerB(Core.ReferencedContainerPtrB* self)
 	{
-		return (Core.ga.referenced_container*)(*(long*)(nint)self);
+		return (Core.ga.referenced_container*)(*(long*)self);
 	}
 
 	/// <summary>
@@ -186,7 +186,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ReleaseContainerRefB(Core.ReferencedContainerPtrB* self)
 	{
-		ulong handle = *(ulong*)(nint)self;
+		ulong handle = *(ulong*)self;
 		if (handle != 0)
 		{
 			ReleaseCountedContainer(handle);
@@ -195,7 +195,7 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseContainerRef(Core.ReferencedContainerPtr* self)
 	{
-		ulong handle = *(ulong*)(nint)self;
+		ulong handle = *(ulong*)self;
 		if (handle != 0)
 		{
 			ReleaseCountedContainer(handle);
@@ -204,12 +204,12 @@ internal partial class Module1
 
 	internal unsafe static Core.ServiceLocatorRef* GetNativeBlock29Data(Core.types.NativeBlock29* self)
 	{
-		return (Core.ServiceLocatorRef*)(*(long*)(nint)self);
+		return (Core.ServiceLocatorRef*)(*(long*)self);
 	}
 
 	internal unsafe static uint* ReadUIntPointer(Core.types.fv* self)
 	{
-		return (uint*)(*(long*)(nint)self);
+		return (uint*)(*(long*)self);
 	}
 
 	/// <summary>
@@ -218,7 +218,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void LeaveLockGuard(Core.ColorMap* self)
 	{
-		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)(*(long*)(nint)self));
+		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)(*(long*)self));
 	}
 
 	/// <summary>
@@ -228,30 +228,30 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.ColorMap* EnterLockGuard(Core.ColorMap* self, Core.CriticalSection* mxLock)
 	{
-		*(long*)(nint)self = (long)mxLock;
-		EnterCriticalSection((_RTL_CRITICAL_SECTION*)(nint)mxLock);
+		*(long*)self = (long)mxLock;
+		EnterCriticalSection((_RTL_CRITICAL_SECTION*)mxLock);
 		return self;
 	}
 
 	internal unsafe static Core.ServiceRegistry.Service* GetNativeBlock25Data(Core.types.NativeBlock25* self)
 	{
-		return (Core.ServiceRegistry.Service*)(*(long*)(nint)self);
+		return (Core.ServiceRegistry.Service*)(*(long*)self);
 	}
 
 	internal unsafe static Core.IObject* GetIObject(Core.TargetSlot* self)
 	{
-		return (Core.IObject*)(*(long*)(nint)self);
+		return (Core.IObject*)(*(long*)self);
 	}
 
 	internal unsafe static Core.TargetSlot* ClearIObjectHolder(Core.TargetSlot* self, void* unused)
 	{
-		*(long*)(nint)self = 0L;
+		*(long*)self = 0L;
 		return self;
 	}
 
 	internal unsafe static Core.ServiceLocatorRef* ClearServiceLocatorHolder(Core.ServiceLocatorRef* self)
 	{
-		*(long*)(nint)self = 0L;
+		*(long*)self = 0L;
 		return self;
 	}
 
@@ -261,12 +261,12 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool HasIoGateValue(Core.IoGate* self)
 	{
-		return *(long*)(nint)self != 0;
+		return *(long*)self != 0;
 	}
 
 	internal unsafe static Core.vector_detail.VectorBlock07* SetVectorElement(Core.vector_detail.VectorBlock07* self, Core.ServiceRegistry.Service* element)
 	{
-		*(long*)(nint)self = (long)element;
+		*(long*)self = (long)element;
 		return self;
 	}
 
@@ -284,17 +284,17 @@ internal partial class Module1
 
 	internal unsafe static uint GetCountedContainerCount(Core.iu* p)
 	{
-		return ReadCountVolatile((uint*)(nint)p);
+		return ReadCountVolatile((uint*)p);
 	}
 
 	internal unsafe static Core.ga.referenced_container* GetReferencedContainerBAlt(Core.ReferencedContainerPtrB* self)
 	{
-		return (Core.ga.referenced_container*)(*(long*)(nint)self);
+		return (Core.ga.referenced_container*)(*(long*)self);
 	}
 
 	internal unsafe static Core.detail.FormatSlot8B* ClearFormatSlot8B(Core.detail.FormatSlot8B* self)
 	{
-		*(long*)(nint)self = 0L;
+		*(long*)self = 0L;
 		return self;
 	}
 
@@ -304,19 +304,19 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void SwapContainerRefs(Core.ReferencedContainerPtr* self, Core.ReferencedContainerPtr* other)
 	{
-		Core.ga.referenced_container* previous = (Core.ga.referenced_container*)(*(long*)(nint)self);
-		*(long*)(nint)self = *(long*)(nint)other;
-		*(long*)(nint)other = (long)previous;
+		Core.ga.referenced_container* previous = (Core.ga.referenced_container*)(*(long*)self);
+		*(long*)self = *(long*)other;
+		*(long*)other = (long)previous;
 	}
 
 	internal unsafe static Core.ga.referenced_container* GetReferencedContainer(Core.ReferencedContainerPtr* self)
 	{
-		return (Core.ga.referenced_container*)(*(long*)(nint)self);
+		return (Core.ga.referenced_container*)(*(long*)self);
 	}
 
 	internal unsafe static Core.ga.referenced_container* PeekReferencedContainer(Core.ReferencedContainerPtr* self)
 	{
-		return (Core.ga.referenced_container*)(*(long*)(nint)self);
+		return (Core.ga.referenced_container*)(*(long*)self);
 	}
 
 	internal unsafe static Core.abi_v1_allocator* AsAbiAllocator(Core.ga* self)
@@ -326,7 +326,7 @@ internal partial class Module1
 
 	internal unsafe static Core.ServiceLocatorRef* GetNativeBlock29DataAlt(Core.types.NativeBlock29* self)
 	{
-		return (Core.ServiceLocatorRef*)(*(long*)(nint)self);
+		return (Core.ServiceLocatorRef*)(*(long*)self);
 	}
 
 	internal unsafe static Core.types.iv* AsNativeBlock29Iv(Core.types.NativeBlock29* self)
@@ -364,7 +364,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool HasIoRequestValue(Core.IoRequest* self)
 	{
-		return *(long*)(nint)self != 0;
+		return *(long*)self != 0;
 	}
 
 	/// <summary>
@@ -373,7 +373,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void SetHdFromIp(std.hd* self)
 	{
-		*(long*)(nint)self = (long)pch((std.ip*)self);
+		*(long*)self = (long)pch((std.ip*)self);
 	}
 
 	/// <summary>
@@ -394,7 +394,7 @@ internal partial class Module1
 
 	internal unsafe static Core.ReferencedContainerPtr* ClearContainerRef(Core.ReferencedContainerPtr* self)
 	{
-		*(long*)(nint)self = 0L;
+		*(long*)self = 0L;
 		return self;
 	}
 
@@ -414,7 +414,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool HasHyValue(Core.types.hy* self)
 	{
-		return *(long*)(nint)self != 0;
+		return *(long*)self != 0;
 	}
 
 	internal unsafe static Core.types.iw* CastNativeBlock25ToIw(Core.types.NativeBlock25* self)
@@ -429,17 +429,17 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool HasJbValue(Core.types.jb* self)
 	{
-		return *(long*)(nint)self != 0;
+		return *(long*)self != 0;
 	}
 
 	internal unsafe static Core.ServiceRegistry.Service* GetServiceIt(Core.ServiceRegistry.Service** _It)
 	{
-		return (Core.ServiceRegistry.Service*)(*(long*)(nint)_It);
+		return (Core.ServiceRegistry.Service*)(*(long*)_It);
 	}
 
 	internal unsafe static Core.ServiceRegistry.Service* GetServiceAt(Core.ServiceRegistry.Service** _It)
 	{
-		return (Core.ServiceRegistry.Service*)(*(long*)(nint)_It);
+		return (Core.ServiceRegistry.Service*)(*(long*)_It);
 	}
 
 	/// <summary>
@@ -458,7 +458,7 @@ internal partial class Module1
 
 	internal unsafe static std.ev* InitEvFromNativeBlock25(std.ev* self, Core.types.NativeBlock25* _Cont)
 	{
-		*(long*)(nint)self = (long)_Cont;
+		*(long*)self = (long)_Cont;
 		return self;
 	}
 
@@ -469,9 +469,9 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.ReferencedContainerPtr* MoveContainerRef(Core.ReferencedContainerPtr* self, Core.ReferencedContainerPtr* p)
 	{
-		Core.ga.referenced_container* value = (Core.ga.referenced_container*)(*(long*)(nint)p);
-		*(long*)(nint)p = 0L;
-		*(long*)(nint)self = (long)value;
+		Core.ga.referenced_container* value = (Core.ga.referenced_container*)(*(long*)p);
+		*(long*)p = 0L;
+		*(long*)self = (long)value;
 		return self;
 	}
 
@@ -496,19 +496,19 @@ internal partial class Module1
 
 	internal unsafe static Core.ServiceLocatorRef* GetServiceLocatorHolderAt(Core.ServiceLocatorRef** _It)
 	{
-		return (Core.ServiceLocatorRef*)(*(long*)(nint)_It);
+		return (Core.ServiceLocatorRef*)(*(long*)_It);
 	}
 
 	internal unsafe static Core.ServiceLocatorRef* GetServiceLocatorHolderIt(Core.ServiceLocatorRef** _It)
 	{
-		return (Core.ServiceLocatorRef*)(*(long*)(nint)_It);
+		return (Core.ServiceLocatorRef*)(*(long*)_It);
 	}
 
 	internal unsafe static void SwapServices(Core.ServiceRegistry.Service** _Left, Core.ServiceRegistry.Service** _Right)
 	{
-		Core.ServiceRegistry.Service* previous = (Core.ServiceRegistry.Service*)(*(long*)(nint)_Left);
-		*(long*)(nint)_Left = *(long*)(nint)_Right;
-		*(long*)(nint)_Right = (long)previous;
+		Core.ServiceRegistry.Service* previous = (Core.ServiceRegistry.Service*)(*(long*)_Left);
+		*(long*)_Left = *(long*)_Right;
+		*(long*)_Right = (long)previous;
 	}
 
 	internal unsafe static Core.ServiceRegistry.Service* CopyServiceRange(Core.ServiceRegistry.Service* begin, Core.ServiceRegistry.Service* end, Core.ServiceRegistry.Service* @out)
@@ -534,9 +534,9 @@ internal partial class Module1
 
 	internal unsafe static void SwapReferencedContainers(Core.ga.referenced_container** _Left, Core.ga.referenced_container** _Right)
 	{
-		Core.ga.referenced_container* previous = (Core.ga.referenced_container*)(*(long*)(nint)_Left);
-		*(long*)(nint)_Left = *(long*)(nint)_Right;
-		*(long*)(nint)_Right = (long)previous;
+		Core.ga.referenced_container* previous = (Core.ga.referenced_container*)(*(long*)_Left);
+		*(long*)_Left = *(long*)_Right;
+		*(long*)_Right = (long)previous;
 	}
 
 	/// <summary>
@@ -545,15 +545,15 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.ReferencedContainerPtr* AttachReferencedContainer(Core.ReferencedContainerPtr* self, Core.attach_ref_t unused, Core.ga.referenced_container* p)
 	{
-		*(long*)(nint)self = (long)p;
+		*(long*)self = (long)p;
 		return self;
 	}
 
 	internal unsafe static void SwapServiceLocatorHolderPointers(Core.ServiceLocatorRef** _Left, Core.ServiceLocatorRef** _Right)
 	{
-		Core.ServiceLocatorRef* previous = (Core.ServiceLocatorRef*)(*(long*)(nint)_Left);
-		*(long*)(nint)_Left = *(long*)(nint)_Right;
-		*(long*)(nint)_Right = (long)previous;
+		Core.ServiceLocatorRef* previous = (Core.ServiceLocatorRef*)(*(long*)_Left);
+		*(long*)_Left = *(long*)_Right;
+		*(long*)_Right = (long)previous;
 	}
 
 	internal unsafe static Core.ServiceLocatorRef* CopyServiceLocatorHolderRange(Core.ServiceLocatorRef* begin, Core.ServiceLocatorRef* end, Core.ServiceLocatorRef* @out)
@@ -563,7 +563,7 @@ internal partial class Module1
 
 	internal unsafe static Core.vector_detail.VectorBlock01* SetVectorBlock01Element(Core.vector_detail.VectorBlock01* self, Core.ServiceLocatorRef* element)
 	{
-		*(long*)(nint)self = (long)element;
+		*(long*)self = (long)element;
 		return self;
 	}
 
@@ -574,15 +574,15 @@ internal partial class Module1
 
 	internal unsafe static Core.KeyMaterialPtr* ClearServiceLocatorImplHolder(Core.KeyMaterialPtr* self)
 	{
-		*(long*)(nint)self = 0L;
+		*(long*)self = 0L;
 		return self;
 	}
 
 	internal unsafe static void SwapCursorSetHolders(Core.CursorSetPtr* self, Core.CursorSetPtr* other)
 	{
-		Core.CursorSet* previous = (Core.CursorSet*)(*(long*)(nint)self);
-		*(long*)(nint)self = *(long*)(nint)other;
-		*(long*)(nint)other = (long)previous;
+		Core.CursorSet* previous = (Core.CursorSet*)(*(long*)self);
+		*(long*)self = *(long*)other;
+		*(long*)other = (long)previous;
 	}
 
 	internal unsafe static Core.CursorSet** CursorSetSlot(Core.CursorSetPtr* self)
@@ -596,8 +596,8 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.ga.referenced_container* DetachReferencedContainer(Core.ReferencedContainerPtr* self)
 	{
-		long value = *(long*)(nint)self;
-		*(long*)(nint)self = 0L;
+		long value = *(long*)self;
+		*(long*)self = 0L;
 		return (Core.ga.referenced_container*)value;
 	}
 
@@ -608,15 +608,15 @@ internal partial class Module1
 
 	internal unsafe static std.ev* SetEvContainer(std.ev* self, Core.types.NativeBlock25* _Cont)
 	{
-		*(long*)(nint)self = (long)_Cont;
+		*(long*)self = (long)_Cont;
 		return self;
 	}
 
 	internal unsafe static void SwapServiceLocatorHolders(Core.ServiceLocatorRef* self, Core.ServiceLocatorRef* other)
 	{
-		Core.IServiceLocator* previous = (Core.IServiceLocator*)(*(long*)(nint)self);
-		*(long*)(nint)self = *(long*)(nint)other;
-		*(long*)(nint)other = (long)previous;
+		Core.IServiceLocator* previous = (Core.IServiceLocator*)(*(long*)self);
+		*(long*)self = *(long*)other;
+		*(long*)other = (long)previous;
 	}
 
 	/// <summary>
@@ -625,8 +625,8 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.ga.referenced_container* ExchangeContainer(Core.ga.referenced_container** val, Core.ga.referenced_container* newVal)
 	{
-		long previous = *(long*)(nint)val;
-		*(long*)(nint)val = (long)newVal;
+		long previous = *(long*)val;
+		*(long*)val = (long)newVal;
 		return (Core.ga.referenced_container*)previous;
 	}
 
@@ -643,9 +643,9 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.CursorSetPtr* MoveCursorSet(Core.CursorSetPtr* self, Core.CursorSetPtr* p)
 	{
-		Core.CursorSet* value = (Core.CursorSet*)(*(long*)(nint)p);
-		*(long*)(nint)p = 0L;
-		*(long*)(nint)self = (long)value;
+		Core.CursorSet* value = (Core.CursorSet*)(*(long*)p);
+		*(long*)p = 0L;
+		*(long*)self = (long)value;
 		return self;
 	}
 
@@ -655,9 +655,9 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.ServiceLocatorRef* MoveServiceLocatorFromImplHolder(Core.ServiceLocatorRef* self, Core.KeyMaterialPtr* p)
 	{
-		Core.KeyMaterial* value = (Core.KeyMaterial*)(*(long*)(nint)p);
-		*(long*)(nint)p = 0L;
-		*(long*)(nint)self = (long)value;
+		Core.KeyMaterial* value = (Core.KeyMaterial*)(*(long*)p);
+		*(long*)p = 0L;
+		*(long*)self = (long)value;
 		return self;
 	}
 
@@ -670,7 +670,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void AssignServiceIt(Core.ServiceRegistry.Service** _It, Core.ServiceRegistry.Service** _UIt)
 	{
-		*(long*)(nint)_It = *(long*)(nint)_UIt;
+		*(long*)_It = *(long*)_UIt;
 	}
 
 	internal unsafe static Core.ReferencedContainerPtr* ReturnContainerRef(Core.ReferencedContainerPtr* _Arg)
@@ -688,9 +688,9 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.KeyMaterialPtr* MoveServiceLocatorImpl(Core.KeyMaterialPtr* self, Core.KeyMaterialPtr* p)
 	{
-		Core.KeyMaterial* value = (Core.KeyMaterial*)(*(long*)(nint)p);
-		*(long*)(nint)p = 0L;
-		*(long*)(nint)self = (long)value;
+		Core.KeyMaterial* value = (Core.KeyMaterial*)(*(long*)p);
+		*(long*)p = 0L;
+		*(long*)self = (long)value;
 		return self;
 	}
 
@@ -705,7 +705,7 @@ internal partial class Module1
 
 	internal unsafe static void AssignServiceLocatorHolderIt(Core.ServiceLocatorRef** _It, Core.ServiceLocatorRef** _UIt)
 	{
-		*(long*)(nint)_It = *(long*)(nint)_UIt;
+		*(long*)_It = *(long*)_UIt;
 	}
 
 	internal unsafe static Core.ServiceRegistry.Service** ReturnServiceIt(Core.ServiceRegistry.Service** _Arg)
@@ -720,7 +720,7 @@ internal partial class Module1
 	{
 		if (n != 0)
 		{
-			AssignServices(ptr, (Core.ServiceRegistry.Service*)(*(long*)(nint)self));
+			AssignServices(ptr, (Core.ServiceRegistry.Service*)(*(long*)self));
 		}
 	}
 
@@ -756,7 +756,7 @@ internal partial class Module1
 
 	internal unsafe static void AssignHuIt(std.hu** _Obj, std.hu** source)
 	{
-		*(long*)(nint)_Obj = *(long*)(nint)source;
+		*(long*)_Obj = *(long*)source;
 	}
 
 	internal unsafe static Core.ServiceLocatorRef* CopyServiceLocatorHolderRangeAlt(Core.ServiceLocatorRef* begin, Core.ServiceLocatorRef* end, Core.ServiceLocatorRef* @out)
@@ -766,9 +766,9 @@ internal partial class Module1
 
 	internal unsafe static void SwapCursorSetPointers(Core.CursorSet** _Left, Core.CursorSet** _Right)
 	{
-		Core.CursorSet* previous = (Core.CursorSet*)(*(long*)(nint)_Left);
-		*(long*)(nint)_Left = *(long*)(nint)_Right;
-		*(long*)(nint)_Right = (long)previous;
+		Core.CursorSet* previous = (Core.CursorSet*)(*(long*)_Left);
+		*(long*)_Left = *(long*)_Right;
+		*(long*)_Right = (long)previous;
 	}
 
 	internal unsafe static Core.types.NativeBlock25* ReturnNativeBlock25(Core.types.NativeBlock25* _Val)
@@ -778,33 +778,33 @@ internal partial class Module1
 
 	internal unsafe static void SwapServiceLocatorPointers(Core.IServiceLocator** _Left, Core.IServiceLocator** _Right)
 	{
-		Core.IServiceLocator* previous = (Core.IServiceLocator*)(*(long*)(nint)_Left);
-		*(long*)(nint)_Left = *(long*)(nint)_Right;
-		*(long*)(nint)_Right = (long)previous;
+		Core.IServiceLocator* previous = (Core.IServiceLocator*)(*(long*)_Left);
+		*(long*)_Left = *(long*)_Right;
+		*(long*)_Right = (long)previous;
 	}
 
 	internal unsafe static void ClearKeyDigest16(Core.KeyDigest16* self)
 	{
-		*(long*)(nint)self = 0L;
+		*(long*)self = 0L;
 	}
 
 	internal unsafe static Core.vector_detail.VectorBlock05* SetVectorBlock05Iter(Core.vector_detail.VectorBlock05* self, Core.ServiceLocatorRef* iter)
 	{
-		*(long*)(nint)self = (long)iter;
+		*(long*)self = (long)iter;
 		return self;
 	}
 
 	internal unsafe static Core.KeyMaterial* ReleaseServiceLocatorImpl(Core.KeyMaterialPtr* self)
 	{
-		long value = *(long*)(nint)self;
-		*(long*)(nint)self = 0L;
+		long value = *(long*)self;
+		*(long*)self = 0L;
 		return (Core.KeyMaterial*)value;
 	}
 
 	internal unsafe static Core.CursorSet* ReleaseCursorSet(Core.CursorSetPtr* self)
 	{
-		long value = *(long*)(nint)self;
-		*(long*)(nint)self = 0L;
+		long value = *(long*)self;
+		*(long*)self = 0L;
 		return (Core.CursorSet*)value;
 	}
 
@@ -815,33 +815,33 @@ internal partial class Module1
 
 	internal unsafe static Core.KeyMaterial* ExchangeServiceLocatorImpl(Core.KeyMaterial** val, Core.KeyMaterial* newVal)
 	{
-		long previous = *(long*)(nint)val;
-		*(long*)(nint)val = (long)newVal;
+		long previous = *(long*)val;
+		*(long*)val = (long)newVal;
 		return (Core.KeyMaterial*)previous;
 	}
 
 	internal unsafe static Core.CursorSet* ExchangeCursorSet(Core.CursorSet** val, Core.CursorSet* newVal)
 	{
-		long previous = *(long*)(nint)val;
-		*(long*)(nint)val = (long)newVal;
+		long previous = *(long*)val;
+		*(long*)val = (long)newVal;
 		return (Core.CursorSet*)previous;
 	}
 
 	internal unsafe static Core.CursorSetPtr* AttachCursorSet(Core.CursorSetPtr* self, Core.attach_ref_t unused, Core.CursorSet* p)
 	{
-		*(long*)(nint)self = (long)p;
+		*(long*)self = (long)p;
 		return self;
 	}
 
 	internal unsafe static Core.ServiceLocatorRef* AttachServiceLocatorImplAsLocator(Core.ServiceLocatorRef* self, Core.attach_ref_t unused, Core.KeyMaterial* p)
 	{
-		*(long*)(nint)self = (long)p;
+		*(long*)self = (long)p;
 		return self;
 	}
 
 	internal unsafe static Core.KeyMaterialPtr* AttachServiceLocatorImpl(Core.KeyMaterialPtr* self, Core.attach_ref_t unused, Core.KeyMaterial* p)
 	{
-		*(long*)(nint)self = (long)p;
+		*(long*)self = (long)p;
 		return self;
 	}
 
@@ -877,7 +877,7 @@ internal partial class Module1
 
 	internal unsafe static void ClearKeyQuad(Core.KeyQuad* self)
 	{
-		*(long*)(nint)self = 0L;
+		*(long*)self = 0L;
 	}
 
 	internal unsafe static Core.CursorSet* ReturnCursorSet(Core.CursorSet* @object)
@@ -896,7 +896,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void AdvanceServiceIt(Core.ServiceRegistry.Service** _Where, long _Off)
 	{
-		*(long*)(nint)_Where = *(long*)(nint)_Where + _Off * 16;
+		*(long*)_Where = *(long*)_Where + _Off * 16;
 	}
 
 	internal unsafe static Core.KeyMaterial* ReturnServiceLocatorImpl(Core.KeyMaterial* @object)
@@ -912,7 +912,7 @@ internal partial class Module1
 	{
 		if (n != 0)
 		{
-			long first = *(long*)(nint)self;
+			long first = *(long*)self;
 			CopyLocatorHoldersUnchecked((Core.ServiceLocatorRef*)first, (Core.ServiceLocatorRef*)(first + (long)(n * 8)), ptr);
 		}
 	}
@@ -999,7 +999,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void AdvanceServiceLocatorHolderIt(Core.ServiceLocatorRef** _Where, long _Off)
 	{
-		*(long*)(nint)_Where = *(long*)(nint)_Where + _Off * 8;
+		*(long*)_Where = *(long*)_Where + _Off * 8;
 	}
 
 	internal unsafe static Core.ServiceLocatorRef* CopyServiceLocatorHolderRangeOut(Core.ServiceLocatorRef* begin, Core.ServiceLocatorRef* end, Core.ServiceLocatorRef* @out)
@@ -1042,13 +1042,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void AssignServiceLocatorHolder(Core.ServiceLocatorRef* @out, Core.ServiceLocatorRef* @in)
 	{
-		long iSvcPtr = *(long*)(nint)@in;
+		long iSvcPtr = *(long*)@in;
 		AttachServiceLocator(@out, hwm, (Core.IServiceLocator*)iSvcPtr);
 	}
 
 	internal unsafe static void AssignServiceLocatorHolderAlt(Core.ServiceLocatorRef* @out, Core.ServiceLocatorRef* @in)
 	{
-		long iSvcPtr = *(long*)(nint)@in;
+		long iSvcPtr = *(long*)@in;
 		AttachServiceLocator(@out, hwm, (Core.IServiceLocator*)iSvcPtr);
 	}
 
@@ -1064,16 +1064,16 @@ internal partial class Module1
 
 	internal unsafe static void SwapIObjectPointers(Core.IObject** _Left, Core.IObject** _Right)
 	{
-		Core.IObject* previous = (Core.IObject*)(*(long*)(nint)_Left);
-		*(long*)(nint)_Left = *(long*)(nint)_Right;
-		*(long*)(nint)_Right = (long)previous;
+		Core.IObject* previous = (Core.IObject*)(*(long*)_Left);
+		*(long*)_Left = *(long*)_Right;
+		*(long*)_Right = (long)previous;
 	}
 
 	internal unsafe static void SwapIObjectHolders(Core.TargetSlot* self, Core.TargetSlot* other)
 	{
-		Core.IObject* previous = (Core.IObject*)(*(long*)(nint)self);
-		*(long*)(nint)self = *(long*)(nint)other;
-		*(long*)(nint)other = (long)previous;
+		Core.IObject* previous = (Core.IObject*)(*(long*)self);
+		*(long*)self = *(long*)other;
+		*(long*)other = (long)previous;
 	}
 
 	/// <summary>
@@ -1091,7 +1091,7 @@ internal partial class Module1
 
 	internal unsafe static Core.IObject* ReadIObject(Core.TargetSlot* self)
 	{
-		return (Core.IObject*)(*(long*)(nint)self);
+		return (Core.IObject*)(*(long*)self);
 	}
 
 	internal unsafe static Core.TargetSlot* ReturnIObjectHolder(Core.TargetSlot* _Arg)
@@ -1111,21 +1111,21 @@ internal partial class Module1
 
 	internal unsafe static Core.TargetSlot* AttachIObject(Core.TargetSlot* self, Core.attach_ref_t unused, Core.IObject* p)
 	{
-		*(long*)(nint)self = (long)p;
+		*(long*)self = (long)p;
 		return self;
 	}
 
 	internal unsafe static Core.IObject* ExchangeIObject(Core.IObject** val, Core.IObject* newVal)
 	{
-		long previous = *(long*)(nint)val;
-		*(long*)(nint)val = (long)newVal;
+		long previous = *(long*)val;
+		*(long*)val = (long)newVal;
 		return (Core.IObject*)previous;
 	}
 
 	internal unsafe static Core.IObject* ReleaseIObject(Core.TargetSlot* self)
 	{
-		long value = *(long*)(nint)self;
-		*(long*)(nint)self = 0L;
+		long value = *(long*)self;
+		*(long*)self = 0L;
 		return (Core.IObject*)value;
 	}
 
@@ -1134,9 +1134,9 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.TargetSlot* MoveIObject(Core.TargetSlot* self, Core.TargetSlot* p)
 	{
-		Core.IObject* value = (Core.IObject*)(*(long*)(nint)p);
-		*(long*)(nint)p = 0L;
-		*(long*)(nint)self = (long)value;
+		Core.IObject* value = (Core.IObject*)(*(long*)p);
+		*(long*)p = 0L;
+		*(long*)self = (long)value;
 		return self;
 	}
 
@@ -1161,11 +1161,11 @@ internal partial class Module1
 	{
 		if (_Parent != null)
 		{
-			*(long*)(nint)self = *(long*)(nint)_Parent;
+			*(long*)self = *(long*)_Parent;
 		}
 		else
 		{
-			*(long*)(nint)self = 0L;
+			*(long*)self = 0L;
 		}
 	}
 
@@ -1229,7 +1229,7 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static Core.detail.RefCounter* AssignRefCounter(Core.detail.RefCounter* self, Core.detail.RefCounter* unused)
 	{
-		*(int*)(nint)self = 1;
+		*(int*)self = 1;
 		return self;
 	}
 
@@ -1240,7 +1240,7 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static Core.detail.polymorphic_allocator_base* AssignAllocatorBase(Core.detail.polymorphic_allocator_base* self, Core.detail.polymorphic_allocator_base* source)
 	{
-		*(long*)(nint)self = *(long*)(nint)source;
+		*(long*)self = *(long*)source;
 		return self;
 	}
 
@@ -1250,21 +1250,21 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static Core.error_code_t* AssignErrorCode(Core.error_code_t* self, Core.error_code_t* other)
 	{
-		*(int*)(nint)self = *(int*)(nint)other;
+		*(int*)self = *(int*)other;
 		return self;
 	}
 
 	[SpecialName]
 	internal unsafe static Core.success_code_t* AssignSuccessCode(Core.success_code_t* self, Core.success_code_t* other)
 	{
-		*(int*)(nint)self = *(int*)(nint)other;
+		*(int*)self = *(int*)other;
 		return self;
 	}
 
 	[SpecialName]
 	internal unsafe static Core.CountFlag4* AssignCountFlag4(Core.CountFlag4* self, Core.CountFlag4* other)
 	{
-		*(int*)(nint)self = *(int*)(nint)other;
+		*(int*)self = *(int*)other;
 		return self;
 	}
 
@@ -1273,7 +1273,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.types.variant_t.valtype_t GetVariantType(Core.types.variant_t* self)
 	{
-		return (Core.types.variant_t.valtype_t)(*(int*)(nint)self);
+		return (Core.types.variant_t.valtype_t)(*(int*)self);
 	}
 
 	/// <summary>
@@ -1281,7 +1281,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Core.types.variant_t.init_variant_visitor* InitVariantVisitor(Core.types.variant_t.init_variant_visitor* self, Core.types.variant_t* variant)
 	{
-		*(long*)(nint)self = (long)variant;
+		*(long*)self = (long)variant;
 		return self;
 	}
 

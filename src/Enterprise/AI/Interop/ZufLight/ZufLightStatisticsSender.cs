@@ -20,13 +20,13 @@ namespace Enterprise.AI.Interop.ZufLight
         /// </summary>
         private unsafe FlagByte* Convert(FlagByte* target, FailureKind failureKind)
         {
-            *(sbyte*)(void*)target = (sbyte)failureKind;
+            *(sbyte*)target = (sbyte)failureKind;
             return target;
         }
 
         private unsafe ComponentByte* Convert(ComponentByte* target, FailedComponentId componentId)
         {
-            *(sbyte*)(void*)target = (sbyte)componentId;
+            *(sbyte*)target = (sbyte)componentId;
             return target;
         }
     }
