@@ -9,9 +9,9 @@ internal partial class Module1 {
 	internal static unsafe Core.types.ContainerBase* ReturnContainerBase(Core.types.ContainerBase* _Arg) {
 		return _Arg;
 	}
-	internal static unsafe Core.types.Container* AssignContainer(Core.types.Container* a, Core.types.Container* other) {
-		AssignContainerBase((Core.types.ContainerBase*) a, (Core.types.ContainerBase*) other);
-		return a;
+	internal static unsafe Core.types.Container* AssignContainer(Core.types.Container* container, Core.types.Container* other) {
+		AssignContainerBase((Core.types.ContainerBase*) container, (Core.types.ContainerBase*) other);
+		return container;
 	}
 	internal static unsafe byte** ReturnBytePointerRef(byte** _Arg) {
 		return _Arg;
@@ -21,38 +21,38 @@ internal partial class Module1 {
 	/// build must target a 64-bit process.
 	/// </summary>
 	internal static unsafe void SwapBytePointers(byte** _Left, byte** _Right) {
-		byte* temp = (byte*) *(long*) _Left;
+		byte* held = (byte*) *(long*) _Left;
 		*(long*) _Left = *(long*) _Right;
-		*(long*) _Right = (long) temp;
+		*(long*) _Right = (long) held;
 	}
 	internal static unsafe Core.types.SequenceBase* ReturnSequenceBase(Core.types.SequenceBase* _Arg) {
 		return _Arg;
 	}
-	internal static unsafe Core.types.NativeBlock52* AssignSequenceBuffer(Core.types.NativeBlock52* a, Core.types.NativeBlock52* other) {
-		AssignSequenceBase((Core.types.SequenceBase*) a, (Core.types.SequenceBase*) other);
-		return a;
+	internal static unsafe Core.types.NativeBlock52* AssignSequenceBuffer(Core.types.NativeBlock52* buffer, Core.types.NativeBlock52* other) {
+		AssignSequenceBase((Core.types.SequenceBase*) buffer, (Core.types.SequenceBase*) other);
+		return buffer;
 	}
 	/// <summary>
 	/// The slot is always set to zero, whatever value pointer holds.
 	/// </summary>
-	internal static unsafe Core.PointerSlot* ClearPointerSlot(Core.PointerSlot* a, void* pointer) {
-		*(long*) a = 0;
-		return a;
+	internal static unsafe Core.PointerSlot* ClearPointerSlot(Core.PointerSlot* slot, void* pointer) {
+		*(long*) slot = 0;
+		return slot;
 	}
-	internal static unsafe char* GetCharBufferData(Core.types.CharBuffer* a) {
-		return (char*) *(long*) a;
+	internal static unsafe char* GetCharBufferData(Core.types.CharBuffer* buffer) {
+		return (char*) *(long*) buffer;
 	}
 	/// <summary>
 	/// A handle is treated as set when its stored 64-bit value is non-zero.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsFlagHandleSet(Core.FlagHandle* a) {
-		return *(long*) a != 0;
+	[return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsFlagHandleSet(Core.FlagHandle* flagHandle) {
+		return *(long*) flagHandle != 0;
 	}
-	internal static unsafe void DisposeInvalidResultError(Core.InvalidResultException* a) {
-		DisposeException((Core.Exception*) a);
+	internal static unsafe void DisposeInvalidResultError(Core.InvalidResultException* exception) {
+		DisposeException((Core.Exception*) exception);
 	}
-	internal static unsafe void DisposeErrorInfo(Core.CipherContext* a) {
-		DisposeException((Core.Exception*) a);
+	internal static unsafe void DisposeErrorInfo(Core.CipherContext* exception) {
+		DisposeException((Core.Exception*) exception);
 	}
 	internal static unsafe void NoOpByteRangeA(byte* begin, byte* end) {
 	}
@@ -63,8 +63,8 @@ internal partial class Module1 {
 	/// <summary>
 	/// A sequence is treated as set when its first 64-bit word, its data pointer, is non-zero.
 	/// </summary>
-	[return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsSequenceBaseSet(Core.types.SequenceBase* a) {
-		return *(long*) a != 0;
+	[return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsSequenceBaseSet(Core.types.SequenceBase* sequence) {
+		return *(long*) sequence != 0;
 	}
 	internal static unsafe int GetCytazoStatusEventNotImplemented(cytazo.ICytazoStatusEvent* a) {
 		return -2147483581;
@@ -75,8 +75,8 @@ internal partial class Module1 {
 	internal static unsafe int GetCytazoDispatcherResult(Enterprise.AI.Interop.CytazoStatusEventDispatcher* a) {
 		return 0;
 	}
-	internal static unsafe Core.IServiceLocator* GetServiceLocatorFromStrategy(Core.DirectServiceStrategy* a) {
-		return (Core.IServiceLocator*) *(long*) a;
+	internal static unsafe Core.IServiceLocator* GetServiceLocatorFromStrategy(Core.DirectServiceStrategy* strategy) {
+		return (Core.IServiceLocator*) *(long*) strategy;
 	}
 	internal static unsafe licensing.facade.product.IBasesInfoProvider* PassBasesInfoProvider(licensing.facade.product.IBasesInfoProvider* a) {
 		return a;
@@ -213,9 +213,9 @@ internal partial class Module1 {
 	/// <summary>
 	/// Stores the element address as the first 64-bit word of the vector storage.
 	/// </summary>
-	internal static unsafe Core.vector_detail.VectorBlock09* SetVectorStorageData(Core.vector_detail.VectorBlock09* a, Core.types.NativeBlock52* element) {
-		(*(long*) a) = (long) element;
-		return a;
+	internal static unsafe Core.vector_detail.VectorBlock09* SetVectorStorageData(Core.vector_detail.VectorBlock09* storage, Core.types.NativeBlock52* element) {
+		(*(long*) storage) = (long) element;
+		return storage;
 	}
 	internal static unsafe void NoOpViewA(Core.LogRecord* a) {
 	}
@@ -241,37 +241,36 @@ internal partial class Module1 {
 	internal static unsafe uint ReleaseBasesInfoProviderRef(Enterprise.AI.Interop.Licensing.BasesInfoProvider* obj, uint refs, void* context) {
 		return refs;
 	}
-	internal static unsafe Core.types.ByteSequence* ReturnByteSequence(Core.types.NativeBlock32* a) {
-		return (Core.types.ByteSequence*) a;
+	internal static unsafe Core.types.ByteSequence* ReturnByteSequence(Core.types.NativeBlock32* sequence) {
+		return (Core.types.ByteSequence*) sequence;
 	}
 	internal static unsafe ulong GetByteSequenceMaxSize(Core.types.NativeBlock32* a) {
 		return 576460752303423487;
 	}
-	internal static unsafe Core.types.ByteSequence* CastByteSequenceSource(Core.types.NativeBlock32* a) {
-		return (Core.types.ByteSequence*) a;
+	internal static unsafe Core.types.ByteSequence* CastByteSequenceSource(Core.types.NativeBlock32* sequence) {
+		return (Core.types.ByteSequence*) sequence;
 	}
 	/// <summary>
 	/// Nothing is copied for a count of zero. For any other count, only the element that the
 	/// storage slot points at is assigned, into ptr.
 	/// </summary>
-	internal static unsafe void AssignVectorRange(Core.vector_detail.VectorBlock09* a, Core.types.NativeBlock52* ptr, ulong n) {
+	internal static unsafe void AssignVectorRange(Core.vector_detail.VectorBlock09* storage, Core.types.NativeBlock52* ptr, ulong n) {
 		if (n != 0) {
-			Core.types.NativeBlock52* result = (Core.types.NativeBlock52*) *(long*) a;
-			AssignSequenceBase((Core.types.SequenceBase*) ptr, (Core.types.SequenceBase*) result);
+			AssignSequenceBase((Core.types.SequenceBase*) ptr, (Core.types.SequenceBase*) *(long*) storage);
 		}
 	}
-	internal static unsafe void ResetTempSlot(Core.ExecCell* a) {
-		(*(long*) a) = 0;
+	internal static unsafe void ResetTempSlot(Core.ExecCell* slot) {
+		(*(long*) slot) = 0;
 	}
-	[return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsFlagHandleBSet(Core.AllocGrant* a) {
-		return *(long*) a != 0;
+	[return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsFlagHandleBSet(Core.AllocGrant* flagHandle) {
+		return *(long*) flagHandle != 0;
 	}
 	/// <summary>
 	/// Adds n bytes to the buffer's data pointer. There is no bounds check, so n must not exceed
 	/// the buffer's size.
 	/// </summary>
-	internal static unsafe byte* GetSequenceBufferOffset(Core.types.NativeBlock52* a, ulong n) {
-		return (byte*) ((*(long*) a) + ((long) n));
+	internal static unsafe byte* GetSequenceBufferOffset(Core.types.NativeBlock52* buffer, ulong n) {
+		return (byte*) ((*(long*) buffer) + ((long) n));
 	}
 	/// <summary>
 	/// Turns a native-style assertion into a managed exception. The message must be a
@@ -286,33 +285,33 @@ internal partial class Module1 {
 	/// Same raw 64-bit swap as SwapBytePointers, applied to buffer pointers.
 	/// </summary>
 	internal static unsafe void SwapSequenceBuffers(Core.types.NativeBlock52** _Left, Core.types.NativeBlock52** _Right) {
-		Core.types.NativeBlock52* temp = (Core.types.NativeBlock52*) *(long*) _Left;
+		Core.types.NativeBlock52* held = (Core.types.NativeBlock52*) *(long*) _Left;
 		*(long*) _Left = *(long*) _Right;
-		*(long*) _Right = (long) temp;
+		*(long*) _Right = (long) held;
 	}
 	internal static unsafe ulong GetSequenceBufferMaxSize(Core.types.NativeBlock52* a) {
 		return ulong.MaxValue;
 	}
-	[return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsFlagHandleCSet(Core.AllocBlock* a) {
-		return *(long*) a != 0;
+	[return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsFlagHandleCSet(Core.AllocBlock* flagHandle) {
+		return *(long*) flagHandle != 0;
 	}
 	/// <summary>
 	/// Destroys the buffer contents first. The storage itself is deleted only when bit 0 of flags
 	/// is set, and the delete uses a size of 32 bytes. The pointer is returned in both cases, so
 	/// when bit 0 is set the caller must not use it afterwards.
 	/// </summary>
-	internal static unsafe void* ReleaseSequenceBuffer(Core.types.NativeBlock52* a, uint flags) {
-		DestroySequenceBuffer(a);
+	internal static unsafe void* ReleaseSequenceBuffer(Core.types.NativeBlock52* buffer, uint flags) {
+		DestroySequenceBuffer(buffer);
 		if ((flags & 1u) != 0u) {
-			delete(a, 32);
+			delete(buffer, 32);
 		}
-		return a;
+		return buffer;
 	}
 	/// <summary>
 	/// Destroys the contents only and never frees the storage of the object itself.
 	/// </summary>
-	internal static unsafe void ClearSequenceBuffer(Core.types.NativeBlock52* p) {
-		DestroySequenceBuffer(p);
+	internal static unsafe void ClearSequenceBuffer(Core.types.NativeBlock52* buffer) {
+		DestroySequenceBuffer(buffer);
 	}
 	internal static unsafe Core.types.NativeBlock52** ReturnSequenceBufferRef(Core.types.NativeBlock52** _Arg) {
 		return _Arg;
@@ -457,11 +456,11 @@ internal partial class Module1 {
 		Enterprise.Pelnelix.Interfaces.Licensing.LicenseOperationResult result = new Enterprise.Pelnelix.Interfaces.Licensing.LicenseOperationResult(Enterprise.Pelnelix.Interfaces.Licensing.LicenseOperationStatus.Normal, code);
 		return result;
 	}
-	internal static unsafe void ReleaseComponentHandle(pelnelix_helpers.HelperBlock03* a) {
-		ReleaseHelperBlock01((pelnelix_helpers.HelperBlock01*) a);
+	internal static unsafe void ReleaseComponentHandle(pelnelix_helpers.HelperBlock03* helper) {
+		ReleaseHelperBlock01((pelnelix_helpers.HelperBlock01*) helper);
 	}
-	internal static unsafe void ResetLicenseInfoRequesterSettings(licensing.facade.product.LicenseInfoRequesterSettings* a) {
-		DestroyContainer((Core.types.Container*) a);
+	internal static unsafe void ResetLicenseInfoRequesterSettings(licensing.facade.product.LicenseInfoRequesterSettings* settings) {
+		DestroyContainer((Core.types.Container*) settings);
 	}
 	internal static unsafe int GetCallbackStatusA(Enterprise.AI.Interop.Licensing.OnlineActivationCallback* a) {
 		return 0;
@@ -484,8 +483,8 @@ internal partial class Module1 {
 	internal static unsafe int ReportCallbackSucceeded(Enterprise.AI.Interop.Licensing.OnlineActivationCallback* a, [MarshalAs(UnmanagedType.U1)] bool succeeded) {
 		return 0;
 	}
-	internal static unsafe void ReleaseComponentSlot(pelnelix_helpers.HelperBlock04* a) {
-		ReleaseHelperBlock02((pelnelix_helpers.HelperBlock02*) a);
+	internal static unsafe void ReleaseComponentSlot(pelnelix_helpers.HelperBlock04* helper) {
+		ReleaseHelperBlock02((pelnelix_helpers.HelperBlock02*) helper);
 	}
 	/// <summary>
 	/// Forwards to the four-argument overload with the last argument set to false.
@@ -493,8 +492,8 @@ internal partial class Module1 {
 	internal static unsafe int RequestActivation(Enterprise.AI.Interop.Licensing.ActivationFacade* a, Core.types.Container* activationCode, Core.types.NativeBlock52* ticket) {
 		return RequestActivation(a, activationCode, ticket, false);
 	}
-	internal static unsafe int QueryComponentInterface(Core.SocketWrapper* a, uint iid, void** obj) {
-		return QueryInterfaceForEventSink((pelnelix_helpers.HelperBlock01*) a, iid, obj);
+	internal static unsafe int QueryComponentInterface(Core.SocketWrapper* helper, uint iid, void** obj) {
+		return QueryInterfaceForEventSink((pelnelix_helpers.HelperBlock01*) helper, iid, obj);
 	}
 	internal static unsafe uint GetObjectRefAValue(Core.SocketWrapper* a) {
 		return 0;
@@ -502,8 +501,8 @@ internal partial class Module1 {
 	internal static unsafe uint GetObjectRefAStatus(Core.SocketWrapper* a) {
 		return 0;
 	}
-	internal static unsafe licensing.facade.product.ILicensingFactoryWithStorage* GetLicensingFactoryHandle(Core.LicensingFactoryHandle* a) {
-		return (licensing.facade.product.ILicensingFactoryWithStorage*) *(long*) a;
+	internal static unsafe licensing.facade.product.ILicensingFactoryWithStorage* GetLicensingFactoryHandle(Core.LicensingFactoryHandle* slot) {
+		return (licensing.facade.product.ILicensingFactoryWithStorage*) *(long*) slot;
 	}
 	internal static unsafe uint GetObjectRefBValue(Core.HashCache* a) {
 		return 0;
@@ -511,22 +510,22 @@ internal partial class Module1 {
 	internal static unsafe uint GetObjectRefBStatus(Core.HashCache* a) {
 		return 0;
 	}
-	internal static unsafe licensing.facade.product.activation.IOnlineActivationContent* GetOnlineActivationContent(Core.OnlineActivationContentHandle* a) {
-		return (licensing.facade.product.activation.IOnlineActivationContent*) *(long*) a;
+	internal static unsafe licensing.facade.product.activation.IOnlineActivationContent* GetOnlineActivationContent(Core.OnlineActivationContentHandle* slot) {
+		return (licensing.facade.product.activation.IOnlineActivationContent*) *(long*) slot;
 	}
 	/// <summary>
 	/// Returns the address of the slot itself, so a callee can write a new interface pointer into
 	/// it.
 	/// </summary>
-	internal static unsafe licensing.facade.product.activation.IOnlineActivationContent** GetOnlineActivationContentRef(Core.OnlineActivationContentHandle* a) {
-		return (licensing.facade.product.activation.IOnlineActivationContent**) a;
+	internal static unsafe licensing.facade.product.activation.IOnlineActivationContent** GetOnlineActivationContentRef(Core.OnlineActivationContentHandle* slot) {
+		return (licensing.facade.product.activation.IOnlineActivationContent**) slot;
 	}
 	/// <summary>
 	/// Zeroes the slot without releasing the content it referred to.
 	/// </summary>
-	internal static unsafe Core.OnlineActivationContentHandle* ResetOnlineActivationContent(Core.OnlineActivationContentHandle* a) {
-		*(long*) a = 0;
-		return a;
+	internal static unsafe Core.OnlineActivationContentHandle* ResetOnlineActivationContent(Core.OnlineActivationContentHandle* slot) {
+		*(long*) slot = 0;
+		return slot;
 	}
 	/// <summary>
 	/// Stores the content type enum as a 32-bit int at the start of the holder.
@@ -535,64 +534,63 @@ internal partial class Module1 {
 		*(int*) a = (int) value;
 		return a;
 	}
-	internal static unsafe licensing.facade.product.activation.IOnlineActivationFactory* GetOnlineActivationFactory(Core.OnlineActivationFactoryHandle* a) {
-		return (licensing.facade.product.activation.IOnlineActivationFactory*) *(long*) a;
+	internal static unsafe licensing.facade.product.activation.IOnlineActivationFactory* GetOnlineActivationFactory(Core.OnlineActivationFactoryHandle* slot) {
+		return (licensing.facade.product.activation.IOnlineActivationFactory*) *(long*) slot;
 	}
-	internal static unsafe licensing.facade.product.activation.IOnlineActivation* GetOnlineActivation(Core.OnlineActivationHandle* a) {
-		return (licensing.facade.product.activation.IOnlineActivation*) *(long*) a;
+	internal static unsafe licensing.facade.product.activation.IOnlineActivation* GetOnlineActivation(Core.OnlineActivationHandle* slot) {
+		return (licensing.facade.product.activation.IOnlineActivation*) *(long*) slot;
 	}
 	/// <summary>
 	/// Returns the slot address so that an out-parameter style call can fill it.
 	/// </summary>
-	internal static unsafe licensing.facade.product.activation.IOnlineActivation** GetOnlineActivationRef(Core.OnlineActivationHandle* a) {
-		return (licensing.facade.product.activation.IOnlineActivation**) a;
+	internal static unsafe licensing.facade.product.activation.IOnlineActivation** GetOnlineActivationRef(Core.OnlineActivationHandle* slot) {
+		return (licensing.facade.product.activation.IOnlineActivation**) slot;
 	}
 	/// <summary>
 	/// Zeroes the slot without releasing the activation object it referred to.
 	/// </summary>
-	internal static unsafe Core.OnlineActivationHandle* ResetOnlineActivation(Core.OnlineActivationHandle* a) {
-		*(long*) a = 0;
-		return a;
+	internal static unsafe Core.OnlineActivationHandle* ResetOnlineActivation(Core.OnlineActivationHandle* slot) {
+		*(long*) slot = 0;
+		return slot;
 	}
-	internal static unsafe licensing.facade.product.ITicketManager* GetTicketManager(Core.TicketManagerHandle* a) {
-		return (licensing.facade.product.ITicketManager*) *(long*) a;
+	internal static unsafe licensing.facade.product.ITicketManager* GetTicketManager(Core.TicketManagerHandle* slot) {
+		return (licensing.facade.product.ITicketManager*) *(long*) slot;
 	}
 	/// <summary>
 	/// Zeroes the slot without releasing the ticket manager it referred to.
 	/// </summary>
-	internal static unsafe Core.TicketManagerHandle* ResetTicketManager(Core.TicketManagerHandle* a) {
-		*(long*) a = 0;
-		return a;
+	internal static unsafe Core.TicketManagerHandle* ResetTicketManager(Core.TicketManagerHandle* slot) {
+		*(long*) slot = 0;
+		return slot;
 	}
-	internal static unsafe licensing.facade.product.ILicensing* GetLicensing(Core.NativeHandleValue* a) {
-		return (licensing.facade.product.ILicensing*) *(long*) a;
+	internal static unsafe licensing.facade.product.ILicensing* GetLicensing(Core.NativeHandleValue* slot) {
+		return (licensing.facade.product.ILicensing*) *(long*) slot;
 	}
 	/// <summary>
 	/// Returns the slot address rather than its value, for calls that write the interface pointer
 	/// back into it.
 	/// </summary>
-	internal static unsafe licensing.facade.product.ILicensing** GetLicensingRef(Core.NativeHandleValue* a) {
-		return (licensing.facade.product.ILicensing**) a;
+	internal static unsafe licensing.facade.product.ILicensing** GetLicensingRef(Core.NativeHandleValue* slot) {
+		return (licensing.facade.product.ILicensing**) slot;
 	}
 	/// <summary>
 	/// Reads the source pointer first and then hands it to ResetNativeHandle together with the
-	/// releaser. Ownership and release of the old value in a are handled there.
+	/// releaser. Ownership and release of the old value in slot are handled there.
 	/// </summary>
-	internal static unsafe Core.NativeHandleValue* AssignLicensing(Core.NativeHandleValue* a, Core.NativeHandleValue* p) {
-		licensing.facade.product.ILicensing* temp = (licensing.facade.product.ILicensing*) *(long*) p;
-		ResetNativeHandle(a, NativeHandleReleaser, temp);
-		return a;
+	internal static unsafe Core.NativeHandleValue* AssignLicensing(Core.NativeHandleValue* slot, Core.NativeHandleValue* source) {
+		ResetNativeHandle(slot, NativeHandleReleaser, (licensing.facade.product.ILicensing*) *(long*) source);
+		return slot;
 	}
 	/// <summary>
 	/// Zeroes the slot without releasing the interface it held. Release it beforehand if this slot
 	/// owns it.
 	/// </summary>
-	internal static unsafe Core.NativeHandleValue* ResetLicensing(Core.NativeHandleValue* a) {
-		*(long*) a = 0;
-		return a;
+	internal static unsafe Core.NativeHandleValue* ResetLicensing(Core.NativeHandleValue* slot) {
+		*(long*) slot = 0;
+		return slot;
 	}
-	internal static unsafe int QueryHelperInterface(Core.GuidSource* a, uint iid, void** obj) {
-		return QueryInterfaceAdapter((pelnelix_helpers.HelperBlock02*) a, iid, obj);
+	internal static unsafe int QueryHelperInterface(Core.GuidSource* helper, uint iid, void** obj) {
+		return QueryInterfaceAdapter((pelnelix_helpers.HelperBlock02*) helper, iid, obj);
 	}
 	internal static unsafe uint GetObjectRefCValue(Core.GuidSource* a) {
 		return 0;
@@ -600,18 +598,18 @@ internal partial class Module1 {
 	internal static unsafe uint GetObjectRefCStatus(Core.GuidSource* a) {
 		return 0;
 	}
-	internal static unsafe licensing.facade.product.ILicenseInfoRequesterConstruct* GetLicenseInfoRequesterConstruct(Core.LicenseInfoRequesterConstructHandle* a) {
-		return (licensing.facade.product.ILicenseInfoRequesterConstruct*) *(long*) a;
+	internal static unsafe licensing.facade.product.ILicenseInfoRequesterConstruct* GetLicenseInfoRequesterConstruct(Core.LicenseInfoRequesterConstructHandle* slot) {
+		return (licensing.facade.product.ILicenseInfoRequesterConstruct*) *(long*) slot;
 	}
-	internal static unsafe licensing.facade.product.ILicenseInfoRequester* GetLicenseInfoRequester(Core.LicenseInfoRequesterHandle* a) {
-		return (licensing.facade.product.ILicenseInfoRequester*) *(long*) a;
+	internal static unsafe licensing.facade.product.ILicenseInfoRequester* GetLicenseInfoRequester(Core.LicenseInfoRequesterHandle* slot) {
+		return (licensing.facade.product.ILicenseInfoRequester*) *(long*) slot;
 	}
 	/// <summary>
 	/// Zeroes the slot without releasing the requester it referred to.
 	/// </summary>
-	internal static unsafe Core.LicenseInfoRequesterSlot* ResetLicenseInfoRequesterSlot(Core.LicenseInfoRequesterSlot* a) {
-		*(long*) a = 0;
-		return a;
+	internal static unsafe Core.LicenseInfoRequesterSlot* ResetLicenseInfoRequesterSlot(Core.LicenseInfoRequesterSlot* slot) {
+		*(long*) slot = 0;
+		return slot;
 	}
 	/// <summary>
 	/// Same GCHandle slot pattern, here holding the activation code info object.
@@ -645,27 +643,27 @@ internal partial class Module1 {
 	/// Reinterprets the handle as the core type and reads the event through it. Both types must
 	/// keep the same layout for this cast to hold.
 	/// </summary>
-	internal static unsafe System.Threading.ManualResetEvent GetManualResetEvent(msclr.ManualResetEventHandle* a) {
-		return GetManualResetEvent((msclr.ManualResetEventCore*) a);
+	internal static unsafe System.Threading.ManualResetEvent GetManualResetEvent(msclr.ManualResetEventHandle* eventHandle) {
+		return GetManualResetEvent((msclr.ManualResetEventCore*) eventHandle);
 	}
 	/// <summary>
 	/// Delegates the replacement of the held event to ReplaceManualResetEvent and returns the same
 	/// handle so that assignments can be chained.
 	/// </summary>
-	internal static unsafe msclr.ManualResetEventHandle* AssignManualResetEvent(msclr.ManualResetEventHandle* a, System.Threading.ManualResetEvent _right) {
-		ReplaceManualResetEvent(a, _right);
-		return a;
+	internal static unsafe msclr.ManualResetEventHandle* AssignManualResetEvent(msclr.ManualResetEventHandle* eventHandle, System.Threading.ManualResetEvent _right) {
+		ReplaceManualResetEvent(eventHandle, _right);
+		return eventHandle;
 	}
 	/// <summary>
 	/// Unlike the other Alloc methods, this pins the event as the target at once instead of
 	/// allocating an empty handle.
 	/// </summary>
-	internal static unsafe msclr.ManualResetEventHandle* AllocManualResetEventHandle(msclr.ManualResetEventHandle* a, System.Threading.ManualResetEvent _ptr) {
-		IntPtr temp = (IntPtr) GCHandle.Alloc(_ptr);
-		*(long*) a = (long) temp.ToPointer();
-		return a;
+	internal static unsafe msclr.ManualResetEventHandle* AllocManualResetEventHandle(msclr.ManualResetEventHandle* eventHandle, System.Threading.ManualResetEvent _ptr) {
+		IntPtr handle = (IntPtr) GCHandle.Alloc(_ptr);
+		*(long*) eventHandle = (long) handle.ToPointer();
+		return eventHandle;
 	}
-	internal static unsafe _app_info_t* CastAppInfo(std.AppInfoHandle* a) {
-		return (_app_info_t*) a;
+	internal static unsafe _app_info_t* CastAppInfo(std.AppInfoHandle* appInfo) {
+		return (_app_info_t*) appInfo;
 	}
 }
