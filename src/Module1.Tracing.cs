@@ -36,17 +36,17 @@ internal partial class Module1
 
     internal static unsafe void AssignCharBuffer(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
     {
-        CopyWideString(((Core.types.CharBufferView*)@out), ((Core.types.CharBufferView*)@in));
+        CopyWideString((Core.types.CharBufferView*)@out, (Core.types.CharBufferView*)@in);
     }
 
     internal static unsafe void AssignCharBufferSecond(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
     {
-        CopyWideString(((Core.types.CharBufferView*)@out), ((Core.types.CharBufferView*)@in));
+        CopyWideString((Core.types.CharBufferView*)@out, (Core.types.CharBufferView*)@in);
     }
 
     internal static unsafe void AssignCharBufferThird(Core.types.CharBuffer* @out, Core.types.CharBuffer* @in)
     {
-        CopyWideString(((Core.types.CharBufferView*)@out), ((Core.types.CharBufferView*)@in));
+        CopyWideString((Core.types.CharBufferView*)@out, (Core.types.CharBufferView*)@in);
     }
 
     internal static unsafe void NoOpRefCount(std._Ref_count_base* refCount)
@@ -129,12 +129,12 @@ internal partial class Module1
 
     internal static unsafe void DisposeGetInterfaceException(Core.GetInterfaceException* exception)
     {
-        DestroyException(((Core.Exception*)exception));
+        DestroyException((Core.Exception*)exception);
     }
 
     internal static unsafe void DisposeSigningKey(Core.SigningKey* exception)
     {
-        DestroyException(((Core.Exception*)exception));
+        DestroyException((Core.Exception*)exception);
     }
 
     internal static unsafe Core.IAllocator** AllocatorSlot(Core.PointerSlot* slot)
@@ -163,7 +163,7 @@ internal partial class Module1
         Core.stream.detail.qe* os,
         Core.format_iid* value)
     {
-        return WriteInterfaceId(((Core.stream.OutputStream*)os), value);
+        return WriteInterfaceId((Core.stream.OutputStream*)os, value);
     }
 
     internal static unsafe Core.format_iid* SetFormatId(
@@ -176,12 +176,12 @@ internal partial class Module1
 
     internal static unsafe void DisposeCreateInstanceException(Core.CreateInstanceException* exception)
     {
-        DestroyException(((Core.Exception*)exception));
+        DestroyException((Core.Exception*)exception);
     }
 
     internal static unsafe void DisposeCertificateStore(Core.CertificateStore* exception)
     {
-        DestroyException(((Core.Exception*)exception));
+        DestroyException((Core.Exception*)exception);
     }
 
     internal static unsafe void ReleaseObject(sbyte** _Obj)
@@ -450,7 +450,7 @@ internal partial class Module1
 
     internal static unsafe void DisposeSystemException(Core.SystemException* exception)
     {
-        DestroyException(((Core.Exception*)exception));
+        DestroyException((Core.Exception*)exception);
     }
 
     internal static unsafe Core.stream.detail.dp* SetStreamDetailIntValue(
@@ -579,17 +579,17 @@ internal partial class Module1
 
     internal static unsafe void DisposeNonceTracker(Core.NonceTracker* exception)
     {
-        DestroyException(((Core.Exception*)exception));
+        DestroyException((Core.Exception*)exception);
     }
 
     internal static unsafe void DisposeResultCodeException(Core.ResultCodeException* exception)
     {
-        DestroyException(((Core.Exception*)exception));
+        DestroyException((Core.Exception*)exception);
     }
 
     internal static unsafe void DisposeRecordLayer(Core.RecordLayer* exception)
     {
-        DestroyException(((Core.Exception*)exception));
+        DestroyException((Core.Exception*)exception);
     }
 
     internal static unsafe Core.IServiceLocator* GetServiceLocator(Core.ServiceLocatorRef* holder)
@@ -606,7 +606,7 @@ internal partial class Module1
         Core.abi_v1_allocator* target,
         Core.abi_v1_allocator* source)
     {
-        AssignAllocatorSlot(((Core.PointerSlot*)target), ((Core.PointerSlot*)source));
+        AssignAllocatorSlot((Core.PointerSlot*)target, (Core.PointerSlot*)source);
 
         return target;
     }
@@ -817,7 +817,7 @@ internal partial class Module1
         Core.types.CharBuffer* buffer,
         Core.types.CharBuffer* other)
     {
-        CopyWideString(((Core.types.CharBufferView*)buffer), ((Core.types.CharBufferView*)other));
+        CopyWideString((Core.types.CharBufferView*)buffer, (Core.types.CharBufferView*)other);
 
         return buffer;
     }
@@ -991,7 +991,7 @@ internal partial class Module1
         Core.abi_v1_allocator* target,
         Core.abi_v1_allocator* source)
     {
-        MoveAllocator(((Core.PointerSlot*)target), ((Core.PointerSlot*)source));
+        MoveAllocator((Core.PointerSlot*)target, (Core.PointerSlot*)source);
 
         return target;
     }
@@ -1250,7 +1250,7 @@ internal partial class Module1
 
     internal static unsafe void* CastTgToVoid(Core.types.tg* value)
     {
-        return (void*)(value);
+        return (void*)value;
     }
 
     internal static unsafe Core.IAllocator* ReadAllocatorA(Core.PointerSlot* slot)
@@ -1327,14 +1327,14 @@ internal partial class Module1
         // call.
         var allocator = *((Core.IAllocator**)source);
 
-        AttachAllocator(((Core.PointerSlot*)target), bwe, allocator);
+        AttachAllocator((Core.PointerSlot*)target, bwe, allocator);
 
         return target;
     }
 
     internal static unsafe void* CastTgToVoidView(Core.types.tg* value)
     {
-        return (void*)(value);
+        return (void*)value;
     }
 
     internal static unsafe Core.PointerSlot* ClearAllocatorSlot(Core.PointerSlot* slot)
@@ -1384,7 +1384,7 @@ internal partial class Module1
 
     internal static unsafe void DisposeSegmentInfo(cytazo.SegmentInfo* segmentInfo)
     {
-        DestroyNarrowString(((Core.types.Container*)segmentInfo));
+        DestroyNarrowString((Core.types.Container*)segmentInfo);
     }
 
     [System.Security.SecuritySafeCritical]
@@ -1450,7 +1450,7 @@ internal partial class Module1
         Core.WriteBuffer* buffer,
         Core.IServiceLocator* sl)
     {
-        AttachServiceLocator(((Core.ServiceLocatorRef*)buffer), djy, sl);
+        AttachServiceLocator((Core.ServiceLocatorRef*)buffer, djy, sl);
 
         return buffer;
     }
@@ -1467,7 +1467,7 @@ internal partial class Module1
 
     internal static unsafe void* CastSegmentInfoViewBToVoid(Core.SegmentInfoViewB* value)
     {
-        return (void*)(value);
+        return (void*)value;
     }
 
     internal static unsafe void ThrowIfNull(
@@ -1486,7 +1486,7 @@ internal partial class Module1
         Core.DirectServiceStrategy* strategy,
         Core.IServiceLocator* pLocator)
     {
-        AttachServiceLocator(((Core.ServiceLocatorRef*)strategy), djy, pLocator);
+        AttachServiceLocator((Core.ServiceLocatorRef*)strategy, djy, pLocator);
 
         return strategy;
     }
@@ -1526,7 +1526,7 @@ internal partial class Module1
         pelnelix.sensitive_data.Ciphertext* ciphertext,
         pelnelix.sensitive_data.Ciphertext* other)
     {
-        AssignByteSequence(((Core.types.SequenceBase*)ciphertext), ((Core.types.SequenceBase*)other));
+        AssignByteSequence((Core.types.SequenceBase*)ciphertext, (Core.types.SequenceBase*)other);
 
         return ciphertext;
     }
