@@ -7,27 +7,21 @@ internal partial class Module1
     /// <summary>
     /// Full fence target of atomic_thread_fence.
     /// </summary>
-    internal static int hwd;
+    internal static int fenceTarget;
 
     internal static unsafe Core.SerObjDescriptor* baseDescriptor;
 
     internal static unsafe Core.SerObjDescriptor* cachedDescriptor;
 
-    internal static unsafe Core.SerObjDescriptor* ion;
+    internal static unsafe Core.SerObjDescriptor* firstDescriptor;
 
-    internal static unsafe Core.SerObjDescriptor* iom;
+    internal static unsafe Core.SerObjDescriptor* secondDescriptor;
 
-    internal static unsafe Core.SerObjDescriptor* ioj;
+    internal static unsafe Core.SerObjDescriptor* thirdDescriptor;
 
     /// <summary>
     /// Tags that select the attach overloads: the pointer is stored as it is.
     /// </summary>
-    internal static readonly Core.attach_ref_t bwe;
-
-    internal static readonly Core.attach_ref_t hwm;
-
-    internal static readonly Core.attach_ref_t djy;
-
     internal static readonly Core.attach_ref_t attachReference;
 
     internal static readonly Core.attach_ref_t AttachRefTag;

@@ -443,11 +443,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// This goes through AttachIObject with the hwm tag, so p is stored with no count change.
+	/// This goes through AttachIObject with the attachReference tag, so p is stored with no count change.
 	/// </summary>
 	internal unsafe static Core.TargetSlot* SetIObjectHolder(Core.TargetSlot* self, Core.IObject* p)
 	{
-		AttachIObject(self, hwm, p);
+		AttachIObject(self, attachReference, p);
 		return self;
 	}
 
@@ -1043,13 +1043,13 @@ internal partial class Module1
 	internal unsafe static void AssignServiceLocatorHolder(Core.ServiceLocatorRef* @out, Core.ServiceLocatorRef* @in)
 	{
 		long iSvcPtr = *(long*)@in;
-		AttachServiceLocator(@out, hwm, (Core.IServiceLocator*)iSvcPtr);
+		AttachServiceLocator(@out, attachReference, (Core.IServiceLocator*)iSvcPtr);
 	}
 
 	internal unsafe static void AssignServiceLocatorHolderAlt(Core.ServiceLocatorRef* @out, Core.ServiceLocatorRef* @in)
 	{
 		long iSvcPtr = *(long*)@in;
-		AttachServiceLocator(@out, hwm, (Core.IServiceLocator*)iSvcPtr);
+		AttachServiceLocator(@out, attachReference, (Core.IServiceLocator*)iSvcPtr);
 	}
 
 	internal unsafe static Core.ServiceLocatorRef* ReturnServiceLocatorHolder(Core.ServiceLocatorRef* _Arg)
@@ -1079,13 +1079,13 @@ internal partial class Module1
 	/// <summary>
 	/// Only memory_order_seq_cst gives a full fence here; every other order returns without a
 	/// barrier. Interlocked.CompareExchange acts as a full fence in .NET, and swapping 0 for 0
-	/// leaves hwd unchanged whatever it holds.
+	/// leaves fenceTarget unchanged whatever it holds.
 	/// </summary>
 	internal static void atomic_thread_fence(std.memory_order _Order)
 	{
 		if (_Order != 0 && _Order == std.memory_order.memory_order_seq_cst)
 		{
-			Interlocked.CompareExchange(ref hwd, 0, 0);
+			Interlocked.CompareExchange(ref fenceTarget, 0, 0);
 		}
 	}
 
@@ -1287,7 +1287,7 @@ internal partial class Module1
 
 	internal unsafe static void SetSerObjDescriptor(Core.SerObjDescriptor* initVal)
 	{
-		ion = initVal;
+		firstDescriptor = initVal;
 	}
 
 	/// <summary>
@@ -1321,22 +1321,22 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// GetSerObjDescriptor returns iom, the slot this method fills, not ion or ioj. All three
-	/// setters are plain static stores with no locking, so a setter must run before any reader on
-	/// another thread.
+	/// GetSerObjDescriptor returns secondDescriptor, the slot this method fills, not firstDescriptor
+	/// or thirdDescriptor. All three setters are plain static stores with no locking, so a setter
+	/// must run before any reader on another thread.
 	/// </summary>
 	internal unsafe static void SetSecondSerObjDescriptor(Core.SerObjDescriptor* initVal)
 	{
-		iom = initVal;
+		secondDescriptor = initVal;
 	}
 
 	internal unsafe static Core.SerObjDescriptor* GetSerObjDescriptor()
 	{
-		return iom;
+		return secondDescriptor;
 	}
 
 	internal unsafe static void SetThirdSerObjDescriptor(Core.SerObjDescriptor* initVal)
 	{
-		ioj = initVal;
+		thirdDescriptor = initVal;
 	}
 }

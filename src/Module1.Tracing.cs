@@ -1196,7 +1196,7 @@ internal partial class Module1
         Core.ServiceLocatorRef* holder,
         Core.IServiceLocator* p)
     {
-        AttachServiceLocator(holder, bwe, p);
+        AttachServiceLocator(holder, attachReference, p);
 
         return holder;
     }
@@ -1313,7 +1313,7 @@ internal partial class Module1
         // The source keeps its pointer, so both slots refer to the same allocator after this call.
         var allocator = *((Core.IAllocator**)p);
 
-        AttachAllocator(slot, bwe, allocator);
+        AttachAllocator(slot, attachReference, allocator);
 
         return slot;
     }
@@ -1327,7 +1327,7 @@ internal partial class Module1
         // call.
         var allocator = *((Core.IAllocator**)source);
 
-        AttachAllocator((Core.PointerSlot*)target, bwe, allocator);
+        AttachAllocator((Core.PointerSlot*)target, attachReference, allocator);
 
         return target;
     }
@@ -1450,7 +1450,7 @@ internal partial class Module1
         Core.WriteBuffer* buffer,
         Core.IServiceLocator* sl)
     {
-        AttachServiceLocator((Core.ServiceLocatorRef*)buffer, djy, sl);
+        AttachServiceLocator((Core.ServiceLocatorRef*)buffer, attachReference, sl);
 
         return buffer;
     }
@@ -1486,7 +1486,7 @@ internal partial class Module1
         Core.DirectServiceStrategy* strategy,
         Core.IServiceLocator* pLocator)
     {
-        AttachServiceLocator((Core.ServiceLocatorRef*)strategy, djy, pLocator);
+        AttachServiceLocator((Core.ServiceLocatorRef*)strategy, attachReference, pLocator);
 
         return strategy;
     }
