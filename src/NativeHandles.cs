@@ -36,11 +36,11 @@ public class NativeHandle : IDisposable
         return m_ptr;
     }
     [HandleProcessCorruptedStateExceptions]
-    unsafe protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    unsafe protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
         // Both branches destroy the native object, so explicit disposal and finalization release
         // it the same way.
-        if (A_0)
+        if (disposing)
         {
             DestroyPointer();
         }
@@ -83,9 +83,9 @@ public class ActivationSettingsHandle : IDisposable
         return m_ptr;
     }
     [HandleProcessCorruptedStateExceptions]
-    unsafe protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    unsafe protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             DestroyPointer();
         }
@@ -144,9 +144,9 @@ public partial class LicensingHandle : IDisposable
         Reset(0L);
     }
     [HandleProcessCorruptedStateExceptions]
-    unsafe protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    unsafe protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             DestroyPointer();
         }
@@ -199,9 +199,9 @@ public partial class TimeProviderHandle : IDisposable
         Reset(0L);
     }
     [HandleProcessCorruptedStateExceptions]
-    unsafe protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+    unsafe protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             DestroyPointer();
         }
